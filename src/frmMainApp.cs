@@ -1,0 +1,1498 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using System.Threading;
+using Microsoft.Win32;
+
+namespace ixnolix
+{
+    public partial class frmMainApp : Form
+    {
+        /// <summary>
+        /// Reads the 'tx BlockDb' file
+        /// </summary>
+        /// <returns></returns>
+        private int ReadDbBlockFile()
+        {
+            // Build file path
+            string slashfilepath = GlobCnst.DirDataBas + "BlockDb.txt";
+
+            // Build chain accessor object
+            Fx.ResetFx();
+            // ResetFx has to run before the inputs are set, because the same shared accessor
+            // object is reused by every file call in this class.
+            Fx.strInput1 = slashfilepath;
+
+            // Call file accessor class
+            FLWk.SrvFileExists();
+
+            // Wait for file accessor class to finish. This gets around the threading issue with the file accessor
+            for (int i = 0; i < 1200; i++)
+            {
+                // Closing the form while the loop is waiting ends start-up at once with -1,
+                // without waiting for the accessor thread to finish.
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                // Required so that this and potentially another file accessor thread has time to run.
+                Thread.Sleep(100);
+                // DoEvents keeps the UI thread pumping messages while it polls, so the form can
+                // close and set isFormClosed while the loop is still running.
+                Application.DoEvents();
+
+                // 1200 passes of 100 ms each cap the wait at about 120 seconds; the loop leaves
+                // early as soon as the accessor reports completion.
+                if (Fx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds one or both of the file accessor thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Fx.isCompleted == false)
+            {
+                // Only the Completed flag is read here, so a timeout and an error are reported
+                // apart: a timeout gives a plain message box and an error gives the error form.
+                MessageBox.Show("Fl download timed out");
+                return -1;
+            }
+
+            // Catch error and return
+            if (Fx.Err)
+            {
+                // The loading label is hidden before any modal form is shown, so it does not stay
+                // on screen behind the dialog.
+                lblLoading.Visible = false;
+                frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+
+                return -1;
+            }
+
+            // If no file then exit with success. After exiting a msg will appear 'Your license has expired'
+            if (Fx.intReturn < 1)
+            {
+                // A result below one from the existence check means there is no file, which counts
+                // as success; every other outcome below depends on the file being present.
+                return 1;
+            }
+
+            // Otherwise we need to read in the date from the file to check if IxnoLix needs to be blocked
+            string strFileText = "";
+
+            // Attempt to read the file
+            try
+            {
+                // The file is read straight from the path after the accessor has reported that it
+                // exists, so the existence check has to finish before this read runs.
+                System.IO.StreamReader sr = new System.IO.StreamReader(slashfilepath);
+                strFileText = sr.ReadToEnd();
+                sr.Close();
+                sr.Dispose();
+            }
+            catch (Exception ex)
+            {
+                lblLoading.Visible = false;
+                // The text is built with "<br>" separators because the error forms show LastError
+                // as markup.
+                GlobCnst.LastError = "ERROR DETAILS:" + "<br>" + "<br>" + ex.Message + "<br>" + "<br>" + " Stack Trace:" + "<br>" + ex.StackTrace.ToString() + "<br>" + "<br>" + " Type:" + "<br>" + ex.GetType().ToString();
+                frmRegMessage fm = new frmRegMessage("1517", "", "", "", "");
+                fm.ShowDialog(this);
+                fm.Dispose();
+                return -1;
+            }
+
+            // Convert text in file to a date or else set IxnoLix to block next time, exit with success
+            DateTime dtBlockDb = DateTime.Now;
+            try
+            {
+                //DD/MM/YYYY HH:MM:SS
+                dtBlockDb = Convert.ToDateTime(strFileText);
+            }
+            catch
+            {
+                // An unreadable date is treated as one day old, so a corrupt file takes the same
+                // path as an old timestamp rather than blocking on a parse error.
+                DateTime dtBlockTmp = DateTime.Now;
+                dtBlockDb = dtBlockTmp.Subtract(new TimeSpan(1, 0, 0, 0)); // Subracts one day
+            }
+
+            // Defaults to one hour, so if the subtraction throws, the elapsed time keeps that
+            // value rather than zero.
+            TimeSpan tsSpan = new TimeSpan(1, 0, 0);
+            try
+            {
+                tsSpan = DateTime.Now.Subtract(dtBlockDb);
+            }
+            catch
+            {
+                // no action
+            }
+
+            // If more than 30 mins, then last license verification was successful
+            if (tsSpan.Minutes > 30)
+            {
+                // Clear the file, then write to the file for next verification, if the attempt fails, IxnoLix should block next time
+                // (i.e. this prevents one from ceasing the block contract by deleting the 'tx BlockDb' file)
+                Fx.ResetFx();
+                // The delete runs on the same path that was just read, so the next start finds no
+                // file and returns success at the "no file" check.
+                Fx.strInput1 = slashfilepath;
+
+                // The file is deleted rather than rewritten here, and any failure of the delete
+                // returns -1 so that start-up stops instead of carrying on with the file still
+                // present.
+                FLWk.DeleteSrvFile();
+
+                // Wait for file accessor class to finish. This gets around the threading issue with the file accessor
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    // Required so that this and potentially another file accessor thread has time to run.
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds one or both of the file accessor thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+
+                // If no error exit with success. 
+                return 1;
+            }
+
+            // Blocks IxnoLix for the next half hour
+            lblLoading.Visible = false;
+            // Every path that reaches this point returns -1, so the caller has to treat a recent
+            // timestamp as a block and not as an error to retry.
+            frmRegMessage frmMsg = new frmRegMessage("1489", "", "", "", "");
+            frmMsg.ShowDialog(this);
+            frmMsg.Dispose();
+            return -1;
+        }
+
+        /// <summary>
+        /// Tests the matrix database
+        /// </summary>
+        /// <returns></returns>
+        public int testDatabase()
+        {
+            // Build sql command string
+            string strSqlCmnd = "SELECT * FROM t100_Test ";
+
+            // Build chain accessor object
+            Dx.ResetDx();
+            Dx.SelStr = strSqlCmnd;
+            // The database path is given relative to the data root; db100 holds the test table,
+            // the version table and the admin preferences.
+            Dx.DbNo = "Database\\db100";
+
+            // Call get data table
+            DBWk.GetDaDtWk();
+
+            // Wait for get data table thread to finish. DB is used to verify license 
+            for (int i = 0; i < 1200; i++)
+            {
+                // If the form closes during the wait, the method returns -1 without reading Dx,
+                // since the worker may still be running.
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                Thread.Sleep(100);
+                Application.DoEvents();
+
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Dx.isCompleted == false)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            // Catch error and return
+            if (Dx.Err)
+            {
+                lblLoading.Visible = false;
+
+                // This is the error for when db100 cannot be found
+                if (GlobCnst.LastError.Contains("VistaDB.Diagnostic.VistaDBException: Could not find file"))
+                {
+                    // The path passed to the form is built by joining DataRootPath with a fixed
+                    // literal, exactly as it is written here.
+                    frmErrMsg frmBlock = new frmErrMsg("1666", GlobCnst.DataRootPath + "Databse", "", Dx.hlp, GlobCnst.LastError);
+                    frmBlock.ShowDialog(this);
+                    frmBlock.Dispose();
+                    return -1;
+                }
+                // This is the error for when db100 exists, but cannot be accessed
+                if (GlobCnst.LastError.Contains("VistaDB.Diagnostic.VistaDBException: Access to the path"))
+                {
+                    frmErrMsg frmBlock = new frmErrMsg("1667", GlobCnst.DataRootPath + "Databse", "", Dx.hlp, GlobCnst.LastError);
+                    frmBlock.ShowDialog(this);
+                    frmBlock.Dispose();
+                    return -1;
+                }
+
+                // Otherwise another error has occurred
+                frmErrMsg frm = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+
+                return -1;
+            }
+
+            // Update number in db. But first determine if we should update an existing row or create a new one
+            DataRow dr;
+            bool isNewRow;
+
+            // An empty table gets one new row; otherwise only the first row is changed, so the
+            // table keeps at most one row.
+            if (Dx.dt.Rows.Count == 0)
+            {
+                isNewRow = true;
+                dr = Dx.dt.NewRow();
+            }
+            else
+            {
+                isNewRow = false;
+                dr = Dx.dt.Rows[0];
+            }
+
+            // Update the DataRow (Next() function accepts value ranges)
+            dr["Test"] = RN.Next().ToString();
+
+            // If we have a new DataRow, insert the DataRow into the DataTable
+            if (isNewRow == true)
+            {
+                // Up the key of the new 
+                dr["TestKey"] = RN.Next().ToString();
+
+                // We also need to add the DataRow
+                Dx.dt.Rows.Add(dr);
+            }
+
+            // Call update db
+            DBWk.UpdateDbWk();
+
+            // Wait for update db thread to finish.
+            for (int i = 0; i < 1200; i++)
+            {
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                Thread.Sleep(100);
+                Application.DoEvents();
+
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Dx.isCompleted == false)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            // Catch error and return
+            if (Dx.Err)
+            {
+                lblLoading.Visible = false;
+                frmErrMsg frm = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+
+                return -1;
+            }
+
+            return 1;
+        }
+
+
+
+        /// <summary>
+        /// Check which version the database is
+        /// </summary>
+        /// <returns></returns>
+        public int CheckDbVersion()
+        {
+            // Build sql command string
+            string strSqlCmnd = "SELECT * FROM t100_DbVersion WHERE VrsKey = 1 ";
+
+            // Build chain accessor object
+            Dx.ResetDx();
+            Dx.SelStr = strSqlCmnd;
+            Dx.DbNo = "Database\\db100";
+
+            // Call get data table
+            DBWk.GetDaDtWk();
+
+            // Wait for get data table thread to finish. DB is used to verify license 
+            for (int i = 0; i < 1200; i++)
+            {
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                Thread.Sleep(100);
+                Application.DoEvents();
+
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Dx.isCompleted == false)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            // An error means the version table does not exist, hence set actual db to version 2.1, because the 
+            // version in the db got added in version 3.0 of IxnoLix. Hence 2.1 covers all reasons not to have the table
+            // in the db
+            if (Dx.Err)
+            {
+                // Any read error is taken to mean the version table does not exist, so it is
+                // handled the same way as an empty table.
+                GlobCnst.ActualDbVersion = "2.1";
+            }
+            else if (Dx.dt.Rows.Count < 1)
+            {
+                // Signifies that there is no row in the version table, then set version to 2.1
+                GlobCnst.ActualDbVersion = "2.1";
+            }
+            else
+            {
+                // VersionNo is expected to look like "major.minor", for example "3.0".
+                GlobCnst.ActualDbVersion = Dx.dt.Rows[0]["VersionNo"].ToString();
+            }
+
+            // Compare actual version with required version, set required version in IxnoLix application
+            if (GlobCnst.ActualDbVersion == "2.1")
+            {
+                lblLoading.Visible = false;
+                frmRegMessage frm = new frmRegMessage("1637", GlobCnst.ActualDbVersion, "", "", "");
+                frm.ShowDialog(this);
+                frm.Dispose();
+                return -1;
+            }
+
+            // Split the string
+            string[] words = new string[] { string.Empty };
+            // The string is split on '.'; for "3.0" this gives ["3", "0"], so at least two parts
+            // mean the format is valid.
+            words = GlobCnst.ActualDbVersion.Split('.');
+
+            // Check length of split string, should have two entries
+            if (words.Length < 2)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Error (#901) - Actual version string in DB is wrong format.");
+                return -1;
+            }
+
+            // Convert first number of version into integer
+            int intActualMajor = Convert.ToInt32(words[0]);
+
+            // Split the string
+            string[] words2 = new string[] { string.Empty };
+            words2 = GlobCnst.RequiredDbVersion.Split('.');
+
+            // Check length of split string, should have two entries
+            if (words2.Length < 2)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Error reading GlobCnst.RequiredDbVersion (#902)");
+                return -1;
+            }
+
+            // Convert first number of version into integer
+            int intRequiredMajor = Convert.ToInt32(words2[0]);
+
+            // Finally Compare versions and set messages
+            bool isOldClient = false;
+            // The flag is cleared here so that a value left from an earlier call cannot carry
+            // over; equal major versions leave it false.
+            GlobCnst.isDbNeedUpgrade = false;
+            // Example: required "4.0" against actual "3.2" gives 4 > 3, so an upgrade is flagged
+            // and start-up continues with 1.
+            if (intRequiredMajor > intActualMajor)
+            {
+                // We do not know if the database has been upgraded
+                GlobCnst.isDbNeedUpgrade = true;
+            }
+
+            // Example: required "3.0" against actual "4.1" means this client is older than the
+            // database, so start-up stops with message 1490.
+            if (intRequiredMajor < intActualMajor)
+            {
+                // Old IxnoLix Client - Do not upgrade
+                isOldClient = true;
+            }
+
+            if (isOldClient == true)
+            {
+                lblLoading.Visible = false;
+                frmRegMessage frmold = new frmRegMessage("1490", GlobCnst.ActualDbVersion, "", "", "");
+                frmold.ShowDialog(this);
+                frmold.Dispose();
+                return -1;
+            }
+
+            return 1;
+        }
+
+
+
+        /// <summary>
+        /// Copies the splach, header, footer images to temp folder
+        /// </summary>
+        /// <returns></returns>
+        private int CopyImagesToTemp()
+        {
+            // Abort if closed
+            if (isFormClosed == true)
+            {
+                // When the form is already closed this returns 1 rather than -1, so a caller does
+                // not report a closed form as a failure.
+                return 1;
+            }
+
+            // Build copy from path for Splash.png
+            string strFrom = GlobCnst.DirImages + "Splash.png";
+
+            // VistaDb - Copies the Splash file to temp folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirTempImages + "Splash.png";
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                // SQL mode writes the image out of the t100_FLImages table to the same temporary
+                // path that the VistaDB copy uses.
+                Fx.LocFilePath = GlobCnst.DirTempImages + "Splash.png";
+                Fx.FileName = "Splash.png";
+                // @FileName is filled from Fx.FileName by the accessor, so the file name is never
+                // joined into the SQL text.
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName  = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Build copy from path for Header1.png
+            strFrom = GlobCnst.DirImages + "Header1.png";
+
+            // VistaDb - Copies the Header1 file to temp folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirTempImages + "Header1.png";
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.LocFilePath = GlobCnst.DirTempImages + "Header1.png";
+                Fx.FileName = "Header1.png";
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Build copy from path for Header2.png
+            strFrom = GlobCnst.DirImages + "Header2.png";
+
+            // VistaDb - Copies the Header2 file to temp folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirTempImages + "Header2.png";
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.LocFilePath = GlobCnst.DirTempImages + "Header2.png";
+                Fx.FileName = "Header2.png";
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Build copy from path for Footer1.png
+            strFrom = GlobCnst.DirImages + "Footer1.png";
+
+            // VistaDb - Copies the Footer1 file to temp folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirTempImages + "Footer1.png";
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.LocFilePath = GlobCnst.DirTempImages + "Footer1.png";
+                Fx.FileName = "Footer1.png";
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            return 1;
+        }
+
+
+
+        /// <summary>
+        /// Copies the pdf TTF or OFF fonts to userdata data folder
+        /// </summary>
+        /// <returns></returns>
+        private int CopyPDFFontsToUserData()
+        {
+            // Abort if closed
+            if (isFormClosed == true)
+            {
+                // As with the images, a closed form returns 1 so that GetPrefsFromDB still carries
+                // on and returns.
+                return 1;
+            }
+
+            // Build copy from path for the normal font
+            string strFrom = GlobCnst.DirImages + GlobCnst.PdfFontNormalFl;
+
+            // VistaDb - Copies the normal font file to user data folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirUserData + GlobCnst.PdfFontNormalFl;
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.LocFilePath = GlobCnst.DirUserData + GlobCnst.PdfFontNormalFl;
+                Fx.FileName = GlobCnst.PdfFontNormalFl;
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName  = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Build copy from path for the bold font
+            strFrom = GlobCnst.DirImages + GlobCnst.PdfFontBoldFl;
+
+            // VistaDb - Copies the bold font file to user data folder
+            if (GlobCnst.isVistaDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.strInput1 = strFrom;
+                Fx.strInput2 = GlobCnst.DirUserData + GlobCnst.PdfFontBoldFl;
+                FLWk.CopySrvToLoc();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            // Copy out of db
+            if (GlobCnst.isSqlDb == true)
+            {
+                // Pass params to file accessor
+                Fx.ResetFx();
+                Fx.LocFilePath = GlobCnst.DirUserData + GlobCnst.PdfFontBoldFl;
+                Fx.FileName = GlobCnst.PdfFontBoldFl;
+                Fx.SqlCmndStr = "SELECT * FROM t100_FLImages WHERE FLName  = @FileName";
+                FLWk.GetFileFromSqlDb();
+
+                // Wait for fl  copy thread to finish. 
+                for (int i = 0; i < 1200; i++)
+                {
+                    if (isFormClosed == true)
+                    {
+                        return -1;
+                    }
+
+                    // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+
+                    if (Fx.isCompleted == true)
+                    {
+                        break;
+                    }
+                }
+
+                // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+                // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+                // Show warning msg and return -1 to close IxnoLix.
+                if (Fx.isCompleted == false)
+                {
+                    MessageBox.Show("Fl download timed out");
+                    return -1;
+                }
+
+                // Catch error and return
+                if (Fx.Err)
+                {
+                    lblLoading.Visible = false;
+                    frmErrMsg frm = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
+                    frm.ShowDialog(this);
+                    frm.Dispose();
+
+                    return -1;
+                }
+            }
+
+            return 1;
+        }
+
+
+
+        /// <summary>
+        /// Gets the error text to display for allocated Id values from the messages.xml file
+        /// </summary>
+        /// <returns></returns>
+        private int GetMessagesFromXml()
+        {
+            // Check messages file exists
+            string strMsgFl = AppDomain.CurrentDomain.BaseDirectory + "Messages.XML";
+
+            // The file is looked up next to the executable, not in the data folder, so a missing
+            // file points to a broken install.
+            if (System.IO.File.Exists(strMsgFl) == false)
+            {
+                MessageBox.Show("The 'Messages.XML' file cannot be found. Please reinstall the IxnoLix software.");
+                return -1;
+            }
+
+            // Read in the file.
+            string strText = "";
+
+            // Attempt to read the file
+            try
+            {
+                System.IO.StreamReader sr = new System.IO.StreamReader(strMsgFl);
+                strText = sr.ReadToEnd();
+                sr.Close();
+                sr.Dispose();
+            }
+            catch (Exception ex)
+            {
+                GlobCnst.LastError = "Error Opening File: " + "<br><br>" + ex.ToString();
+                MessageBox.Show("Error while opening 'Messages.XML' file. Go to 'Help > Last Error' to view error message.");
+                return -1;
+            }
+
+            // Move into a dataset
+            DataSet ds = new DataSet();
+            System.IO.TextReader tr = new System.IO.StringReader(strText);
+
+            try
+            {
+                // ReadSchema takes the table layout from the inline schema in the file; a file
+                // without a usable schema is reported as corrupted.
+                ds.ReadXml(tr, XmlReadMode.ReadSchema);
+            }
+            catch
+            {
+                MessageBox.Show("The 'Messages.XML' file is corrupted. Please reinstall the IxnoLix software.");
+                return -1;
+            }
+
+            //We need to accept changes to be able to change the table values that are loaded from the XML file
+            dtMessages = ds.Tables["t_Messages"];
+            // AcceptChanges makes the rows as loaded the baseline, so the later translation
+            // overwrites are edits against that baseline.
+            dtMessages.AcceptChanges();
+
+            // Garbage collection
+            ds.Tables.Clear();
+            ds.Dispose();
+
+            return 1;
+        }
+
+        /// <summary>
+        /// Pulls the translated error messages from the t990_Messages database and updates
+        /// the local messages data table with the new text
+        /// </summary>
+        /// <returns></returns>
+        private int GetTranslatedmessagesFromDB()
+        {
+            // Pull message table from DB
+            DataTable dtTMsg;
+
+            // Build sql command string
+            string strSqlCmnd = "SELECT * FROM t990_Messages ";
+
+            // Build chain accessor object
+            Dx.ResetDx();
+            Dx.SelStr = strSqlCmnd;
+            Dx.DbNo = "Database\\db990";
+
+            // Call get data table
+            DBWk.GetDaDtWk();
+
+            // Wait for get data table thread to finish. 
+            for (int i = 0; i < 1200; i++)
+            {
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                Thread.Sleep(100);
+                Application.DoEvents();
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Dx.isCompleted == false)
+            {
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            // Catch error and return
+            if (Dx.Err)
+            {
+                frmErrMsg frm = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+                return -1;
+            }
+
+            //Build the list from the data 
+            dtTMsg = Dx.dt;
+
+            // Update the error messages
+            foreach (DataRow row in dtMessages.Rows)
+            {
+                // Every message is compared with every translation, so the work grows as messages
+                // times translations; a message with no match keeps its XML text.
+                foreach (DataRow row2 in dtTMsg.Rows)
+                {
+                    if (row2["MsgId"].ToString() == row["MsgId"].ToString())
+                    {
+                        // If one MsgId appears more than once among the translations, the last
+                        // matching row is the one that stays.
+                        row["Text"] = row2["TextTrs"].ToString();
+                        // Width and Height are written as strings, so the column types of
+                        // t_Messages must accept converted text.
+                        row["Width"] = row2["WidthTrs"].ToString();
+                        row["Height"] = row2["HeightTrs"].ToString();
+                    }
+                }
+            }
+
+            //Must accept changes for table updates to work
+            dtMessages.AcceptChanges();
+
+            //Success
+            return 1;
+        }
+
+        /// <summary>
+        /// Gets the user preferences for IxnoLix start up
+        /// </summary>
+        /// <returns></returns>
+        public int GetPrefsFromDB()
+        {
+            // Abort if closed
+            if (isFormClosed == true)
+            {
+                return 1;
+            }
+
+            // Default settings
+            GlobCnst.isShowEmptyFolders = false;
+            // These defaults apply whenever a preference row is missing; each row below can only
+            // move its flag away from the default.
+            GlobCnst.isOkReopen = true; // Yes
+
+            // White , the ARGBx is -1
+            GlobCnst.SplashBcgColorArgb = -1;
+
+            // Build sql command string
+            string strSqlCmnd = "SELECT * FROM t100_AdminPrefs ";
+
+            // Build chain accessor object
+            Dx.ResetDx();
+            Dx.SelStr = strSqlCmnd;
+            Dx.DbNo = "Database\\db100";
+
+            // Call get data table
+            DBWk.GetDaDtWk();
+
+            // Wait for get data table thread to finish. 
+            for (int i = 0; i < 1200; i++)
+            {
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+
+                // Put the thread to sleep 100 ms at a time (i.e. $60 seconds max)
+                Thread.Sleep(100);
+                Application.DoEvents();
+
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            // If the thread put to sleep exceeds $60 seconds get data table thread timed out.
+            // If this happens this means there is a data connection issue or otherwise that can't be resolved.
+            // Show warning msg and return -1 to close IxnoLix.
+            if (Dx.isCompleted == false)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            // Catch error and return
+            if (Dx.Err)
+            {
+                lblLoading.Visible = false;
+                frmErrMsg frm = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+                return -1;
+            }
+
+            // Set the font flname values
+            int iFlNo = 0;
+            int iFlNo2 = 0;
+
+            // Parse the table
+            foreach (DataRow row in Dx.dt.Rows)
+            {
+                // Determine if we are to show folders on the tree even if folders appear empty
+                if (row["PrefName"].ToString() == "ShowEmptyFolders" && (int)row["PrefIntVal1"] == 1)
+                {
+                    GlobCnst.isShowEmptyFolders = true;
+                }
+
+                // Taked to allow or disallow reopening records
+                if (row["PrefName"].ToString() == "AllowReopenRecords" && (int)row["PrefIntVal1"] == 0)
+                {
+                    GlobCnst.isOkReopen = false;
+                }
+
+                // Colour preferences for users
+                if (row["PrefName"].ToString() == "SplashBcgColor")
+                {
+                    GlobCnst.SplashBcgColorArgb = (int)row["PrefIntVal1"];
+                }
+
+                // User emailer setup
+                if (row["PrefName"].ToString() == "SmtpHost")
+                {
+                    GlobCnst.SmtpHost = row["PrefStrVal1"].ToString();
+                }
+                if (row["PrefName"].ToString() == "SmtpUser")
+                {
+                    GlobCnst.SmtpUser = row["PrefStrVal1"].ToString();
+                }
+                if (row["PrefName"].ToString() == "SmtpPassword")
+                {
+                    // The stored password is decrypted with the same fixed key that the
+                    // local-settings path uses below, so both sources must be encrypted with that
+                    // key.
+                    GlobCnst.SmtpPassword = Cript.Decrypt(row["PrefStrVal1"].ToString(), "xxx");
+                }
+                if (row["PrefName"].ToString() == "SmtpFromEmail")
+                {
+                    GlobCnst.SmtpFromEmail = row["PrefStrVal1"].ToString();
+                }
+                if (row["PrefName"].ToString() == "SmtpReplyEmail")
+                {
+                    GlobCnst.SmtpReplyEmail = row["PrefStrVal1"].ToString();
+                }
+                if (row["PrefName"].ToString() == "SmtpPort")
+                {
+                    GlobCnst.SmtpPort = (int)row["PrefIntVal1"];
+                }
+                // Any value other than 1 turns SSL off, and with no row present SmtpEnableSsl
+                // keeps whatever value it already had.
+                if (row["PrefName"].ToString() == "SmtpEnableSsl" && (int)row["PrefIntVal1"] != 1)
+                {
+                    GlobCnst.SmtpEnableSsl = false;
+                }
+                if (row["PrefName"].ToString() == "SmtpIgnoreCertError" && (int)row["PrefIntVal1"] == 1)
+                {
+                    GlobCnst.SmtpIgnoreCerts = true;
+                }
+                if (row["PrefName"].ToString() == "SmtpUseDefCreds" && (int)row["PrefIntVal1"] == 1)
+                {
+                    GlobCnst.SmtpUseDefCreds = true;
+                }
+                // Get the pdf fonts if any free form exports use pdf
+                if (row["PrefName"].ToString() == "PdfFontFlName")
+                {
+                    GlobCnst.PdfFontNormalFl = row["PrefStrVal1"].ToString();
+                    GlobCnst.PdfFontBoldFl = row["PrefStrVal2"].ToString();
+                    // The integer values kept with the font names are used only to decide whether
+                    // the "loading fonts" label is shown.
+                    iFlNo = (int)row["PrefIntVal1"];
+                    iFlNo2 = (int)row["PrefIntVal2"];
+                }
+
+                // Determines if we should auto allow users to indentify themselves via their domain login
+                if (row["PrefName"].ToString() == "DisallowAutoLogin" && (int)row["PrefIntVal1"] == 1)
+                {
+                    GlobCnst.isDisallowAutoLogin = true;
+                }
+
+                // Determines when IxnoLix times out
+                if (row["PrefName"].ToString() == "InactiveTimeout" && (int)row["PrefIntVal1"] > 0)
+                {
+                    GlobCnst.InactiveTimeout = (int)row["PrefIntVal1"];
+                }
+            }
+
+            // Override setting - use the local emailer setup instead of the admin prefs if so configured
+            if (ixnolix.Properties.Settings.Default.SmtpIsUseLocalSetup == true)
+            {
+                GlobCnst.SmtpHost = ixnolix.Properties.Settings.Default.SmtpHost;
+                GlobCnst.SmtpUser = ixnolix.Properties.Settings.Default.SmtpUser;
+                GlobCnst.SmtpPassword = Cript.Decrypt(ixnolix.Properties.Settings.Default.SmtpPassword, "xxx");
+                GlobCnst.SmtpFromEmail = ixnolix.Properties.Settings.Default.SmtpFromEmail;
+                GlobCnst.SmtpReplyEmail = ixnolix.Properties.Settings.Default.SmtpReplyEmail;
+                GlobCnst.SmtpPort = ixnolix.Properties.Settings.Default.SmtpPort;
+                GlobCnst.SmtpEnableSsl = ixnolix.Properties.Settings.Default.SmtpEnableSsl;
+                GlobCnst.SmtpIgnoreCerts = ixnolix.Properties.Settings.Default.SmtpIgnoreCerts;
+                GlobCnst.SmtpUseDefCreds = ixnolix.Properties.Settings.Default.SmtpUseDefCreds;
+            }
+
+            // No we will download any pdf fonts must be done after the database
+            // Set one to check if the fonts already exist
+            bool isFontFlExists = false;
+            // The download is skipped only when both font files are already in the user data
+            // folder.
+            if (System.IO.File.Exists(GlobCnst.DirUserData + GlobCnst.PdfFontNormalFl) == true &&
+                System.IO.File.Exists(GlobCnst.DirUserData + GlobCnst.PdfFontBoldFl) == true)
+            {
+                isFontFlExists = true;
+            }
+
+            // A name of three characters or fewer counts as no font being set, which also covers
+            // empty names when the preference row is absent.
+            if (GlobCnst.PdfFontNormalFl.Length > 3 && GlobCnst.PdfFontBoldFl.Length > 3 && isFontFlExists == false)
+            {
+                // User is informed
+                if (iFlNo > 300000 || iFlNo2 > 300000)
+                {
+                    lblLoadingFonts.Visible = true;
+                }
+                // The result of the copy is ignored, so a failed font copy still lets
+                // GetPrefsFromDB return 1.
+                CopyPDFFontsToUserData();
+                lblLoadingFonts.Visible = false;
+            }
+
+            return 1;
+        }
+
+    }
+}
