@@ -15,13 +15,13 @@ namespace ixnolix {
 				enabled = value;
 				if(value) {
 					ForeColor = Color.White;
-					((Btn120)Parent).BackgroundImage = ixnolix.Properties.Resources.Btn120Normal;
+					((Btn130)Parent).BackgroundImage = ixnolix.Properties.Resources.Btn130Normal;
 					// A new Font is built because Font style cannot be changed in place.
 					this.Font = new Font(this.Font, FontStyle.Regular);
 				}
 				else {
 					ForeColor = Color.Black;
-					((Btn120)Parent).BackgroundImage = ixnolix.Properties.Resources.Btn120Disabled;
+					((Btn130)Parent).BackgroundImage = ixnolix.Properties.Resources.Btn130Disabled;
 					this.Font = new Font(this.Font, FontStyle.Italic);
 				}
 			}

@@ -28,7 +28,7 @@ namespace ixnolix
                 if (value)
                 {
                     this.ForeColor = Color.Black;
-                    ((BtnGray80)this.Parent).BackgroundImage = Properties.Resources.BtnGr120Normal;
+                    ((BtnGray120)this.Parent).BackgroundImage = Properties.Resources.BtnGr120Normal;
                     // Each call creates a new Font from the current one and only changes its
                     // style.
                     this.Font = new Font(this.Font, FontStyle.Regular);
@@ -36,7 +36,7 @@ namespace ixnolix
                 else
                 {
                     this.ForeColor = Color.DimGray;
-                    ((BtnGray80)this.Parent).BackgroundImage = Properties.Resources.BtnGr120Disabled;
+                    ((BtnGray120)this.Parent).BackgroundImage = Properties.Resources.BtnGr120Disabled;
                     this.Font = new Font(this.Font, FontStyle.Italic);
                 }
 

@@ -5,19 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using isolib.Components.Sls.Resources;
-using isolib.dlgs;
-using isolib.Utils;
-using isolib.Win;
-using isolib.Win.Controls;
-using isolib.Win.Forms;
-using Sls;
-using Sls.exp;
-using Sls.exp.Import;
-using Sls.Objects;
-using Sls.Resource;
-using isolib.Components;
-using VistaDB.DDA;
 
 #endregion USING DIRECTIVES
 
