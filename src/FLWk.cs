@@ -29,6 +29,12 @@ namespace ixnolix
         {
             System.Windows.Forms.Application.UseWaitCursor = false;
             GlobCnst.isGettingData = false;
+            if (e.Error != null)
+            {
+                Fx.Err = true;
+                Fx.mid = "1019";
+                GlobCnst.LastError = e.Error.ToString() + "<br><br>" + Fx.OrigMethod + " - FLWk";
+            }
             Fx.isCompleted = true;
             backgroundWorker1.Dispose();
         }
@@ -1403,7 +1409,7 @@ namespace ixnolix
             catch (Exception ex)
             {
                 Fx.Err = true;
-                GlobCnst.LastError = ex.ToString() + "<br><br>" + Dx.OrigMethod + " - GetFileFromSqlDb";
+                GlobCnst.LastError = ex.ToString() + "<br><br>" + Fx.OrigMethod + " - GetFileFromSqlDb";
                 Fx.mid = "Databse Error 1";
                 con.Close();
                 return;
@@ -1499,7 +1505,7 @@ namespace ixnolix
             if (bol == false)
             {
                 Fx.Err = true;
-                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Dx.OrigMethod + " -GetFileFromSqlDb-1<br><br> Stack Trace:<br>" + dbEx.StackTrace;
+                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Fx.OrigMethod + " -GetFileFromSqlDb-1<br><br> Stack Trace:<br>" + dbEx.StackTrace;
                 Fx.mid = "1013";
                 con.Close();
                 return;
@@ -1540,7 +1546,7 @@ namespace ixnolix
             catch (Exception ex)
             {
                 Fx.Err = true;
-                GlobCnst.LastError = ex.ToString() + "<br><br>" + Dx.OrigMethod + " - GetFileFromSqlDb";
+                GlobCnst.LastError = ex.ToString() + "<br><br>" + Fx.OrigMethod + " - GetFileFromSqlDb";
                 Fx.mid = "Databse Error 1";
                 con.Close();
                 return;
@@ -1630,7 +1636,7 @@ namespace ixnolix
             if (bol == false)
             {
                 Fx.Err = true;
-                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Dx.OrigMethod + " -GetFileFromSqlDb-2<br><br> Stack Trace:<br>" + dbEx.StackTrace;
+                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Fx.OrigMethod + " -GetFileFromSqlDb-2<br><br> Stack Trace:<br>" + dbEx.StackTrace;
                 Fx.mid = "1013";
                 con.Close();
                 Fx.strReturn = "";
@@ -1673,7 +1679,7 @@ namespace ixnolix
             catch (Exception ex)
             {
                 Fx.Err = true;
-                GlobCnst.LastError = ex.ToString() + "<br><br>" + Dx.OrigMethod + " - SaveFileToSqlDb-1";
+                GlobCnst.LastError = ex.ToString() + "<br><br>" + Fx.OrigMethod + " - SaveFileToSqlDb-1";
                 Fx.mid = "Databse Error 1";
                 con.Close();
                 return;
@@ -1728,7 +1734,7 @@ namespace ixnolix
             {
                 con.Close();
                 Fx.Err = true;
-                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Dx.OrigMethod + " - SaveFileToSqlDb-2<br><br> Stack Trace:<br>" + dbEx.StackTrace;
+                GlobCnst.LastError = dbEx.ToString() + "<br><br>" + Fx.OrigMethod + " - SaveFileToSqlDb-2<br><br> Stack Trace:<br>" + dbEx.StackTrace;
                 Fx.mid = "1013";
                 return;
             }
