@@ -65,7 +65,7 @@ namespace ixnolix
             catch (Exception ex)
             {
                 Dx.Err = true;
-                Dx.mid = "1019";
+                Dx.mid = "1013";
                 GlobCnst.LastError = ex.ToString() + "<br><br>" + Dx.OrigMethod + " - GetDaDtWk";
             }
         }
@@ -92,7 +92,7 @@ namespace ixnolix
             catch (Exception ex)
             {
                 Dx.Err = true;
-                Dx.mid = "1019";
+                Dx.mid = "1013";
                 GlobCnst.LastError = ex.ToString() + "<br><br>" + Dx.OrigMethod + " - UpdateDbWk";
             }
         }

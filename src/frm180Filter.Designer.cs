@@ -45,7 +45,7 @@ namespace ixnolix
             this.lb1a = new System.Windows.Forms.TextBox();
             this.listMover1 = new ixnolix.ListMover();
             this.lblInf1 = new System.Windows.Forms.TextBox();
-            this.ucLblCaptions1 = new ixnolix.UserControls.UcLblCaptions();
+            this.ucLblCaptions1 = new ixnolix.UcLblCaptions();
             this.lbFrmTit = new System.Windows.Forms.TextBox();
             this.Grp0.SuspendLayout();
             this.Grp1.SuspendLayout();
@@ -284,7 +284,7 @@ namespace ixnolix
         private System.Windows.Forms.TextBox txBtnCancel;
         private System.Windows.Forms.TextBox txBtnApply;
         private System.Windows.Forms.TextBox lblInf1;
-        private UserControls.UcLblCaptions ucLblCaptions1;
+        private UcLblCaptions ucLblCaptions1;
         private System.Windows.Forms.TextBox lbFrmTit;
     }
 }

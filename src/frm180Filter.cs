@@ -37,9 +37,9 @@ namespace ixnolix
             LodBar1.BringToFront();
 
             //Subscribe for CaptionsToolBox click e.t.c.... events
-            UserControls.UcLblCaptions.evtStartCaptionMode += CaptionsStartedEvnt;
-            UserControls.UcLblCaptions.evtSaveCaptionsEnd += CaptionsSavedEvnt;
-            UserControls.UcLblCaptions.evtEndCaptionMode += CaptionsEndEvnt;
+            UcLblCaptions.evtStartCaptionMode += CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd += CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode += CaptionsEndEvnt;
 
             isDataChanged = false;
             isLoading = false;

@@ -8,6 +8,322 @@ namespace ixnolix
 {
     public partial class frmMainApp : Form
     {
+        // Set by FormClosing; the start-up checks stop waiting and return -1 when it is set.
+        private bool isFormClosed = false;
+        private Random RN = new Random();
+
+        // Message table from Messages.XML (t_Messages: MsgId, Text, Width, Height, Icon)
+        public static DataTable dtMessages;
+        // Users (db100 t100_Users) and the logged-in user's row
+        public static DataTable dtUsers;
+        public static DataRow drUser;
+        // Captions of the module-100 forms (LabelsDb\db100Lbls)
+        public static DataTable dtMainLabels;
+        // Document viewer windows open at present
+        public static OpenForms OpenDocViewers = new OpenForms();
+
+        // Set by frmLogin: 0 none, 1 change on first login, 2 expires soon, 3 expired
+        public int flagUserChangePassword = 0;
+        public int DaysTillPassExpires = 0;
+        public frmMsgHelp FrmMsgHelp;
+
+        public frmMainApp()
+        {
+            InitializeComponent();
+
+            // Data folders first: every Dir* path is empty until DataPaths has run.
+            GlobCnst.DataPaths();
+            string[] folders = new string[] { GlobCnst.DirTemp, GlobCnst.DirTempImages, GlobCnst.DirUserData,
+                GlobCnst.DirAttach, GlobCnst.DirPdfDoc, GlobCnst.DirUserDownld, GlobCnst.DirMastDoc, GlobCnst.DirLogs };
+            foreach (string folder in folders)
+            {
+                try
+                {
+                    System.IO.Directory.CreateDirectory(folder);
+                }
+                catch (Exception ex)
+                {
+                    // The file job that needs the folder reports the error.
+                    GlobCnst.LastError = "Error creating folder: " + folder + "<br><br>" + ex.ToString();
+                }
+            }
+
+            // Screen DPI, read by the message forms and the forms that scale themselves
+            using (System.Drawing.Graphics g = this.CreateGraphics())
+            {
+                GlobCnst.DpiH = g.DpiX;
+                GlobCnst.DpiV = g.DpiY;
+            }
+            GlobCnst.isDpiScaling = (GlobCnst.DpiH > 97 || GlobCnst.DpiV > 97);
+
+            // One button a module, in BtnIndex order
+            GlobCnst.MenButns.Clear();
+            GlobCnst.MenButns.Add(new BtnCap("Document Control", 0, 120, true));
+            GlobCnst.MenButns.Add(new BtnCap("Corrective Actions", 1, 130, true));
+            GlobCnst.MenButns.Add(new BtnCap("Internal Audits", 2, 140, true));
+            GlobCnst.MenButns.Add(new BtnCap("Management Reviews", 3, 150, true));
+            GlobCnst.MenButns.Add(new BtnCap("Training", 4, 160, true));
+            GlobCnst.MenButns.Add(new BtnCap("Competence", 5, 161, true));
+            GlobCnst.MenButns.Add(new BtnCap("Personnel", 6, 162, true));
+            GlobCnst.MenButns.Add(new BtnCap("Nonconforming Products", 7, 170, true));
+            GlobCnst.MenButns.Add(new BtnCap("Suppliers", 8, 180, true));
+            GlobCnst.MenButns.Add(new BtnCap("Complaints", 9, 190, true));
+            GlobCnst.MenButns.Add(new BtnCap("Measuring Equipment", 10, 200, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Aspects", 11, 210, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Corrective Actions", 12, 220, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Audits", 13, 230, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Reviews", 14, 240, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Communications", 15, 250, true));
+            GlobCnst.MenButns.Add(new BtnCap("Env. Objectives", 16, 260, true));
+
+            // The licence status dialog is offered once its form is part of the program.
+            mnuLicStatus.Visible = (Type.GetType("ixnolix.frmTempLicStatus") != null);
+        }
+
+        private void frmMainApp_Load(object sender, EventArgs e)
+        {
+            lblLoading.Visible = true;
+        }
+
+        private void frmMainApp_Shown(object sender, EventArgs e)
+        {
+            // A failed check has shown its message; the program ends.
+            if (StartUp() == -1)
+            {
+                if (isFormClosed == false)
+                {
+                    this.Close();
+                }
+            }
+        }
+
+        private void frmMainApp_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            isFormClosed = true;
+        }
+
+        /// <summary>
+        /// Runs the start-up checks, loads users and labels, logs the user in and builds the
+        /// module buttons. Returns 1, or -1 when the program has to end.
+        /// </summary>
+        public int StartUp()
+        {
+            if (GetMessagesFromXml() == -1) { return -1; }
+            if (ReadDbBlockFile() == -1) { return -1; }
+            if (testDatabase() == -1) { return -1; }
+            if (CheckDbVersion() == -1) { return -1; }
+            if (GetTranslatedmessagesFromDB() == -1) { return -1; }
+            if (GetPrefsFromDB() == -1) { return -1; }
+            if (CopyImagesToTemp() == -1) { return -1; }
+
+            DataTable dt;
+            if (GetTable("SELECT * FROM t100_Users ", "Database\\db100", out dt) == -1) { return -1; }
+            dtUsers = dt;
+            if (GetTable("SELECT * FROM t100_Labels ", "LabelsDb\\db100Lbls", out dt) == -1) { return -1; }
+            dtMainLabels = dt;
+
+            if (isFormClosed == true) { return -1; }
+            lblLoading.Visible = false;
+
+            if (LoginUser() == -1) { return -1; }
+
+            // Password about to expire, or to be changed now
+            if (flagUserChangePassword == 2)
+            {
+                frmRegMessage frm = new frmRegMessage("1371", DaysTillPassExpires.ToString(), "", "", "");
+                frm.ShowDialog(this);
+                frm.Dispose();
+            }
+            if (flagUserChangePassword == 1 || flagUserChangePassword == 3)
+            {
+                frmRegMessage frm = new frmRegMessage("1372", "", "", "", "");
+                frm.ShowDialog(this);
+                frm.Dispose();
+            }
+
+            BuildModuleButtons();
+            return 1;
+        }
+
+        /// <summary>
+        /// Logs the user in: the command-line user and password, else the saved auto-login (unless
+        /// the administrator disallows it), else the login dialog. Returns 1, or -1 with no login.
+        /// </summary>
+        private int LoginUser()
+        {
+            int rslt = 0;
+            frmLogin frmL = new frmLogin();
+            frmL.myMainAppForm = this;
+
+            if (GlobCnst.CmdLineArgsUsername.Length > 0)
+            {
+                // Hashed as frmLogin hashes the typed password
+                byte[] pwdBytes = System.Text.Encoding.Unicode.GetBytes(GlobCnst.CmdLineArgsPassword.Trim());
+                System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
+                string pwdHashed = Convert.ToBase64String(md5.ComputeHash(pwdBytes));
+                md5.Dispose();
+                rslt = frmL.Login(GlobCnst.CmdLineArgsUsername.Trim(), pwdHashed, false);
+            }
+            else if (ixnolix.Properties.Settings.Default.isAutoLogin == true && GlobCnst.isDisallowAutoLogin == false)
+            {
+                // The saved password is already hashed
+                rslt = frmL.Login(ixnolix.Properties.Settings.Default.LoginName, ixnolix.Properties.Settings.Default.LoginPassword, false);
+            }
+
+            if (rslt == 1)
+            {
+                Permis.isAuthenticated = true;
+            }
+            else
+            {
+                frmL.ShowDialog(this);
+            }
+            frmL.Dispose();
+
+            if (Permis.isAuthenticated == false || isFormClosed == true)
+            {
+                return -1;
+            }
+
+            // The logged-in user's row
+            drUser = null;
+            foreach (DataRow row in dtUsers.Rows)
+            {
+                if (row["UserKey"].ToString() == GlobCnst.LogInUserKey.ToString())
+                {
+                    drUser = row;
+                    break;
+                }
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// Reads one table through Dx/DBWk. Returns 1, or -1 after its message.
+        /// </summary>
+        private int GetTable(string selStr, string dbNo, out DataTable dt)
+        {
+            dt = null;
+            Dx.ResetDx();
+            Dx.SelStr = selStr;
+            Dx.DbNo = dbNo;
+            DBWk.GetDaDtWk();
+
+            for (int i = 0; i < 1200; i++)
+            {
+                if (isFormClosed == true)
+                {
+                    return -1;
+                }
+                Thread.Sleep(100);
+                Application.DoEvents();
+                if (Dx.isCompleted == true)
+                {
+                    break;
+                }
+            }
+
+            if (Dx.isCompleted == false)
+            {
+                lblLoading.Visible = false;
+                MessageBox.Show("Db timed out");
+                return -1;
+            }
+
+            if (Dx.Err)
+            {
+                lblLoading.Visible = false;
+                frmErrMsg frm = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frm.ShowDialog(this);
+                frm.Dispose();
+                return -1;
+            }
+
+            dt = Dx.dt.Copy();
+            return 1;
+        }
+
+        /// <summary>
+        /// One button a module from GlobCnst.MenButns, in BtnIndex order; a module is shown when
+        /// it is visible and its window is part of the program.
+        /// </summary>
+        private void BuildModuleButtons()
+        {
+            System.Collections.Generic.List<BtnCap> butns = new System.Collections.Generic.List<BtnCap>(GlobCnst.MenButns);
+            butns.Sort(delegate (BtnCap a, BtnCap b) { return a.BtnIndex.CompareTo(b.BtnIndex); });
+
+            int top = 12;
+            foreach (BtnCap bc in butns)
+            {
+                if (bc.IsVisible == false || Type.GetType("ixnolix.frm" + bc.ModuleNo + "aModule") == null)
+                {
+                    continue;
+                }
+                Btn130 btnMod = new Btn130();
+                btnMod.Name = "btnMod" + bc.ModuleNo;
+                btnMod.Location = new System.Drawing.Point(10, top);
+                btnMod.btn.Text = bc.Text;
+                btnMod.btn.Tag = bc.ModuleNo;
+                btnMod.btn.Click += new EventHandler(btnModule_Click);
+                pnlModules.Controls.Add(btnMod);
+                top += 26;
+            }
+        }
+
+        private void btnModule_Click(object sender, EventArgs e)
+        {
+            OpenModule((int)((Control)sender).Tag);
+        }
+
+        /// <summary>
+        /// Opens the module window frmNNNaModule as an MDI child, or brings the open one forward.
+        /// </summary>
+        public void OpenModule(int moduleNo)
+        {
+            string clsName = "frm" + moduleNo + "aModule";
+            foreach (Form f in this.MdiChildren)
+            {
+                if (f.Name == clsName)
+                {
+                    if (f.WindowState == FormWindowState.Minimized)
+                    {
+                        f.WindowState = FormWindowState.Normal;
+                    }
+                    f.Activate();
+                    f.Focus();
+                    return;
+                }
+            }
+
+            Type t = Type.GetType("ixnolix." + clsName);
+            if (t == null)
+            {
+                return;
+            }
+            Form frmModule = (Form)Activator.CreateInstance(t);
+            frmModule.MdiParent = this;
+            frmModule.Show();
+        }
+
+        private void mnuLastError_Click(object sender, EventArgs e)
+        {
+            frmErrMsg frm = new frmErrMsg("1018", "", "", "", GlobCnst.LastError);
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuLicStatus_Click(object sender, EventArgs e)
+        {
+            Type t = Type.GetType("ixnolix.frmTempLicStatus");
+            if (t == null)
+            {
+                return;
+            }
+            Form frm = (Form)Activator.CreateInstance(t);
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
         /// <summary>
         /// Reads the 'tx BlockDb' file
         /// </summary>
@@ -136,7 +452,7 @@ namespace ixnolix
             }
 
             // If more than 30 mins, then last license verification was successful
-            if (tsSpan.Minutes > 30)
+            if (tsSpan.TotalMinutes > 30)
             {
                 // Clear the file, then write to the file for next verification, if the attempt fails, IxnoLix should block next time
                 // (i.e. this prevents one from ceasing the block contract by deleting the 'tx BlockDb' file)
