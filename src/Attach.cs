@@ -71,13 +71,11 @@ namespace ixnolix
 
 			// Col 1 - Attach Key - Not Visible
 			DataGridViewTextBoxColumn txtCol1 = new DataGridViewTextBoxColumn();
-			txtCol1.Width = 0;
 			txtCol1.Visible = false;
 			grdAttach.Columns.Add(txtCol1);
 
 			// Col 2 - File Ext - Not Visible
 			DataGridViewTextBoxColumn txtCol2 = new DataGridViewTextBoxColumn();
-			txtCol2.Width = 0;
 			txtCol2.Visible = false;
 			grdAttach.Columns.Add(txtCol2);
 

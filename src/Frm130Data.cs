@@ -356,6 +356,7 @@ namespace ixnolix
             try
             {
                 bool isSuccess = dsXL.Export(dt130, this.saveToFileName, outFormat, true, true);
+                if (!isSuccess) throw new Exception("Export returned false");
 
                 // The success message is shown whenever Export does not throw.
                 LodBar1.CloseBar();

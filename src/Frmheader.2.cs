@@ -9,7 +9,6 @@ namespace ixnolix
     {
         private string formName = "frmHeader";
         private System.Random RN = new System.Random();
-        private System.Windows.Forms.ComboBox cmbLogoResize;
 
         public frmHeader()
         {

@@ -30,12 +30,42 @@ namespace ixnolix
         }
 
         /// <summary>
-        /// Loads the per-module rights of the user.
+        /// Loads the per-module rights of the user from t100_Permissions (db100), the table that
+        /// frmUserPermis edits. A user with no row, or a failed read, keeps them cleared.
         /// </summary>
         public static void SetPermissions(int userKey)
         {
-            // Left empty here: the issue "User permissions" fills it from the permissions table
-            // that frmUserPermis edits.
+            Dx.ResetDx();
+            Dx.SelStr = "SELECT * FROM t100_Permissions";
+            Dx.DbNo = "Database\\" + "db100";
+            DBWk.GetDaDtWk();
+            for (int k = 0; k < 1200; k++)
+            {
+                System.Threading.Thread.Sleep(100);
+                System.Windows.Forms.Application.DoEvents();  // This makes run db Task to Completion
+                if (Dx.isCompleted) break;
+            }
+            if (!Dx.isCompleted)
+            {
+                System.Windows.Forms.MessageBox.Show("Db timed out");
+                return;
+            }
+            if (Dx.Err)
+            {
+                frmErrMsg frmE = new frmErrMsg(Dx.mid, "", "", Dx.hlp, GlobCnst.LastError);
+                frmE.ShowDialog();
+                frmE.Dispose();
+                return;
+            }
+            foreach (System.Data.DataRow r in Dx.dt.Rows)
+            {
+                if ((int)r["UserKey"] == userKey)
+                {
+                    isMd120_admin = ((int)r["Md120_admin"] == 1);
+                    isMd130_admin = ((int)r["Md130_admin"] == 1);
+                    break;
+                }
+            }
         }
     }
 }

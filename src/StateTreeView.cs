@@ -44,7 +44,7 @@ namespace ixnolix
             using (Graphics gfx = Graphics.FromImage(bitmap))
             {
                 if (renderer == null)
-                    ControlPaint.DrawMixedCheckBox(
+                    ControlPaint.DrawCheckBox(
                         gfx, rectangle, ButtonState.Normal);
                 else
                 {
@@ -53,11 +53,11 @@ namespace ixnolix
                 }
                 // Images.Add copies the bitmap's current pixels, so the one bitmap can be redrawn
                 // for the next state.
-                StateImageList.Images.Add(bitmap, Color.Transparent);
+                StateImageList.Images.Add((Bitmap)bitmap.Clone(), Color.Transparent);
 
                 // The next state is drawn over the previous one without clearing the bitmap first.
                 if (renderer == null)
-                    ControlPaint.DrawMixedCheckBox(
+                    ControlPaint.DrawCheckBox(
                         gfx, rectangle, ButtonState.Checked);
                 else
                 {
@@ -66,7 +66,7 @@ namespace ixnolix
                 }
                 // Index 1 is the checked image, matching (int)CheckState.Checked in
                 // TriStateTreeNode.
-                StateImageList.Images.Add(bitmap, Color.Transparent);
+                StateImageList.Images.Add((Bitmap)bitmap.Clone(), Color.Transparent);
 
                 if (renderer == null)
                     ControlPaint.DrawMixedCheckBox(
@@ -79,7 +79,7 @@ namespace ixnolix
                 }
                 // The order of adds fixes the index of each state image: unchecked, checked, then
                 // indeterminate.
-                StateImageList.Images.Add(bitmap, Color.Transparent);
+                StateImageList.Images.Add((Bitmap)bitmap.Clone(), Color.Transparent);
             }
         }
 

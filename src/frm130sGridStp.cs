@@ -148,7 +148,7 @@ namespace ixnolix
          this.Text = "      " + lbFrmTit.Text;
          // One character per checkbox, 19 in all. A "0" unticks the box and any other character
          // ticks it.
-         if (Properties.Settings.Default.ExpData130_Default.Length != 19)
+         if (Properties.Settings.Default.ExpData130_Default.Length < 19)
          {
              System.Windows.Forms.MessageBox.Show("Settings.Default.ExpData130_Default is malformed");
              return;
@@ -249,14 +249,14 @@ namespace ixnolix
                  }
              }
 
-             if ((int)aRow["Status"] == 1) aRow["strStatus"] = "OPEN";
-             if ((int)aRow["Status"] == 2) aRow["strStatus"] = "CLOSED";
+             if ((int)aRow["ClOutStatus"] == 1) aRow["strStatus"] = "OPEN";
+             if ((int)aRow["ClOutStatus"] == 2) aRow["strStatus"] = "CLOSED";
          }//end foreach data row
 
          // The raw code columns are dropped only after their text columns have been filled.
          dtExp.Columns.Remove("Type");
          dtExp.Columns.Remove("CatKey");
-         dtExp.Columns.Remove("Status");
+         dtExp.Columns.Remove("ClOutStatus");
          dtExp.AcceptChanges();
 
          // Fixes the 19 export columns at positions 0 to 18, one per checkbox. Any further column
@@ -265,7 +265,7 @@ namespace ixnolix
          dtExp.Columns["Title"].SetOrdinal(1);
          dtExp.Columns["strType"].SetOrdinal(2);
          dtExp.Columns["IssuedTo"].SetOrdinal(3);
-         dtExp.Columns["IssuedBy"].SetOrdinal(4);
+         dtExp.Columns["OrigUserName"].SetOrdinal(4);
          dtExp.Columns["OrigDate"].SetOrdinal(5);
          dtExp.Columns["DueDate"].SetOrdinal(6);
          dtExp.Columns["strCategory"].SetOrdinal(7);
@@ -277,10 +277,10 @@ namespace ixnolix
          dtExp.Columns["NonconDsc"].SetOrdinal(11);
          dtExp.Columns["CauseDsc"].SetOrdinal(12);
          dtExp.Columns["ActionDsc"].SetOrdinal(13);
-         dtExp.Columns["CloseoutDsc"].SetOrdinal(14);
+         dtExp.Columns["ClOutDsc"].SetOrdinal(14);
 
-         dtExp.Columns["ApprBy"].SetOrdinal(15);
-         dtExp.Columns["ApprDate"].SetOrdinal(16);
+         dtExp.Columns["ClOutSignatName"].SetOrdinal(15);
+         dtExp.Columns["ClOutSignatDate"].SetOrdinal(16);
 
          dtExp.Columns["strStatus"].SetOrdinal(17);
          dtExp.Columns["Comments"].SetOrdinal(18);

@@ -353,6 +353,7 @@ namespace ixnolix
 			else
 				Settings.Default.Fltr140_AuditDtTo = dat0b.Value;
 
+			Settings.Default.Save();
 			return 1;
 		}
 

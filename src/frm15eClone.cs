@@ -120,7 +120,7 @@ namespace ixnolix
             this.Grid1.Columns.Add(column);
             // Hidden key column read back on selection.
             column = new DataGridViewTextBoxColumn {
-                Width = 0,
+                Width = 5, // 0 throws on Mono; .NET uses MinimumWidth (5) instead
                 Visible = false
             };
             this.Grid1.Columns.Add(column);

@@ -233,6 +233,7 @@ namespace ixnolix
             {
                 Settings.Default.Fltr230_AuditDtTo = time2;
             }
+            Settings.Default.Save();
             // Always 1, so callers always get past their "> 0" check.
             return 1;
         }

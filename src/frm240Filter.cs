@@ -125,6 +125,7 @@ namespace ixnolix
                 Properties.Settings.Default.Fltr240_ReviewDtTo = dat0b.Value;
             else
                 Properties.Settings.Default.Fltr240_ReviewDtTo = dtNull2;
+            Properties.Settings.Default.Save();
             // Always reports success; both callers treat a result above zero as saved.
             return 1;
         }

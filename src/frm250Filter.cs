@@ -5,7 +5,6 @@ namespace ixnolix
     using System.Drawing;
     using System.Windows.Forms;
     using System.Collections.Generic;
-    using MyGlobals;
     using System.Drawing.Imaging;
 
     using ixnolix.Properties;

@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 
 using Neodynamic.SDK;
 using System.IO;
-using ixnolix.Common;
 
 #endregion
 

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Neodynamic.SDK;
-using ixnolix.Data;
-using ixnolix.Reports;
-using ixnolix._Code;
 
 namespace ixnolix
 {

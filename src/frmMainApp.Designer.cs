@@ -29,7 +29,12 @@ namespace ixnolix
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuUserPermis = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNewTask = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTutorials = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLastError = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicStatus = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlModules = new System.Windows.Forms.Panel();
@@ -42,20 +47,61 @@ namespace ixnolix
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuTools,
             this.mnuHelp});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
             this.menuStrip1.TabIndex = 0;
             // 
+            // mnuTools
+            // 
+            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuNewTask,
+            this.mnuHeader,
+            this.mnuUserPermis});
+            this.mnuTools.Name = "mnuTools";
+            this.mnuTools.Size = new System.Drawing.Size(48, 20);
+            this.mnuTools.Text = "Tools";
+            // 
+            // mnuNewTask
+            // 
+            this.mnuNewTask.Name = "mnuNewTask";
+            this.mnuNewTask.Size = new System.Drawing.Size(200, 22);
+            this.mnuNewTask.Text = "New task";
+            this.mnuNewTask.Click += new System.EventHandler(this.mnuNewTask_Click);
+            // 
+            // mnuHeader
+            // 
+            this.mnuHeader.Name = "mnuHeader";
+            this.mnuHeader.Size = new System.Drawing.Size(200, 22);
+            this.mnuHeader.Text = "PDF Header and Footer...";
+            this.mnuHeader.Click += new System.EventHandler(this.mnuHeader_Click);
+            // 
+            // mnuUserPermis
+            // 
+            this.mnuUserPermis.Name = "mnuUserPermis";
+            this.mnuUserPermis.Size = new System.Drawing.Size(200, 22);
+            this.mnuUserPermis.Text = "User Permissions";
+            this.mnuUserPermis.Visible = false;
+            this.mnuUserPermis.Click += new System.EventHandler(this.mnuUserPermis_Click);
+            // 
             // mnuHelp
             // 
             this.mnuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuTutorials,
             this.mnuLastError,
             this.mnuLicStatus});
             this.mnuHelp.Name = "mnuHelp";
             this.mnuHelp.Size = new System.Drawing.Size(44, 20);
             this.mnuHelp.Text = "Help";
+            // 
+            // mnuTutorials
+            // 
+            this.mnuTutorials.Name = "mnuTutorials";
+            this.mnuTutorials.Size = new System.Drawing.Size(152, 22);
+            this.mnuTutorials.Text = "Tutorials";
+            this.mnuTutorials.Click += new System.EventHandler(this.mnuTutorials_Click);
             // 
             // mnuLastError
             // 
@@ -132,7 +178,12 @@ namespace ixnolix
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mnuTools;
+        private System.Windows.Forms.ToolStripMenuItem mnuUserPermis;
+        private System.Windows.Forms.ToolStripMenuItem mnuHeader;
+        private System.Windows.Forms.ToolStripMenuItem mnuNewTask;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
+        private System.Windows.Forms.ToolStripMenuItem mnuTutorials;
         private System.Windows.Forms.ToolStripMenuItem mnuLastError;
         private System.Windows.Forms.ToolStripMenuItem mnuLicStatus;
         private System.Windows.Forms.Panel pnlModules;

@@ -127,6 +127,24 @@ namespace ixnolix
 
             if (LoginUser() == -1) { return -1; }
 
+            // A 3.x database: an administrator upgrades it now; nobody else may go on
+            if (GlobCnst.isDbNeedUpgrade)
+            {
+                if (Permis.isAdmin == false)
+                {
+                    frmRegMessage frmAsk = new frmRegMessage("1440", "", "", "", "");
+                    frmAsk.ShowDialog(this);
+                    frmAsk.Dispose();
+                    return -1;
+                }
+                frmUpgrdDb_30_40 frmUpg = new frmUpgrdDb_30_40();
+                frmUpg.MyModuleForm = this;
+                frmUpg.ShowDialog(this);
+                frmUpg.Dispose();
+                if (GlobCnst.isDbNeedUpgrade) { return -1; }
+            }
+            mnuUserPermis.Visible = Permis.isAdmin;
+
             // Password about to expire, or to be changed now
             if (flagUserChangePassword == 2)
             {
@@ -142,6 +160,7 @@ namespace ixnolix
             }
 
             BuildModuleButtons();
+            if (Properties.Settings.Default.ShowTutorOnStart) { ShowTutor(); }
             return 1;
         }
 
@@ -308,6 +327,51 @@ namespace ixnolix
         private void mnuLastError_Click(object sender, EventArgs e)
         {
             frmErrMsg frm = new frmErrMsg("1018", "", "", "", GlobCnst.LastError);
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuTutorials_Click(object sender, EventArgs e)
+        {
+            ShowTutor();
+        }
+
+        /// <summary>
+        /// Opens the tutorials at the folder of the active module window (100: none open).
+        /// </summary>
+        private void ShowTutor()
+        {
+            int modNo = 100;
+            frmModule frmM = this.ActiveMdiChild as frmModule;
+            if (frmM != null)
+            {
+                modNo = frmM.ModuleNo;
+            }
+            frmTutor frm = new frmTutor(modNo);
+            frm.MyModuleForm = this;
+            frm.Show();
+        }
+
+        private void mnuNewTask_Click(object sender, EventArgs e)
+        {
+            frmTaskAddNew frm = new frmTaskAddNew();
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuHeader_Click(object sender, EventArgs e)
+        {
+            frmHeader frm = new frmHeader();
+            frm.MyModuleForm = this;
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuUserPermis_Click(object sender, EventArgs e)
+        {
+            if (!Permis.isAdmin) { return; }
+            frmUserPermis frm = new frmUserPermis();
+            frm.MyModuleForm = this;
             frm.ShowDialog(this);
             frm.Dispose();
         }

@@ -207,6 +207,7 @@ namespace ixnolix
                 if (grid.Columns[i].Visible)
                     firstCol = i;
             }
+            grid.AutoResizeColumns();
             foreach (DataGridViewRow r in grid.Rows)
             {
                 if (r.Cells[keyCol].Value.ToString() == keyToSelect.ToString())

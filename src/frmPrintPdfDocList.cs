@@ -6,8 +6,6 @@ using System.IO;
 using System.Data.Common;
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.PageElements;
-using Keyoti.RapidSpell;
-using VistaDB.DDA;
 using VistaDB.Provider;
 using Label = ceTe.DynamicPDF.PageElements.Label;
  

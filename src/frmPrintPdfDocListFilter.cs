@@ -153,7 +153,7 @@ namespace ixnolix
             if (GlobCnst.isLodngBar) return;
 
             // convert values and nodes into global
-            releaseDateFrom = datReleaseDateFrom.Checked ? datReleaseDateFrom.Value : DateTime.MinValue;
+            releaseDateFrom = datReleaseDateFrom.Checked ? datReleaseDateFrom.Value.Date : DateTime.MinValue;
             // An unchecked picker leaves that end open: MinValue and MaxValue let any date pass on
             // that side of the inclusive range.
             releaseDateTo = datReleaseDateTo.Checked ? datReleaseDateTo.Value : DateTime.MaxValue;
@@ -454,7 +454,8 @@ namespace ixnolix
             // typed.
             AppProperties.Settings.Default.PrintDocsFldState.Clear();
             SaveFolderState(stateTreeView1.Nodes);
-            AppProperties.Settings.Default.DocExportLocat = txFldrPath.Text;
+            if (isExport)
+                AppProperties.Settings.Default.DocExportLocat = txFldrPath.Text;
             AppProperties.Settings.Default.Save();
         }
 
@@ -515,7 +516,7 @@ namespace ixnolix
                         break;
                     }
                 }
-                if (I > 98)
+                if (I > 99)
                 {
                     frmMsg = new frmRegMessage("1697", "", "", "", "");
                     frmMsg.ShowDialog(this);
@@ -531,7 +532,7 @@ namespace ixnolix
             // we are going to need all these to loop through all documents.
 
             // convert values and nodes into global
-            releaseDateFrom = datReleaseDateFrom.Checked ? datReleaseDateFrom.Value : DateTime.MinValue;
+            releaseDateFrom = datReleaseDateFrom.Checked ? datReleaseDateFrom.Value.Date : DateTime.MinValue;
             releaseDateTo = datReleaseDateTo.Checked ? datReleaseDateTo.Value : DateTime.MaxValue;
             checkedNodes = checkedNodeNamesToList(stateTreeView1.Nodes);
             if (datReleaseDateFrom.Checked || datReleaseDateTo.Checked)

@@ -76,7 +76,8 @@ namespace ixnolix
             lblTitle.Text = drRec[titleCol].ToString();
             Text = lblNo.Text + "  " + lblTitle.Text;
             Attach1.dtAttach = module.dtAttach;
-            Attach1.LoadAttach(false, key, ModuleNo);
+            // Once shown: Attach's own Load disables its buttons, and LoadAttach enables Add New.
+            Shown += delegate { Attach1.LoadAttach(false, key, ModuleNo); };
         }
 
         /// <summary>

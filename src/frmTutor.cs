@@ -1,4 +1,3 @@
-using Keyoti.RapidSpell;
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -506,10 +505,9 @@ namespace ixnolix
             
             if (pnlMenu.Visible)
             {
-                // From the menu this first starts the selected tutorial, which shows page 1 and
-                // sets CurrentPage to 1, and then advances, so Next from the menu lands on page 2
-                // when that file exists.
+                // From the menu this starts the selected tutorial, which shows page 1.
                 btnStart_Click(this, new EventArgs());
+                return;
             }
             
             DisplayPage(CurrentPage + 1);
@@ -672,11 +670,15 @@ namespace ixnolix
                 return;
             }
 
-            // A folder with no children falls through with its own tag, whose TutorKey
-            // BuildFolderTree always sets to 1.
+            // A folder with no children has no tutorial to start.
             if (((tvNode)treeViewMenu.SelectedNode.Tag).NodeType == "F" && treeViewMenu.SelectedNode.Nodes.Count > 0)
             {
                  treeViewMenu.SelectedNode = treeViewMenu.SelectedNode.Nodes[0];
+            }
+
+            if (((tvNode)treeViewMenu.SelectedNode.Tag).NodeType == "F")
+            {
+                return;
             }
 
             //------------------------------

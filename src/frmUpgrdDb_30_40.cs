@@ -174,9 +174,9 @@ namespace ixnolix
             btnClose.Enabled = false;
             picTst100.Image = ixnolix.Properties.Resources.TestProgress;
             // Block Database Folder
-            if (MakeDbBlockFile(GlobCnst.DirDataBas)<0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; return; }
+            if (MakeDbBlockFile(GlobCnst.DirDataBas)<0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; }
             // Block LablesDb Folder
-            if (MakeDbBlockFile(GlobCnst.DataRootPath + @"LabelsDb\") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; return; }
+            if (MakeDbBlockFile(GlobCnst.DataRootPath + @"LabelsDb\") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; UnblockDbFolders(); return; }
             // Check File on Server
             foreach (string strItem in DbFlNamesCollect)
             {
@@ -199,21 +199,21 @@ namespace ixnolix
                 }
                 if (!Fx.isCompleted)
                 {
-                    MessageBox.Show("Fl download timed out"); btnClose.Enabled = true; return;
+                    MessageBox.Show("Fl download timed out"); UnblockDbFolders(); return;
                 }
                 // error on server
                 if (Fx.Err)
                 {
                     btnClose.Enabled = true;
                     frmErrMsg MssgDlg = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
-                    MssgDlg.ShowDialog(this); MssgDlg.Dispose(); btnClose.Enabled = true;
+                    MssgDlg.ShowDialog(this); MssgDlg.Dispose(); UnblockDbFolders();
                     return;
                 }
-                // An intReturn below 1 is treated as a missing file. The Database folder lock is
+                // An intReturn below 1 is treated as a missing file. Both locks are
                 // released and message "1438" names the file.
                 if (Fx.intReturn < 1)
                 {
-                    DeleteBlockingFile(GlobCnst.DirDataBas);
+                    UnblockDbFolders();
                     frmRegMessage frm1 = new frmRegMessage("1438", strItem, GlobCnst.DataFldName, "", "");
                     frm1.ShowDialog(this); frm1.Dispose();
                     picTst100.Image = ixnolix.Properties.Resources.TestFail;
@@ -236,21 +236,21 @@ namespace ixnolix
                 }
                 if (!Fx.isCompleted)
                 {
-                    MessageBox.Show("Fl download timed out"); btnClose.Enabled = true; return;
+                    MessageBox.Show("Fl download timed out"); UnblockDbFolders(); return;
                 }
                 // error on server
                 if (Fx.Err)
                 {
                     btnClose.Enabled = true;
                     frmErrMsg MssgDlg = new frmErrMsg(Fx.mid, "", "", Fx.hlp, GlobCnst.LastError);
-                    MssgDlg.ShowDialog(this); MssgDlg.Dispose(); btnClose.Enabled = true;
+                    MssgDlg.ShowDialog(this); MssgDlg.Dispose(); UnblockDbFolders();
                     return;
                 }
-                // An intReturn below 1 is treated as a missing label file. The LabelsDb lock is
+                // An intReturn below 1 is treated as a missing label file. Both locks are
                 // released and message "1444" names the file.
                 if (Fx.intReturn < 1)
                 {
-                    DeleteBlockingFile(GlobCnst.DataRootPath + @"LabelsDb\");
+                    UnblockDbFolders();
                     frmRegMessage frm1 = new frmRegMessage("1444", strItem, GlobCnst.DataFldName, "", "");
                     frm1.ShowDialog(this); frm1.Dispose();
                     picTst100.Image = ixnolix.Properties.Resources.TestFail;
@@ -265,7 +265,7 @@ namespace ixnolix
                 if (TestDbExclusiveConnection(strItem, GlobCnst.DirDataBas) < 0) 
                 { 
                     picTst100.Image = ixnolix.Properties.Resources.TestFail; 
-                    btnClose.Enabled = true; 
+                    UnblockDbFolders(); 
                     return; 
                 }                
             }
@@ -275,17 +275,17 @@ namespace ixnolix
                 if (TestDbExclusiveConnection(strItem, GlobCnst.DataRootPath + @"LabelsDb\") < 0) 
                 { 
                     picTst100.Image = ixnolix.Properties.Resources.TestFail; 
-                    btnClose.Enabled = true; 
+                    UnblockDbFolders(); 
                     return; 
                 }                
             }
             // Backup Database files ***********
-            if (BackupDb("Database") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; }
+            if (BackupDb("Database") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; UnblockDbFolders(); return; }
             // Together with the Database backup above, all four folders are copied before any step
             // runs, so a restore has a copy to return to. The first failed backup stops the run.
-            if (BackupDb("LabelsDb") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; }
-            if (BackupDb("MasterDocs") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; }
-            if (BackupDb("PdfDocs") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; }
+            if (BackupDb("LabelsDb") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; UnblockDbFolders(); return; }
+            if (BackupDb("MasterDocs") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; UnblockDbFolders(); return; }
+            if (BackupDb("PdfDocs") < 0) { picTst100.Image = ixnolix.Properties.Resources.TestFail; UnblockDbFolders(); return; }
             // *********************
             picTst110.Image = null;
             // This clears indicators left by an earlier run. picTst100 keeps its progress image
@@ -599,11 +599,11 @@ namespace ixnolix
                 if (CreateLablesDb() > 0)
                 {
                    picTst270.Image = ixnolix.Properties.Resources.TestOk;
-                   // The Database lock is removed before isDbNeedUpgrade is cleared. If removal
+                   // Both locks are removed before isDbNeedUpgrade is cleared. If removal
                    // fails, the flag stays set and the form stays open.
-                   if (DeleteBlockingFile(GlobCnst.DirDataBas) < 0) 
+                   if (DeleteBlockingFile(GlobCnst.DirDataBas) < 0 || DeleteBlockingFile(GlobCnst.DataRootPath + @"LabelsDb\") < 0) 
                        { 
-                           picTst270.Image = ixnolix.Properties.Resources.TestFail; return; 
+                           picTst270.Image = ixnolix.Properties.Resources.TestFail; btnClose.Enabled = true; return; 
                        }
                    GlobCnst.isDbNeedUpgrade = false;
                    frmRegMessage frm1 = new frmRegMessage("1439", "", "", "", "");

@@ -40,6 +40,15 @@ namespace ixnolix
             _IsHide = ishide;
         }
 
+        /// <summary>
+        /// Without the hidden flag the caption box is hidden, as the four-argument calls have it
+        /// for titles, groups and buttons.
+        /// </summary>
+        public Lbl(Control cntrl, TextBox txbox, int id)
+            : this(cntrl, txbox, id, true)
+        {
+        }
+
         #endregion
 
         #region public declarations

@@ -8,6 +8,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace Neodynamic.SDK
 {
@@ -39,13 +40,17 @@ namespace Neodynamic.SDK
 		/// <summary>
 		/// Draws the canvas and writes it to path in ImageFormat. JPEG keeps no
 		/// transparency, so for Jpeg the canvas is flattened onto white first.
+		/// The file is written through a FileStream, so that the program's
+		/// backslash paths are mapped as for its other files (Bitmap.Save(path)
+		/// hands the path to the native library unchanged).
 		/// </summary>
 		public void Save(string path)
 		{
 			bool isJpeg = ImageFormat == ImageDrawFormat.Jpeg;
 			using (Bitmap bmp = Draw(isJpeg))
+			using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 			{
-				bmp.Save(path, isJpeg ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
+				bmp.Save(fs, isJpeg ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
 			}
 		}
 

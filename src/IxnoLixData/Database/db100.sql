@@ -64,6 +64,34 @@ INSERT INTO t100_Users (UserKey, LoginName, Pswd, FullName, Status, IsAdmin, IsD
     (2, 'user', 'nOS1h58/y1qYQlR76+GR4Q==', 'Demo User', 1, 0, 0, 1, 0, 0, 1, '2024-01-01 00:00:00', 0, '', '',
         '2024-01-01 00:00:00', 1);
 
+-- Permissions that frmUserPermis edits and Permis.SetPermissions loads: one row a user, one column a
+-- permission node of its tree (1 = granted). Saving writes IsAdmin to t100_Users.IsAdmin too, which
+-- frmLogin reads and the tree shows.
+CREATE TABLE t100_Permissions (
+    UserKey INT PRIMARY KEY,
+    IsAdmin INT,
+    Md120_admin INT,
+    Md130_admin INT,
+    Md140_admin INT,
+    Md150_admin INT,
+    Md160_admin INT,
+    Md170_admin INT,
+    Md180_admin INT,
+    Md190_admin INT,
+    Md200_admin INT,
+    Md210_admin INT,
+    Md220_admin INT,
+    Md230_admin INT,
+    Md240_admin INT,
+    Md250_admin INT,
+    Md260_admin INT
+);
+INSERT INTO t100_Permissions (UserKey, IsAdmin, Md120_admin, Md130_admin, Md140_admin, Md150_admin, Md160_admin,
+    Md170_admin, Md180_admin, Md190_admin, Md200_admin, Md210_admin, Md220_admin, Md230_admin, Md240_admin,
+    Md250_admin, Md260_admin) VALUES
+    (1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
+    (2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+
 CREATE TABLE t100_OldPasswords (
     OldPswdKey INT PRIMARY KEY,
     UserKey INT,

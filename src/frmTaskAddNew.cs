@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ixnolix
+{
+    /// <summary>
+    /// A new task of the logged-in user (db100 t100_Tasks), opened from the main window's menu
+    /// "New task": the user types its title and due date and may attach files. Attach is in
+    /// add-new mode, so its Add New first asks (1583) to save the task, through
+    /// SaveFromAttachControl, and then uploads the file under the task's new key.
+    /// </summary>
+    public class frmTaskAddNew : frmRecord
+    {
+        private TextBox txTitle = new TextBox();
+        private Label lblDueDate = new Label();
+        private DateTimePicker dtpDueDate = new DateTimePicker();
+
+        public frmTaskAddNew()
+        {
+            ModuleNo = 100;
+            RecKey = -1;
+            Text = "New task";
+            lblNo.Text = "New task";
+            lblTitle.Text = "Title";
+            lblTitle.Location = new Point(12, 36);
+            txTitle.Location = new Point(90, 33);
+            txTitle.Width = 360;
+            txTitle.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            lblDueDate.Text = "Due date";
+            lblDueDate.Location = new Point(12, 64);
+            lblDueDate.AutoSize = true;
+            dtpDueDate.Location = new Point(90, 61);
+            dtpDueDate.Width = 120;
+            dtpDueDate.Format = DateTimePickerFormat.Short;
+            pnlTop.Height = 90;
+            pnlTop.Controls.Add(txTitle);
+            pnlTop.Controls.Add(lblDueDate);
+            pnlTop.Controls.Add(dtpDueDate);
+            Shown += frmTaskAddNew_Shown;
+        }
+
+        /// <summary>
+        /// Once shown, since Attach's own Load disables its buttons and LoadAttach enables Add New.
+        /// </summary>
+        private void frmTaskAddNew_Shown(object sender, EventArgs e)
+        {
+            Attach1.dtAttach = frmModule.ReadAttach(this, ModuleNo);
+            if (Attach1.dtAttach == null)
+            {
+                Close();
+                return;
+            }
+            Attach1.LoadAttach(true, 0, ModuleNo);
+        }
+
+        /// <summary>
+        /// Saves the task (open, of the logged-in user) and returns its new key; -1 when it could
+        /// not be saved. Called by Attach before the first upload.
+        /// </summary>
+        public override int SaveFromAttachControl()
+        {
+            DataTable dt = frmModule.ReadTable(this, "Database\\db100", "SELECT * FROM t100_Tasks");
+            if (dt == null)
+            {
+                return -1;
+            }
+            int key = 1;
+            foreach (DataRow r in dt.Rows)
+            {
+                if (Convert.ToInt32(r["TaskKey"]) >= key)
+                {
+                    key = Convert.ToInt32(r["TaskKey"]) + 1;
+                }
+            }
+            DataRow dr = dt.NewRow();
+            dr["TaskKey"] = key;
+            dr["Title"] = txTitle.Text;
+            dr["DueDate"] = dtpDueDate.Value.Date;
+            dr["UserKey"] = GlobCnst.LogInUserKey;
+            dr["Status"] = 1;
+            dt.Rows.Add(dr);
+            if (!frmModule.WriteTable(this))
+            {
+                return -1;
+            }
+
+            // The task is saved: from now on the window shows it, as the other record windows do.
+            RecKey = key;
+            txTitle.ReadOnly = true;
+            dtpDueDate.Enabled = false;
+            Text = txTitle.Text;
+            return key;
+        }
+    }
+}

@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ixnolix.Tests
+{
+    public class AttachTests
+    {
+        /// <summary>
+        /// Answers the program's file dialogs as a user who types a full path and presses the
+        /// dialog's own Open/Save button (Mono's file dialog is a managed form).
+        /// </summary>
+        private sealed class FileDialogs : IDisposable
+        {
+            public Queue<string> Paths = new Queue<string>();
+            public int Answered;
+            private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+            public FileDialogs()
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm" || !f.Visible || Paths.Count == 0)
+                            continue;
+                        FileDialog fd = (FileDialog)Field(f, "owner");
+                        ((ComboBox)Field(fd, "fileNameComboBox")).Text = Paths.Dequeue();
+                        Answered++;
+                        TestUtil.Call(fd, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+            {
+                Thread.Sleep(20);
+                Application.DoEvents();
+            }
+            Assert.True(done());
+        }
+
+        // Pumps a while longer so that a job that should not start has had its chance to.
+        private static void PumpFor(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Thread.Sleep(20);
+                Application.DoEvents();
+            }
+        }
+
+        private static DataGridView Grid(Attach a)
+        {
+            return (DataGridView)Field(a, "grdAttach");
+        }
+
+        // A click on one of the panel's buttons, as the user makes it: only an enabled button.
+        private static void Click(Attach a, string button)
+        {
+            BtnGray80Label btn = ((BtnGray80)Field(a, button)).btn;
+            Assert.True(btn.Enabled, button + " is enabled");
+            TestUtil.Call(btn, "OnClick", EventArgs.Empty);
+        }
+
+        private static void SelectRow(Attach a, string fileName)
+        {
+            DataGridView g = Grid(a);
+            foreach (DataGridViewRow r in g.Rows)
+            {
+                if (r.Cells[0].Value.ToString() == fileName)
+                {
+                    g.CurrentCell = r.Cells[0];
+                    r.Selected = true;
+                    TestUtil.Call(g, "OnCellClick", new DataGridViewCellEventArgs(0, r.Index));
+                }
+            }
+        }
+
+        private static string KeyOf(Attach a, string fileName)
+        {
+            foreach (DataGridViewRow r in Grid(a).Rows)
+                if (r.Cells[0].Value.ToString() == fileName)
+                    return r.Cells[1].Value.ToString();
+            return null;
+        }
+
+        private static DataTable Read(Form owner, string db, string sel)
+        {
+            return frmModule.ReadTable(owner, db, sel);
+        }
+
+        private static frmTaskAddNew OpenTask()
+        {
+            frmTaskAddNew f = new frmTaskAddNew();
+            f.Show();
+            Pump(() => f.Attach1.dtAttach != null);
+            PumpFor(200);
+            return f;
+        }
+
+        private static string MakeFiles(string dir)
+        {
+            Directory.CreateDirectory(dir);
+            using (Bitmap b = new Bitmap(40, 30))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.Clear(Color.Red);
+                b.Save(Path.Combine(dir, "plan.png"), ImageFormat.Png);
+            }
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "notes of the task");
+            return dir;
+        }
+
+        [Fact]
+        public void NewTaskIsSavedWithItsAttachmentsWhichOpenAndDelete()
+        {
+            string root = TestUtil.FreshData();
+            GlobCnst.LogInUserKey = 1;
+            string src = MakeFiles(Path.Combine(root, "..", "src"));
+            string saveAs = Path.Combine(root, "..", "saved-notes.txt");
+            frmTaskAddNew f = null;
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (FileDialogs fd = new FileDialogs())
+            {
+                try
+                {
+                    f = OpenTask();
+                    Attach a = f.Attach1;
+                    ((TextBox)Field(f, "txTitle")).Text = "Review the supplier list";
+                    ((DateTimePicker)Field(f, "dtpDueDate")).Value = new DateTime(2030, 5, 17);
+
+                    // add-new mode: Add New asks to save the task first, then uploads
+                    fd.Paths.Enqueue(Path.Combine(src, "plan.png"));
+                    Click(a, "btnAddNew");
+                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    Assert.Equal(new[] { "1583" }, d.Ids.ToArray());
+                    DataTable tasks = Read(f, "Database\\db100", "SELECT * FROM t100_Tasks");
+                    DataRow task = tasks.Rows.Cast<DataRow>().Single(r => r["Title"].ToString() == "Review the supplier list");
+                    int taskKey = Convert.ToInt32(task["TaskKey"]);
+                    Assert.Equal(taskKey, f.RecKey);
+                    Assert.Equal(new DateTime(2030, 5, 17), (DateTime)task["DueDate"]);
+                    Assert.Equal(1, Convert.ToInt32(task["UserKey"]));
+                    Assert.Equal(1, Convert.ToInt32(task["Status"]));
+
+                    // then a second file, without asking again
+                    fd.Paths.Enqueue(Path.Combine(src, "notes.txt"));
+                    Click(a, "btnAddNew");
+                    Pump(() => Grid(a).Rows.Count == 2 && !GlobCnst.isLodngBar);
+                    Assert.Single(d.Ids);
+                    Assert.Equal(2, fd.Answered);
+
+                    DataTable att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
+                    Assert.Equal(2, att.Rows.Count);
+                    foreach (DataRow r in att.Rows)
+                    {
+                        Assert.Equal(taskKey, Convert.ToInt32(r["ItemKey"]));
+                        Assert.Equal(100, Convert.ToInt32(r["ModuleNo"]));
+                        string name = r["FileName"].ToString();
+                        Assert.Equal(KeyOf(a, name), r["AttachKey"].ToString());
+                        Assert.Equal(Path.GetExtension(name), r["FileExt"].ToString());
+                        Assert.Equal(File.ReadAllBytes(Path.Combine(src, name)),
+                            File.ReadAllBytes((GlobCnst.DirAttach + r["AttachKey"] + "]" + name).Replace('\\', '/')));
+                    }
+
+                    // open the picture: a viewer, listed once with the attachment's key
+                    string pngKey = KeyOf(a, "plan.png");
+                    SelectRow(a, "plan.png");
+                    Click(a, "btnOpen");
+                    Pump(() => frmMainApp.OpenDocViewers.Count == 1);
+                    Form viewer = frmMainApp.OpenDocViewers[0];
+                    Assert.IsType<frmAttachViewer>(viewer);
+                    Assert.Equal(pngKey, viewer.Tag.ToString());
+                    Assert.True(viewer.Visible);
+                    PictureBox pic = viewer.Controls.OfType<PictureBox>().Single();
+                    Assert.Equal(new Size(40, 30), pic.Image.Size);
+                    Click(a, "btnOpen");
+                    PumpFor(600);
+                    Assert.Single(frmMainApp.OpenDocViewers);
+                    viewer.Close();
+                    Assert.Empty(frmMainApp.OpenDocViewers);
+
+                    // open the text file: saved where the user says
+                    fd.Paths.Enqueue(saveAs);
+                    SelectRow(a, "notes.txt");
+                    Click(a, "btnOpen");
+                    Pump(() => File.Exists(saveAs) && !GlobCnst.isLodngBar);
+                    Assert.Equal("notes of the task", File.ReadAllText(saveAs));
+
+                    // delete the picture: file, row and grid line go
+                    SelectRow(a, "plan.png");
+                    Click(a, "btnDelete");
+                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    Assert.Equal(new[] { "1583", "1585" }, d.Ids.ToArray());
+                    Assert.False(File.Exists((GlobCnst.DirAttach + pngKey + "]plan.png").Replace('\\', '/')));
+                    att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
+                    Assert.Equal("notes.txt", att.Rows.Cast<DataRow>().Single()["FileName"].ToString());
+
+                    // the record read again lists what was left
+                    a.dtAttach = frmModule.ReadAttach(f, 100);
+                    a.ClearGrid();
+                    a.LoadAttach(false, taskKey, 100);
+                    Assert.Equal(new[] { "notes.txt" }, Grid(a).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray());
+                    a.LoadAttach(false, taskKey + 1, 100);
+                    Assert.Equal(0, Grid(a).Rows.Count);
+                }
+                finally
+                {
+                    if (f != null)
+                        f.Close();
+                    for (int i = frmMainApp.OpenDocViewers.Count - 1; i >= 0; i--)
+                        frmMainApp.OpenDocViewers[i].Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AddNewKeepsTheLimitsAndReplacesAFileOfTheSameName()
+        {
+            string root = TestUtil.FreshData();
+            GlobCnst.LogInUserKey = 1;
+            string src = MakeFiles(Path.Combine(root, "..", "src"));
+            string src2 = Path.Combine(root, "..", "src2");
+            Directory.CreateDirectory(src2);
+            File.WriteAllText(Path.Combine(src2, "notes.txt"), "second version");
+            string big = Path.Combine(root, "..", "big.pdf");
+            using (FileStream fs = new FileStream(big, FileMode.Create))
+                fs.SetLength(Limit.AttachFlSize + 1);
+            frmTaskAddNew f = null;
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (FileDialogs fd = new FileDialogs())
+            {
+                try
+                {
+                    f = OpenTask();
+                    Attach a = f.Attach1;
+                    const int itemKey = 7;
+
+                    // a record that holds the most attachments allowed: refused before the file dialog
+                    DataTable full = a.dtAttach.Clone();
+                    for (int i = 0; i < Limit.m100Attachments; i++)
+                        full.Rows.Add(1000 + i, itemKey, 100, "f" + i + ".pdf", ".pdf", 0);
+                    a.dtAttach = full;
+                    a.LoadAttach(false, itemKey, 100);
+                    Click(a, "btnAddNew");
+                    Pump(() => d.Ids.Count == 1);
+                    PumpFor(400);
+                    Assert.Equal("1579", d.Ids[0]);
+                    Assert.Equal(0, fd.Answered);
+
+                    // a file larger than the limit: refused, nothing stored
+                    a.dtAttach = frmModule.ReadAttach(f, 100);
+                    a.LoadAttach(false, itemKey, 100);
+                    fd.Paths.Enqueue(big);
+                    Click(a, "btnAddNew");
+                    Pump(() => d.Ids.Count == 2);
+                    Assert.Equal("1466", d.Ids[1]);
+                    Assert.Empty(Directory.GetFiles(GlobCnst.DirAttach.Replace('\\', '/')));
+                    Assert.Equal(0, Read(f, "Database\\db110", "SELECT * FROM t110_Attach").Rows.Count);
+                    Assert.Equal(0, Grid(a).Rows.Count);
+
+                    // a file of a name already attached replaces it under the same key
+                    fd.Paths.Enqueue(Path.Combine(src, "notes.txt"));
+                    Click(a, "btnAddNew");
+                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    string key = KeyOf(a, "notes.txt");
+                    fd.Paths.Enqueue(Path.Combine(src2, "notes.txt"));
+                    Click(a, "btnAddNew");
+                    Pump(() => d.Ids.Count == 3);
+                    Assert.Equal("1584", d.Ids[2]);
+                    Pump(() => fd.Paths.Count == 0 && !GlobCnst.isLodngBar);
+                    PumpFor(400);
+                    Assert.Equal(1, Grid(a).Rows.Count);
+                    Assert.Equal(key, KeyOf(a, "notes.txt"));
+                    Assert.Equal(new[] { key + "]notes.txt" }, Directory.GetFiles(GlobCnst.DirAttach.Replace('\\', '/')).Select(Path.GetFileName).ToArray());
+                    Assert.Equal("second version", File.ReadAllText((GlobCnst.DirAttach + key + "]notes.txt").Replace('\\', '/')));
+                    DataTable att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
+                    Assert.Equal(key, att.Rows.Cast<DataRow>().Single()["AttachKey"].ToString());
+                    Assert.Equal(key, a.dtAttach.Rows.Cast<DataRow>().Single()["AttachKey"].ToString());
+                }
+                finally
+                {
+                    if (f != null)
+                        f.Close();
+                }
+            }
+        }
+    }
+}

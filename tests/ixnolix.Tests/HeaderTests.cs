@@ -1,0 +1,397 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Neodynamic.SDK;
+using Xunit;
+
+namespace ixnolix.Tests
+{
+    /// <summary>
+    /// The header and footer designer (frmHeader), driven through its own handlers; its colour,
+    /// font and file dialogs are answered as a user would.
+    /// </summary>
+    public class HeaderTests
+    {
+        private static string root;
+
+        /// <summary>Fresh demo data; DirTemp and DirTempImages of their own, filled as start-up fills them.</summary>
+        private static void NewData()
+        {
+            root = TestUtil.FreshData();
+            GlobCnst.DirTemp = root + "Temp\\";
+            GlobCnst.DirTempImages = root + "TempImages\\";
+            Directory.CreateDirectory(root + "Temp");
+            Directory.CreateDirectory(root + "TempImages");
+            foreach (string f in new[] { "Header1.png", "Header2.png", "Footer1.png" })
+                File.Copy(root + "Images/" + f, root + "TempImages/" + f);
+        }
+
+        /// <summary>Shows the designer and waits until its LoadForm has run (300 ms after Shown).</summary>
+        private static frmHeader Open()
+        {
+            frmHeader f = new frmHeader();
+            f.Show();
+            for (int i = 0; i < 500 && Get<ComboBox>(f, "cmbLogoResize").Items.Count == 0; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+            Assert.NotNull(Get<ImageDraw>(f, "imgDrawHd1"));
+            return f;
+        }
+
+        private static T Get<T>(frmHeader f, string field)
+        {
+            return (T)typeof(frmHeader).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        }
+
+        private static void Down(frmHeader f, string handler, object sender)
+        {
+            TestUtil.Call(f, handler, sender, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        private static Bitmap Preview(frmHeader f, string pic)
+        {
+            return (Bitmap)Get<PictureBox>(f, pic).Image;
+        }
+
+        /// <summary>True when every pixel of a is white.</summary>
+        private static bool IsBlank(Bitmap a)
+        {
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) return false;
+            return true;
+        }
+
+        private static bool Same(Bitmap a, Bitmap b)
+        {
+            if (a.Size != b.Size) return false;
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y).ToArgb() != b.GetPixel(x, y).ToArgb()) return false;
+            return true;
+        }
+
+        private static Bitmap ReadPng(string path)
+        {
+            using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(path)))
+            using (Image i = Image.FromStream(ms))
+                return new Bitmap(i);
+        }
+
+        /// <summary>
+        /// Runs a handler that opens a dialog, and answers the dialog (the first visible form that
+        /// is not the designer) with answer, as a user would.
+        /// </summary>
+        private static void WithDialog(Action handler, Action<Form> answer)
+        {
+            bool answered = false;
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (d is frmHeader || !d.Visible || answered) continue;
+                    answered = true;
+                    t.Stop();
+                    answer(d);
+                }
+            };
+            t.Start();
+            handler();
+            t.Stop();
+            t.Dispose();
+            Assert.True(answered);
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control ch in c.Controls)
+            {
+                yield return ch;
+                foreach (Control g in All(ch)) yield return g;
+            }
+        }
+
+        /// <summary>Types a full path into a file dialog's file name box and presses Open.</summary>
+        private static Action<Form> PickFile(string path)
+        {
+            return delegate (Form d)
+            {
+                ComboBox name = All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.Visible);
+                name.Text = path;
+                All(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+        }
+
+        /// <summary>Presses a dialog's OK button.</summary>
+        private static void PressOk(Form d)
+        {
+            All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+
+        private static string NewLogo()
+        {
+            string fl = root + "logo.png";
+            using (Bitmap b = new Bitmap(200, 110))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.Transparent);
+                    g.FillEllipse(Brushes.Red, 0, 0, 110, 110);
+                    g.FillRectangle(Brushes.Blue, 120, 10, 70, 90);
+                }
+                using (FileStream fs = new FileStream(fl, FileMode.Create))
+                    b.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return fl;
+        }
+
+        [Fact]
+        public void TypedTextLinesShowInThePreviewOfTheChosenTab()
+        {
+            NewData();
+            using (frmHeader f = Open())
+            {
+                Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
+                Button btnTx2 = Get<Button>(f, "btnTx2");
+                TextBox txtText2 = Get<TextBox>(f, "txtText2");
+                Assert.False(txtText2.Enabled);
+                Down(f, "btn_MouseDown", btnTx2);
+                Assert.True(txtText2.Enabled);
+                txtText2.Text = "ACME Manufacturing Ltd.";
+                Assert.Equal("ACME Manufacturing Ltd.", Get<TextElement>(f, "txtElemText2Hd1").Text);
+                Assert.False(IsBlank(Preview(f, "picPreviewHd1")));
+                Assert.True(Get<Button>(f, "btnApply").Enabled);
+
+                // The footer tab edits the footer's lines; the boxes show its (empty) texts.
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal("", txtText2.Text);
+                Down(f, "btn_MouseDown", btnTx2);
+                txtText2.Text = "Uncontrolled when printed";
+                Assert.Equal("Uncontrolled when printed", Get<TextElement>(f, "txtElemText2Ft1").Text);
+                Assert.Equal("ACME Manufacturing Ltd.", Get<TextElement>(f, "txtElemText2Hd1").Text);
+                Assert.False(IsBlank(Preview(f, "picPreviewFt1")));
+
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
+                Assert.Equal("ACME Manufacturing Ltd.", txtText2.Text);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void FontAndColorDialogsChangeTheChosenLine()
+        {
+            NewData();
+            using (frmHeader f = Open())
+            {
+                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
+                Get<TextBox>(f, "txtText1").Text = "Quality Manual";
+                TextElement el = Get<TextElement>(f, "txtElemText1Hd1");
+
+                WithDialog(() => TestUtil.Call(f, "btnFont_Click", f, EventArgs.Empty), delegate (Form d)
+                {
+                    Get<FontDialog>(f, "fontDialog1").Font = new Font("DejaVu Serif", 16f, FontStyle.Bold | FontStyle.Italic);
+                    PressOk(d);
+                });
+                Assert.Equal(16f, el.Font.Size);
+                Assert.True(el.Font.Bold);
+                Assert.True(el.Font.Italic);
+
+                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(0, 0, 160);
+                WithDialog(() => TestUtil.Call(f, "btnFontColor_Click", f, EventArgs.Empty), PressOk);
+                Assert.Equal(Color.FromArgb(0, 0, 160).ToArgb(), el.ForeColor.ToArgb());
+                Bitmap p = Preview(f, "picPreviewHd1");
+                bool blue = false;
+                for (int x = 300; x < 500 && !blue; x++)
+                    for (int y = 0; y < 40 && !blue; y++)
+                        blue = p.GetPixel(x, y).ToArgb() == Color.FromArgb(0, 0, 160).ToArgb();
+                Assert.True(blue);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void MoveButtonsMoveTheChosenLineAndRepeatWhileHeld()
+        {
+            NewData();
+            using (frmHeader f = Open())
+            {
+                // No line chosen: nothing moves.
+                Down(f, "btnTextMoveRt_MouseDown", f);
+                TextElement el = Get<TextElement>(f, "txtElemText3Hd1");
+                Assert.Equal(300, el.X);
+
+                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx3"));
+                Get<TextBox>(f, "txtText3").Text = "Rev. 4";
+                int y0 = el.Y;
+                Down(f, "btnTextMoveRt_MouseDown", f);
+                Down(f, "btnTextMove_MouseUp", f);
+                Down(f, "btnTextMoveUp_MouseDown", f);
+                Down(f, "btnTextMove_MouseUp", f);
+                Assert.Equal(301, el.X);
+                Assert.Equal(y0 - 1, el.Y);
+
+                // Held down: 1 pixel at once, then 2 pixels a tick.
+                Down(f, "btnTextMoveLt_MouseDown", f);
+                DateTime end = DateTime.Now.AddMilliseconds(800);
+                while (DateTime.Now < end)
+                {
+                    System.Threading.Thread.Sleep(10);
+                    Application.DoEvents();
+                }
+                Down(f, "btnTextMove_MouseUp", f);
+                Assert.True(el.X <= 298, "X " + el.X);
+                Assert.Equal(0, (301 - 1 - el.X) % 2);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void LogoIsLoadedFittedResizedMovedAndDeleted()
+        {
+            NewData();
+            string logo = NewLogo();
+            using (frmHeader f = Open())
+            {
+                WithDialog(() => TestUtil.Call(f, "btnBrowseLogo_Click", f, EventArgs.Empty), PickFile(logo));
+                ImageElement el = Get<ImageElement>(f, "imgElemLogoHd1");
+                Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", el.SourceFile);
+                Assert.Equal(new Size(100, 55), el.GetSizeAfterActions());
+                Assert.NotEqual(Color.White.ToArgb(), Preview(f, "picPreviewHd1").GetPixel(27, 27).ToArgb());
+
+                ComboBox cmb = Get<ComboBox>(f, "cmbLogoResize");
+                Assert.Equal("100%", cmb.SelectedItem.ToString());
+                cmb.SelectedIndex = cmb.Items.Cast<LstItem>().ToList().FindIndex(i => i.intValue == 50);
+                Assert.Equal(new Size(50, 28), el.GetSizeAfterActions());
+
+                Down(f, "btnLogoMoveRt_MouseDown", f);
+                Down(f, "btnLogoMove_MouseUp", f);
+                Down(f, "btnLogoMoveDn_MouseDown", f);
+                Down(f, "btnLogoMove_MouseUp", f);
+                Assert.Equal(1, el.X);
+                Assert.Equal(1, el.Y);
+
+                // Page 2 has its own logo and size.
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Assert.Equal("100%", cmb.SelectedItem.ToString());
+                Assert.Equal("", Get<ImageElement>(f, "imgElemLogoHd2").SourceFile);
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
+                Assert.Equal("50%", cmb.SelectedItem.ToString());
+
+                TestUtil.Call(f, "btnLogoDelete_Click", f, EventArgs.Empty);
+                Assert.Equal("", el.SourceFile);
+                Assert.Equal(0, el.X);
+                Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void BackgroundColorImageFitAndDelete()
+        {
+            NewData();
+            string pic = NewLogo();
+            using (frmHeader f = Open())
+            {
+                ImageDraw d = Get<ImageDraw>(f, "imgDrawHd2");
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(255, 255, 200);
+                WithDialog(() => TestUtil.Call(f, "btnBcgColor_Click", f, EventArgs.Empty), PressOk);
+                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), d.Canvas.Fill.BackgroundColor.ToArgb());
+                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+                Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
+
+                WithDialog(() => TestUtil.Call(f, "btnBcgImage_Click", f, EventArgs.Empty), PickFile(pic));
+                Assert.Equal(pic, Get<ImageElement>(f, "imgElemBcgHd2").SourceFile);
+                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+
+                TestUtil.Call(f, "btnBcgFitImage_Click", f, EventArgs.Empty);
+                Assert.Equal(new Size(655, 50), Get<ImageElement>(f, "imgElemBcgHd2").GetSizeAfterActions());
+                Assert.NotEqual(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+
+                TestUtil.Call(f, "btnBcgDelete_Click", f, EventArgs.Empty);
+                Assert.Equal("", Get<ImageElement>(f, "imgElemBcgHd2").SourceFile);
+                Assert.True(IsBlank(Preview(f, "picPreviewHd2")));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OkSavesTheImagesWhereGenPdfReadsThemAndReopeningShowsTheDesign()
+        {
+            NewData();
+            string logo = NewLogo();
+            using (frmHeader f = Open())
+            {
+                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
+                Get<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
+                Down(f, "btnTextMoveDn_MouseDown", f);
+                Down(f, "btnTextMove_MouseUp", f);
+                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(200, 0, 0);
+                WithDialog(() => TestUtil.Call(f, "btnFontColor_Click", f, EventArgs.Empty), PressOk);
+                WithDialog(() => TestUtil.Call(f, "btnBrowseLogo_Click", f, EventArgs.Empty), PickFile(logo));
+                ComboBox cmb = Get<ComboBox>(f, "cmbLogoResize");
+                cmb.SelectedIndex = cmb.Items.Cast<LstItem>().ToList().FindIndex(i => i.intValue == 80);
+                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(220, 235, 255);
+                WithDialog(() => TestUtil.Call(f, "btnBcgColor_Click", f, EventArgs.Empty), PressOk);
+
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx3"));
+                Get<TextBox>(f, "txtText3").Text = "Uncontrolled when printed";
+
+                TestUtil.Call(f, "btnOk_Click", f, EventArgs.Empty);
+                Assert.False(f.Visible);
+            }
+
+            string blank = AppDomain.CurrentDomain.BaseDirectory + "IxnoLixData/Images/";
+            foreach (string fl in new[] { "Header1.png", "Footer1.png" })
+            {
+                Assert.True(File.Exists(root + "Images/" + fl));
+                Assert.Equal(File.ReadAllBytes(root + "TempImages/" + fl), File.ReadAllBytes(root + "Images/" + fl));
+                Assert.NotEqual(File.ReadAllBytes(blank + fl), File.ReadAllBytes(root + "Images/" + fl));
+                Assert.False(IsBlank(ReadPng(root + "Images/" + fl)));
+            }
+            Bitmap hd1 = ReadPng(root + "Images/Header1.png");
+            Assert.Equal(new Size(655, 80), hd1.Size);
+            Assert.Equal(Color.FromArgb(220, 235, 255).ToArgb(), hd1.GetPixel(640, 75).ToArgb());
+            Assert.Equal(new Size(655, 50), ReadPng(root + "Images/Header2.png").Size);
+            Assert.Equal(new Size(655, 40), ReadPng(root + "Images/Footer1.png").Size);
+            Assert.True(File.Exists(root + "Images/Header1.xml"));
+
+            // Another session: nothing left in the temp folder, the design comes from the images folder.
+            foreach (string fl in Directory.GetFiles(root + "Temp")) File.Delete(fl);
+            using (frmHeader f = Open())
+            {
+                Assert.True(Same(hd1, Preview(f, "picPreviewHd1")));
+                Assert.True(Same(ReadPng(root + "Images/Footer1.png"), Preview(f, "picPreviewFt1")));
+                Assert.Equal("ACME Manufacturing Ltd.", Get<TextBox>(f, "txtText1").Text);
+                TextElement t1 = Get<TextElement>(f, "txtElemText1Hd1");
+                Assert.Equal(9, t1.Y);
+                Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), t1.ForeColor.ToArgb());
+                Assert.Equal("80%", Get<ComboBox>(f, "cmbLogoResize").SelectedItem.ToString());
+                Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", Get<ImageElement>(f, "imgElemLogoHd1").SourceFile);
+                Assert.False(Get<Button>(f, "btnApply").Enabled);
+
+                // Still editable: the saved line is an element, not part of a picture.
+                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
+                Get<TextBox>(f, "txtText1").Text = "";
+                Assert.False(Same(hd1, Preview(f, "picPreviewHd1")));
+                Get<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
+                Assert.True(Same(hd1, Preview(f, "picPreviewHd1")));
+
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal("Uncontrolled when printed", Get<TextBox>(f, "txtText3").Text);
+                TestUtil.Call(f, "btnCancel_Click", f, EventArgs.Empty);
+            }
+            Assert.True(File.Exists(root + "Images/Header1.png"));
+            Assert.True(Same(hd1, ReadPng(root + "Images/Header1.png")));
+        }
+    }
+}

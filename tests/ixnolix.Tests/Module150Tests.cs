@@ -1,0 +1,176 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ixnolix.Properties;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace ixnolix.Tests
+{
+    public class Module150Tests
+    {
+        /// <summary>An MDI parent for the module, as the main window is, and the module opened in it.</summary>
+        internal static T OpenModule<T>(Form main) where T : frmModule, new()
+        {
+            main.IsMdiContainer = true;
+            main.Show();
+            T module = new T();
+            module.MdiParent = main;
+            module.Show();
+            Application.DoEvents();
+            return module;
+        }
+
+        internal static ListBox Mover(Form f, string side)
+        {
+            ListMover mover = (ListMover)f.Controls.Find("listMover1", true)[0];
+            return side == "left" ? mover.ucListLeft : mover.ucListRight;
+        }
+
+        /// <summary>Moves the item named text from the left list to the right one, as the user does.</summary>
+        internal static void Include(Form f, string text)
+        {
+            ListBox left = Mover(f, "left");
+            left.ClearSelected();
+            for (int i = 0; i < left.Items.Count; i++)
+                if (left.Items[i].ToString() == text)
+                    left.SetSelected(i, true);
+            ListMover mover = (ListMover)f.Controls.Find("listMover1", true)[0];
+            ((Button)mover.Controls.Find("btnToRight", false)[0]).PerformClick();
+        }
+
+        internal static ISheet ReadXls(string file)
+        {
+            using (FileStream fs = File.OpenRead(file))
+                return new HSSFWorkbook(fs).GetSheetAt(0);
+        }
+
+        internal static string Cells(IRow row)
+        {
+            string s = "";
+            for (int i = 0; i < row.LastCellNum; i++)
+                s += (i > 0 ? "|" : "") + row.GetCell(i).ToString();
+            return s;
+        }
+
+        [Fact]
+        public void ReviewsLoadFilterByTypeAndExportTheKeptRows()
+        {
+            Settings.Default.Reset();
+            TestUtil.FreshData();
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (Form main = new Form())
+            {
+                frm150aModule m = OpenModule<frm150aModule>(main);
+                Assert.Equal(5, m.Grid1.Rows.Count);
+                // the first review's items, in SqNo order, in the second grid
+                Assert.Equal(3, m.Grid2.Rows.Count);
+                Assert.Equal("Results of audits", m.Grid2.Rows[0].Cells["Title"].Value);
+
+                // the filter form: only the quarterly reviews, filter switched on
+                Settings.Default.Fltr150_isApply = true;
+                frm150Filter f = new frm150Filter { MyModuleForm = m };
+                m.AddOwnedForm(f);
+                f.Show();
+                Include(f, "Quarterly");
+                ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                Assert.True(f.IsDisposed);
+                Assert.Equal(new[] { "2" }, Settings.Default.Fltr150_Type.Cast<string>().ToArray());
+                Assert.Equal(2, m.Grid1.Rows.Count);
+                Assert.Equal("First quarter review 2023", m.Grid1.Rows[0].Cells["Title"].Value);
+                Assert.Equal(2, m.Grid2.Rows.Count);
+
+                string file = Path.Combine(Path.GetTempPath(), "ixtest", Guid.NewGuid().ToString("N") + ".xls");
+                frm150Data x = new frm150Data { MyModuleForm = m };
+                Assert.Equal(1, x.ExportData(file));
+                Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
+                ISheet sheet = ReadXls(file);
+                Assert.Equal("Reviews", sheet.SheetName);
+                Assert.Equal("RcNo|TypeName|Title|Date", Cells(sheet.GetRow(0)));
+                Assert.Equal(2, sheet.LastRowNum);
+                Assert.Equal("Quarterly", sheet.GetRow(1).GetCell(1).ToString());
+                Assert.Equal("Second quarter review 2023", sheet.GetRow(2).GetCell(2).ToString());
+                x.Dispose();
+                m.Close();
+            }
+            Settings.Default.Reset();
+        }
+
+        [Fact]
+        public void CloningTheItemsOfOneReviewAddsThemToTheOtherAndToTheDatabase()
+        {
+            Settings.Default.Reset();
+            TestUtil.FreshData();
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (Form main = new Form())
+            {
+                frm150aModule m = OpenModule<frm150aModule>(main);
+                m.LoadGrid151(3);
+                Assert.Equal(3, m.SelectedKey(m.Grid1));
+                Assert.Equal(1, m.Grid2.Rows.Count);
+
+                // clone into review 3 the items of review 1, the first one the clone form lists
+                frm15eClone c = new frm15eClone(3) { MyModuleForm = m };
+                c.Show();
+                Assert.Equal(4, c.Grid1.Rows.Count);
+                Assert.Equal("0001", c.Grid1.SelectedRows[0].Cells[0].Value);
+                TestUtil.Call(c, "btnOpen_Click", null, EventArgs.Empty);
+                Assert.True(c.IsDisposed);
+                Assert.Empty(d.Ids);
+
+                Assert.Equal(4, m.Grid2.Rows.Count);
+                Assert.Equal("Process performance|Results of audits|Customer feedback|Status of corrective actions",
+                    string.Join("|", new[] { 0, 1, 2, 3 }.Select(i => m.Grid2.Rows[i].Cells["Title"].Value.ToString())));
+                Assert.Equal("Two internal audits, one external audit.", m.Grid2.Rows[1].Cells["Input"].Value);
+                Assert.Equal(11, m.dtRevItems.Rows.Count);
+
+                DataTable db = frmModule.ReadTable(null, "Database\\db150", "SELECT * FROM t150_RevItems");
+                DataRow[] rows = db.Select("ReviewKey = 3", "SqNo ASC");
+                Assert.Equal(4, rows.Length);
+                Assert.Equal("1|2|3|4", string.Join("|", rows.Select(r => r["SqNo"].ToString())));
+                Assert.Equal("Customer feedback", rows[2]["Title"]);
+                Assert.Equal(3, db.Select("ReviewKey = 1").Length);
+                m.Close();
+            }
+        }
+
+        [Fact]
+        public void ReviewFilterKeepsTheDateRangeAndTheChosenTypes()
+        {
+            Settings.Default.Reset();
+            frm150aModule m = new frm150aModule();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Date", typeof(DateTime));
+            dt.Columns.Add("TypeKey", typeof(int));
+            DataRow r = dt.Rows.Add(new DateTime(2023, 3, 29), 2);
+            DataRow noDate = dt.Rows.Add(DBNull.Value, 2);
+
+            // sentinels and empty list: every row
+            Assert.Equal(1, m.ApplyFilter(r));
+            Assert.Equal(1, m.ApplyFilter(noDate));
+            // from: the day itself is in, the day after is out (the picker's time of day does not count)
+            Settings.Default.Fltr150_ReviewDtFrom = new DateTime(2023, 3, 29, 17, 30, 0);
+            Assert.Equal(1, m.ApplyFilter(r));
+            Assert.Equal(-1, m.ApplyFilter(noDate));
+            Settings.Default.Fltr150_ReviewDtFrom = new DateTime(2023, 3, 30);
+            Assert.Equal(-1, m.ApplyFilter(r));
+            Settings.Default.Fltr150_ReviewDtFrom = new DateTime(1900, 1, 1);
+            // to
+            Settings.Default.Fltr150_ReviewDtTo = new DateTime(2023, 3, 29, 8, 0, 0);
+            Assert.Equal(1, m.ApplyFilter(r));
+            Settings.Default.Fltr150_ReviewDtTo = new DateTime(2023, 3, 28);
+            Assert.Equal(-1, m.ApplyFilter(r));
+            Settings.Default.Fltr150_ReviewDtTo = new DateTime(2100, 1, 1);
+            Assert.Equal(1, m.ApplyFilter(r));
+            // types
+            Settings.Default.Fltr150_Type.Add("1");
+            Assert.Equal(-1, m.ApplyFilter(r));
+            Settings.Default.Fltr150_Type.Add("2");
+            Assert.Equal(1, m.ApplyFilter(r));
+            Settings.Default.Reset();
+        }
+    }
+}
