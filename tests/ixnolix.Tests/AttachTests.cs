@@ -5,10 +5,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -33,8 +32,8 @@ namespace ixnolix.Tests
                     {
                         if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm" || !f.Visible || Paths.Count == 0)
                             continue;
-                        FileDialog fd = (FileDialog)Field(f, "owner");
-                        ((ComboBox)Field(fd, "fileNameComboBox")).Text = Paths.Dequeue();
+                        FileDialog fd = Field<FileDialog>(f, "owner");
+                        Field<ComboBox>(fd, "fileNameComboBox").Text = Paths.Dequeue();
                         Answered++;
                         TestUtil.Call(fd, "OnClickOpenSaveButton", null, EventArgs.Empty);
                     }
@@ -49,48 +48,15 @@ namespace ixnolix.Tests
             }
         }
 
-        private static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < end)
-            {
-                Thread.Sleep(20);
-                Application.DoEvents();
-            }
-            Assert.True(done());
-        }
-
-        // Pumps a while longer so that a job that should not start has had its chance to.
-        private static void PumpFor(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Thread.Sleep(20);
-                Application.DoEvents();
-            }
-        }
-
         private static DataGridView Grid(Attach a)
         {
-            return (DataGridView)Field(a, "grdAttach");
+            return Field<DataGridView>(a, "grdAttach");
         }
 
         // A click on one of the panel's buttons, as the user makes it: only an enabled button.
         private static void Click(Attach a, string button)
         {
-            BtnGray80Label btn = ((BtnGray80)Field(a, button)).btn;
+            BtnGray80Label btn = Field<BtnGray80>(a, button).btn;
             Assert.True(btn.Enabled, button + " is enabled");
             TestUtil.Call(btn, "OnClick", EventArgs.Empty);
         }
@@ -126,7 +92,7 @@ namespace ixnolix.Tests
         {
             frmTaskAddNew f = new frmTaskAddNew();
             f.Show();
-            Pump(() => f.Attach1.dtAttach != null);
+            Assert.True(Pump(() => f.Attach1.dtAttach != null));
             PumpFor(200);
             return f;
         }
@@ -159,13 +125,13 @@ namespace ixnolix.Tests
                 {
                     f = OpenTask();
                     Attach a = f.Attach1;
-                    ((TextBox)Field(f, "txTitle")).Text = "Review the supplier list";
-                    ((DateTimePicker)Field(f, "dtpDueDate")).Value = new DateTime(2030, 5, 17);
+                    Field<TextBox>(f, "txTitle").Text = "Review the supplier list";
+                    Field<DateTimePicker>(f, "dtpDueDate").Value = new DateTime(2030, 5, 17);
 
                     // add-new mode: Add New asks to save the task first, then uploads
                     fd.Paths.Enqueue(Path.Combine(src, "plan.png"));
                     Click(a, "btnAddNew");
-                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar));
                     Assert.Equal(new[] { "1583" }, d.Ids.ToArray());
                     DataTable tasks = Read(f, "Database\\db100", "SELECT * FROM t100_Tasks");
                     DataRow task = tasks.Rows.Cast<DataRow>().Single(r => r["Title"].ToString() == "Review the supplier list");
@@ -178,7 +144,7 @@ namespace ixnolix.Tests
                     // then a second file, without asking again
                     fd.Paths.Enqueue(Path.Combine(src, "notes.txt"));
                     Click(a, "btnAddNew");
-                    Pump(() => Grid(a).Rows.Count == 2 && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => Grid(a).Rows.Count == 2 && !GlobCnst.isLodngBar));
                     Assert.Single(d.Ids);
                     Assert.Equal(2, fd.Answered);
 
@@ -192,14 +158,14 @@ namespace ixnolix.Tests
                         Assert.Equal(KeyOf(a, name), r["AttachKey"].ToString());
                         Assert.Equal(Path.GetExtension(name), r["FileExt"].ToString());
                         Assert.Equal(File.ReadAllBytes(Path.Combine(src, name)),
-                            File.ReadAllBytes((GlobCnst.DirAttach + r["AttachKey"] + "]" + name).Replace('\\', '/')));
+                            File.ReadAllBytes(L(GlobCnst.DirAttach + r["AttachKey"] + "]" + name)));
                     }
 
                     // open the picture: a viewer, listed once with the attachment's key
                     string pngKey = KeyOf(a, "plan.png");
                     SelectRow(a, "plan.png");
                     Click(a, "btnOpen");
-                    Pump(() => frmMainApp.OpenDocViewers.Count == 1);
+                    Assert.True(Pump(() => frmMainApp.OpenDocViewers.Count == 1));
                     Form viewer = frmMainApp.OpenDocViewers[0];
                     Assert.IsType<frmAttachViewer>(viewer);
                     Assert.Equal(pngKey, viewer.Tag.ToString());
@@ -216,15 +182,15 @@ namespace ixnolix.Tests
                     fd.Paths.Enqueue(saveAs);
                     SelectRow(a, "notes.txt");
                     Click(a, "btnOpen");
-                    Pump(() => File.Exists(saveAs) && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => File.Exists(saveAs) && !GlobCnst.isLodngBar));
                     Assert.Equal("notes of the task", File.ReadAllText(saveAs));
 
                     // delete the picture: file, row and grid line go
                     SelectRow(a, "plan.png");
                     Click(a, "btnDelete");
-                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar));
                     Assert.Equal(new[] { "1583", "1585" }, d.Ids.ToArray());
-                    Assert.False(File.Exists((GlobCnst.DirAttach + pngKey + "]plan.png").Replace('\\', '/')));
+                    Assert.False(File.Exists(L(GlobCnst.DirAttach + pngKey + "]plan.png")));
                     att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
                     Assert.Equal("notes.txt", att.Rows.Cast<DataRow>().Single()["FileName"].ToString());
 
@@ -275,7 +241,7 @@ namespace ixnolix.Tests
                     a.dtAttach = full;
                     a.LoadAttach(false, itemKey, 100);
                     Click(a, "btnAddNew");
-                    Pump(() => d.Ids.Count == 1);
+                    Assert.True(Pump(() => d.Ids.Count == 1));
                     PumpFor(400);
                     Assert.Equal("1579", d.Ids[0]);
                     Assert.Equal(0, fd.Answered);
@@ -285,27 +251,27 @@ namespace ixnolix.Tests
                     a.LoadAttach(false, itemKey, 100);
                     fd.Paths.Enqueue(big);
                     Click(a, "btnAddNew");
-                    Pump(() => d.Ids.Count == 2);
+                    Assert.True(Pump(() => d.Ids.Count == 2));
                     Assert.Equal("1466", d.Ids[1]);
-                    Assert.Empty(Directory.GetFiles(GlobCnst.DirAttach.Replace('\\', '/')));
+                    Assert.Empty(Directory.GetFiles(L(GlobCnst.DirAttach)));
                     Assert.Equal(0, Read(f, "Database\\db110", "SELECT * FROM t110_Attach").Rows.Count);
                     Assert.Equal(0, Grid(a).Rows.Count);
 
                     // a file of a name already attached replaces it under the same key
                     fd.Paths.Enqueue(Path.Combine(src, "notes.txt"));
                     Click(a, "btnAddNew");
-                    Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar));
                     string key = KeyOf(a, "notes.txt");
                     fd.Paths.Enqueue(Path.Combine(src2, "notes.txt"));
                     Click(a, "btnAddNew");
-                    Pump(() => d.Ids.Count == 3);
+                    Assert.True(Pump(() => d.Ids.Count == 3));
                     Assert.Equal("1584", d.Ids[2]);
-                    Pump(() => fd.Paths.Count == 0 && !GlobCnst.isLodngBar);
+                    Assert.True(Pump(() => fd.Paths.Count == 0 && !GlobCnst.isLodngBar));
                     PumpFor(400);
                     Assert.Equal(1, Grid(a).Rows.Count);
                     Assert.Equal(key, KeyOf(a, "notes.txt"));
-                    Assert.Equal(new[] { key + "]notes.txt" }, Directory.GetFiles(GlobCnst.DirAttach.Replace('\\', '/')).Select(Path.GetFileName).ToArray());
-                    Assert.Equal("second version", File.ReadAllText((GlobCnst.DirAttach + key + "]notes.txt").Replace('\\', '/')));
+                    Assert.Equal(new[] { key + "]notes.txt" }, Directory.GetFiles(L(GlobCnst.DirAttach)).Select(Path.GetFileName).ToArray());
+                    Assert.Equal("second version", File.ReadAllText(L(GlobCnst.DirAttach + key + "]notes.txt")));
                     DataTable att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
                     Assert.Equal(key, att.Rows.Cast<DataRow>().Single()["AttachKey"].ToString());
                     Assert.Equal(key, a.dtAttach.Rows.Cast<DataRow>().Single()["AttachKey"].ToString());

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Neodynamic.SDK;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -35,18 +35,9 @@ namespace ixnolix.Tests
         {
             frmHeader f = new frmHeader();
             f.Show();
-            for (int i = 0; i < 500 && Get<ComboBox>(f, "cmbLogoResize").Items.Count == 0; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
-            Assert.NotNull(Get<ImageDraw>(f, "imgDrawHd1"));
+            Pump(() => Field<ComboBox>(f, "cmbLogoResize").Items.Count > 0, 5000);
+            Assert.NotNull(Field<ImageDraw>(f, "imgDrawHd1"));
             return f;
-        }
-
-        private static T Get<T>(frmHeader f, string field)
-        {
-            return (T)typeof(frmHeader).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
         }
 
         private static void Down(frmHeader f, string handler, object sender)
@@ -56,7 +47,7 @@ namespace ixnolix.Tests
 
         private static Bitmap Preview(frmHeader f, string pic)
         {
-            return (Bitmap)Get<PictureBox>(f, pic).Image;
+            return (Bitmap)Field<PictureBox>(f, pic).Image;
         }
 
         /// <summary>True when every pixel of a is white.</summary>
@@ -160,26 +151,26 @@ namespace ixnolix.Tests
             using (frmHeader f = Open())
             {
                 Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
-                Button btnTx2 = Get<Button>(f, "btnTx2");
-                TextBox txtText2 = Get<TextBox>(f, "txtText2");
+                Button btnTx2 = Field<Button>(f, "btnTx2");
+                TextBox txtText2 = Field<TextBox>(f, "txtText2");
                 Assert.False(txtText2.Enabled);
                 Down(f, "btn_MouseDown", btnTx2);
                 Assert.True(txtText2.Enabled);
                 txtText2.Text = "ACME Manufacturing Ltd.";
-                Assert.Equal("ACME Manufacturing Ltd.", Get<TextElement>(f, "txtElemText2Hd1").Text);
+                Assert.Equal("ACME Manufacturing Ltd.", Field<TextElement>(f, "txtElemText2Hd1").Text);
                 Assert.False(IsBlank(Preview(f, "picPreviewHd1")));
-                Assert.True(Get<Button>(f, "btnApply").Enabled);
+                Assert.True(Field<Button>(f, "btnApply").Enabled);
 
                 // The footer tab edits the footer's lines; the boxes show its (empty) texts.
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
                 Assert.Equal("", txtText2.Text);
                 Down(f, "btn_MouseDown", btnTx2);
                 txtText2.Text = "Uncontrolled when printed";
-                Assert.Equal("Uncontrolled when printed", Get<TextElement>(f, "txtElemText2Ft1").Text);
-                Assert.Equal("ACME Manufacturing Ltd.", Get<TextElement>(f, "txtElemText2Hd1").Text);
+                Assert.Equal("Uncontrolled when printed", Field<TextElement>(f, "txtElemText2Ft1").Text);
+                Assert.Equal("ACME Manufacturing Ltd.", Field<TextElement>(f, "txtElemText2Hd1").Text);
                 Assert.False(IsBlank(Preview(f, "picPreviewFt1")));
 
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 0;
                 Assert.Equal("ACME Manufacturing Ltd.", txtText2.Text);
                 f.Close();
             }
@@ -191,20 +182,20 @@ namespace ixnolix.Tests
             NewData();
             using (frmHeader f = Open())
             {
-                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
-                Get<TextBox>(f, "txtText1").Text = "Quality Manual";
-                TextElement el = Get<TextElement>(f, "txtElemText1Hd1");
+                Down(f, "btn_MouseDown", Field<Button>(f, "btnTx1"));
+                Field<TextBox>(f, "txtText1").Text = "Quality Manual";
+                TextElement el = Field<TextElement>(f, "txtElemText1Hd1");
 
                 WithDialog(() => TestUtil.Call(f, "btnFont_Click", f, EventArgs.Empty), delegate (Form d)
                 {
-                    Get<FontDialog>(f, "fontDialog1").Font = new Font("DejaVu Serif", 16f, FontStyle.Bold | FontStyle.Italic);
+                    Field<FontDialog>(f, "fontDialog1").Font = new Font("DejaVu Serif", 16f, FontStyle.Bold | FontStyle.Italic);
                     PressOk(d);
                 });
                 Assert.Equal(16f, el.Font.Size);
                 Assert.True(el.Font.Bold);
                 Assert.True(el.Font.Italic);
 
-                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(0, 0, 160);
+                Field<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(0, 0, 160);
                 WithDialog(() => TestUtil.Call(f, "btnFontColor_Click", f, EventArgs.Empty), PressOk);
                 Assert.Equal(Color.FromArgb(0, 0, 160).ToArgb(), el.ForeColor.ToArgb());
                 Bitmap p = Preview(f, "picPreviewHd1");
@@ -225,11 +216,11 @@ namespace ixnolix.Tests
             {
                 // No line chosen: nothing moves.
                 Down(f, "btnTextMoveRt_MouseDown", f);
-                TextElement el = Get<TextElement>(f, "txtElemText3Hd1");
+                TextElement el = Field<TextElement>(f, "txtElemText3Hd1");
                 Assert.Equal(300, el.X);
 
-                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx3"));
-                Get<TextBox>(f, "txtText3").Text = "Rev. 4";
+                Down(f, "btn_MouseDown", Field<Button>(f, "btnTx3"));
+                Field<TextBox>(f, "txtText3").Text = "Rev. 4";
                 int y0 = el.Y;
                 Down(f, "btnTextMoveRt_MouseDown", f);
                 Down(f, "btnTextMove_MouseUp", f);
@@ -240,12 +231,7 @@ namespace ixnolix.Tests
 
                 // Held down: 1 pixel at once, then 2 pixels a tick.
                 Down(f, "btnTextMoveLt_MouseDown", f);
-                DateTime end = DateTime.Now.AddMilliseconds(800);
-                while (DateTime.Now < end)
-                {
-                    System.Threading.Thread.Sleep(10);
-                    Application.DoEvents();
-                }
+                PumpFor(800);
                 Down(f, "btnTextMove_MouseUp", f);
                 Assert.True(el.X <= 298, "X " + el.X);
                 Assert.Equal(0, (301 - 1 - el.X) % 2);
@@ -261,12 +247,12 @@ namespace ixnolix.Tests
             using (frmHeader f = Open())
             {
                 WithDialog(() => TestUtil.Call(f, "btnBrowseLogo_Click", f, EventArgs.Empty), PickFile(logo));
-                ImageElement el = Get<ImageElement>(f, "imgElemLogoHd1");
+                ImageElement el = Field<ImageElement>(f, "imgElemLogoHd1");
                 Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", el.SourceFile);
                 Assert.Equal(new Size(100, 55), el.GetSizeAfterActions());
                 Assert.NotEqual(Color.White.ToArgb(), Preview(f, "picPreviewHd1").GetPixel(27, 27).ToArgb());
 
-                ComboBox cmb = Get<ComboBox>(f, "cmbLogoResize");
+                ComboBox cmb = Field<ComboBox>(f, "cmbLogoResize");
                 Assert.Equal("100%", cmb.SelectedItem.ToString());
                 cmb.SelectedIndex = cmb.Items.Cast<LstItem>().ToList().FindIndex(i => i.intValue == 50);
                 Assert.Equal(new Size(50, 28), el.GetSizeAfterActions());
@@ -279,10 +265,10 @@ namespace ixnolix.Tests
                 Assert.Equal(1, el.Y);
 
                 // Page 2 has its own logo and size.
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Assert.Equal("100%", cmb.SelectedItem.ToString());
-                Assert.Equal("", Get<ImageElement>(f, "imgElemLogoHd2").SourceFile);
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
+                Assert.Equal("", Field<ImageElement>(f, "imgElemLogoHd2").SourceFile);
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 0;
                 Assert.Equal("50%", cmb.SelectedItem.ToString());
 
                 TestUtil.Call(f, "btnLogoDelete_Click", f, EventArgs.Empty);
@@ -300,24 +286,24 @@ namespace ixnolix.Tests
             string pic = NewLogo();
             using (frmHeader f = Open())
             {
-                ImageDraw d = Get<ImageDraw>(f, "imgDrawHd2");
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
-                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(255, 255, 200);
+                ImageDraw d = Field<ImageDraw>(f, "imgDrawHd2");
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Field<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(255, 255, 200);
                 WithDialog(() => TestUtil.Call(f, "btnBcgColor_Click", f, EventArgs.Empty), PressOk);
                 Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), d.Canvas.Fill.BackgroundColor.ToArgb());
                 Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
                 Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
 
                 WithDialog(() => TestUtil.Call(f, "btnBcgImage_Click", f, EventArgs.Empty), PickFile(pic));
-                Assert.Equal(pic, Get<ImageElement>(f, "imgElemBcgHd2").SourceFile);
+                Assert.Equal(pic, Field<ImageElement>(f, "imgElemBcgHd2").SourceFile);
                 Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
 
                 TestUtil.Call(f, "btnBcgFitImage_Click", f, EventArgs.Empty);
-                Assert.Equal(new Size(655, 50), Get<ImageElement>(f, "imgElemBcgHd2").GetSizeAfterActions());
+                Assert.Equal(new Size(655, 50), Field<ImageElement>(f, "imgElemBcgHd2").GetSizeAfterActions());
                 Assert.NotEqual(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
 
                 TestUtil.Call(f, "btnBcgDelete_Click", f, EventArgs.Empty);
-                Assert.Equal("", Get<ImageElement>(f, "imgElemBcgHd2").SourceFile);
+                Assert.Equal("", Field<ImageElement>(f, "imgElemBcgHd2").SourceFile);
                 Assert.True(IsBlank(Preview(f, "picPreviewHd2")));
                 f.Close();
             }
@@ -330,21 +316,21 @@ namespace ixnolix.Tests
             string logo = NewLogo();
             using (frmHeader f = Open())
             {
-                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
-                Get<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
+                Down(f, "btn_MouseDown", Field<Button>(f, "btnTx1"));
+                Field<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
                 Down(f, "btnTextMoveDn_MouseDown", f);
                 Down(f, "btnTextMove_MouseUp", f);
-                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(200, 0, 0);
+                Field<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(200, 0, 0);
                 WithDialog(() => TestUtil.Call(f, "btnFontColor_Click", f, EventArgs.Empty), PressOk);
                 WithDialog(() => TestUtil.Call(f, "btnBrowseLogo_Click", f, EventArgs.Empty), PickFile(logo));
-                ComboBox cmb = Get<ComboBox>(f, "cmbLogoResize");
+                ComboBox cmb = Field<ComboBox>(f, "cmbLogoResize");
                 cmb.SelectedIndex = cmb.Items.Cast<LstItem>().ToList().FindIndex(i => i.intValue == 80);
-                Get<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(220, 235, 255);
+                Field<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(220, 235, 255);
                 WithDialog(() => TestUtil.Call(f, "btnBcgColor_Click", f, EventArgs.Empty), PressOk);
 
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
-                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx3"));
-                Get<TextBox>(f, "txtText3").Text = "Uncontrolled when printed";
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Down(f, "btn_MouseDown", Field<Button>(f, "btnTx3"));
+                Field<TextBox>(f, "txtText3").Text = "Uncontrolled when printed";
 
                 TestUtil.Call(f, "btnOk_Click", f, EventArgs.Empty);
                 Assert.False(f.Visible);
@@ -371,23 +357,23 @@ namespace ixnolix.Tests
             {
                 Assert.True(Same(hd1, Preview(f, "picPreviewHd1")));
                 Assert.True(Same(ReadPng(root + "Images/Footer1.png"), Preview(f, "picPreviewFt1")));
-                Assert.Equal("ACME Manufacturing Ltd.", Get<TextBox>(f, "txtText1").Text);
-                TextElement t1 = Get<TextElement>(f, "txtElemText1Hd1");
+                Assert.Equal("ACME Manufacturing Ltd.", Field<TextBox>(f, "txtText1").Text);
+                TextElement t1 = Field<TextElement>(f, "txtElemText1Hd1");
                 Assert.Equal(9, t1.Y);
                 Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), t1.ForeColor.ToArgb());
-                Assert.Equal("80%", Get<ComboBox>(f, "cmbLogoResize").SelectedItem.ToString());
-                Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", Get<ImageElement>(f, "imgElemLogoHd1").SourceFile);
-                Assert.False(Get<Button>(f, "btnApply").Enabled);
+                Assert.Equal("80%", Field<ComboBox>(f, "cmbLogoResize").SelectedItem.ToString());
+                Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", Field<ImageElement>(f, "imgElemLogoHd1").SourceFile);
+                Assert.False(Field<Button>(f, "btnApply").Enabled);
 
                 // Still editable: the saved line is an element, not part of a picture.
-                Down(f, "btn_MouseDown", Get<Button>(f, "btnTx1"));
-                Get<TextBox>(f, "txtText1").Text = "";
+                Down(f, "btn_MouseDown", Field<Button>(f, "btnTx1"));
+                Field<TextBox>(f, "txtText1").Text = "";
                 Assert.False(Same(hd1, Preview(f, "picPreviewHd1")));
-                Get<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
+                Field<TextBox>(f, "txtText1").Text = "ACME Manufacturing Ltd.";
                 Assert.True(Same(hd1, Preview(f, "picPreviewHd1")));
 
-                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
-                Assert.Equal("Uncontrolled when printed", Get<TextBox>(f, "txtText3").Text);
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal("Uncontrolled when printed", Field<TextBox>(f, "txtText3").Text);
                 TestUtil.Call(f, "btnCancel_Click", f, EventArgs.Empty);
             }
             Assert.True(File.Exists(root + "Images/Header1.png"));

@@ -6,10 +6,8 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.PageElements;
@@ -17,17 +15,13 @@ using ixnolix.Properties;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module120Tests
     {
         // ---------- helpers ----------
-
-        private static string L(string path)
-        {
-            return path.Replace('\\', '/');
-        }
 
         /// <summary>
         /// Fresh demo data, the PDF fonts of the PdfFontFlName preference copied to the user data
@@ -59,26 +53,10 @@ namespace ixnolix.Tests
             }
         }
 
-        private static void Pump(Func<bool> done, int ms = 8000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static frm120aModule OpenModule(out Form main)
         {
             main = new Form();
-            main.IsMdiContainer = true;
-            main.Show();
-            frm120aModule m = new frm120aModule();
-            m.MdiParent = main;
-            m.Show();
-            Pump(() => m.dtRevs != null && m.treeView1.Nodes.Count > 0);
-            return m;
+            return TestUtil.OpenModule<frm120aModule>(main, m => m.dtRevs != null && m.treeView1.Nodes.Count > 0);
         }
 
         private static string Run(string exe, string args)
@@ -153,14 +131,9 @@ namespace ixnolix.Tests
         {
             frmPrintPdfDocListFilter f = new frmPrintPdfDocListFilter(m, isExport);
             f.Show();
-            StateTreeView tv = (StateTreeView)Field(f, "stateTreeView1");
+            StateTreeView tv = Field<StateTreeView>(f, "stateTreeView1");
             Pump(() => tv.Visible && tv.Nodes.Count > 0);
             return f;
-        }
-
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         // ---------- one test a job ----------
@@ -252,15 +225,15 @@ namespace ixnolix.Tests
                 Settings.Default.PrintDocsFldState.Add("3");
                 frmPrintPdfDocListFilter f = OpenFilter(m, false);
                 // From the effective day of QP-01, at a later time of that day
-                DateTimePicker from = (DateTimePicker)Field(f, "datReleaseDateFrom");
+                DateTimePicker from = Field<DateTimePicker>(f, "datReleaseDateFrom");
                 from.Checked = true;
                 from.Value = new DateTime(2024, 1, 15, 15, 30, 0);
                 TestUtil.Call(f, "btnDocList_Click", null, EventArgs.Empty);
                 frmPrintPdfDocList list = null;
                 Pump(() => (list = Application.OpenForms.OfType<frmPrintPdfDocList>().FirstOrDefault()) != null
-                    && Field(list, "PdfFileName") != null);
+                    && Field<object>(list, "PdfFileName") != null);
                 Assert.NotNull(list);
-                string file = (string)Field(list, "PdfFileName");
+                string file = Field<string>(list, "PdfFileName");
                 string text = PdfText(file);
                 list.Close();
 
@@ -298,7 +271,7 @@ namespace ixnolix.Tests
                 foreach (string k in new[] { "1", "2", "3" })
                     Settings.Default.PrintDocsFldState.Add(k);
                 frmPrintPdfDocListFilter f = OpenFilter(m, true);
-                TextBox path = (TextBox)Field(f, "txFldrPath");
+                TextBox path = Field<TextBox>(f, "txFldrPath");
                 using (TestUtil.Dialogs d = new TestUtil.Dialogs())
                 {
                     path.Text = "";
@@ -315,7 +288,7 @@ namespace ixnolix.Tests
                 Assert.Equal(new[] { "Procedures/Purchasing/QP-07_Purchasing and Supplier Evaluation(1).pdf",
                     "Procedures/QP-01_Document Control(1).pdf", "Quality Manual/QM-01_Quality Manual(B).pdf" }, files);
                 Assert.Contains("Issued by: Demo User", PdfText(docs + files[0]));
-                Assert.Equal("COMPLETED - 3 DOCUMENTS EXPORTED", ((TextBox)Field(f, "txtExportFlName")).Text);
+                Assert.Equal("COMPLETED - 3 DOCUMENTS EXPORTED", Field<TextBox>(f, "txtExportFlName").Text);
                 f.Close();
                 Assert.Equal(target, Settings.Default.DocExportLocat);
             }
@@ -337,8 +310,8 @@ namespace ixnolix.Tests
             {
                 frmDocApprovalAddNew frm = new frmDocApprovalAddNew(m, 4);
                 frm.Show();
-                ComboBox cmb = (ComboBox)Field(frm, "cmbApprover");
-                DateTimePicker due = (DateTimePicker)Field(frm, "datDueDate");
+                ComboBox cmb = Field<ComboBox>(frm, "cmbApprover");
+                DateTimePicker due = Field<DateTimePicker>(frm, "datDueDate");
                 Pump(() => cmb.Items.Count > 0);
                 Assert.Equal("frmDocApprovalAddNew", frm.Name);
                 cmb.SelectedValue = 2;
@@ -489,7 +462,7 @@ namespace ixnolix.Tests
                 Settings.Default.PrintDocsFldState.Clear();
                 Settings.Default.PrintDocsFldState.Add("1");
                 frmPrintPdfDocListFilter f = OpenFilter(m, true);
-                ((TextBox)Field(f, "txFldrPath")).Text = target;
+                Field<TextBox>(f, "txFldrPath").Text = target;
                 using (TestUtil.Dialogs d = new TestUtil.Dialogs())
                 {
                     TestUtil.Call(f, "btnExport_Click", null, EventArgs.Empty);

@@ -1,81 +1,22 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module130Tests
     {
-        /// <summary>Opens module 130 as the main window does (an MDI child) and waits for its grid.</summary>
-        internal static T OpenModule<T>(Form host) where T : frmModule, new()
-        {
-            T module = new T();
-            module.MdiParent = host;
-            module.Show();
-            for (int i = 0; i < 500 && module.Grid1.DataSource == null; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return module;
-        }
-
-        internal static Form NewHost()
-        {
-            Form host = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1000, 700) };
-            host.Show();
-            return host;
-        }
-
-        internal static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        internal static T Owned<T>(Form module) where T : Form
-        {
-            foreach (Form f in module.OwnedForms)
-                if (f is T && !f.IsDisposed)
-                    return (T)f;
-            return null;
-        }
-
-        internal static void Pump()
-        {
-            for (int i = 0; i < 20; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        internal static List<string> GridColumn(DataGridView grid, string col)
-        {
-            List<string> l = new List<string>();
-            foreach (DataGridViewRow r in grid.Rows)
-                l.Add(r.Cells[col].Value.ToString());
-            return l;
-        }
-
-        internal static ISheet ReadSheet(string file)
-        {
-            using (FileStream fs = File.OpenRead(file))
-                return new HSSFWorkbook(fs).GetSheetAt(0);
-        }
-
         [Fact]
         public void ModuleShowsDemoActionsAndFilterSetupKeepsOnlyMatchingRows()
         {
             TestUtil.FreshData();
             Settings.Default.Reset();
-            Form host = NewHost();
+            Form host = new Form();
             try
             {
                 frm130aModule m = OpenModule<frm130aModule>(host);
@@ -85,9 +26,9 @@ namespace ixnolix.Tests
                 // Filter Setup: closeout status OPEN, originated from 2024-06-01; Apply, then FILTER ON.
                 TestUtil.Call(m.DtFilter1, "btnFilter_Click", null, EventArgs.Empty);
                 frm130Filter f = Owned<frm130Filter>(m);
-                Pump();
-                ((ComboBox)Field(f, "cmb1")).SelectedIndex = 1;
-                DateTimePicker dat2a = (DateTimePicker)Field(f, "dat2a");
+                PumpFor(200);
+                Field<ComboBox>(f, "cmb1").SelectedIndex = 1;
+                DateTimePicker dat2a = Field<DateTimePicker>(f, "dat2a");
                 dat2a.Checked = true;
                 dat2a.Value = new DateTime(2024, 6, 1, 15, 30, 0);
                 TestUtil.Call(f, "btnApply_Click", null, EventArgs.Empty);
@@ -112,8 +53,8 @@ namespace ixnolix.Tests
         {
             TestUtil.FreshData();
             Settings.Default.Reset();
-            Form host = NewHost();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Form host = new Form();
+            string file = TempXls();
             try
             {
                 frm130aModule m = OpenModule<frm130aModule>(host);
@@ -122,9 +63,9 @@ namespace ixnolix.Tests
 
                 TestUtil.Call(m.DtFilter1, "btnDataExp_Click", null, EventArgs.Empty);
                 frm130Data d130 = Owned<frm130Data>(m);
-                Pump();
-                ((CheckBox)Field(d130, "chk1_12")).Checked = false;
-                d130.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(d130, file);
+                PumpFor(200);
+                Field<CheckBox>(d130, "chk1_12").Checked = false;
+                SetField(d130, "saveToFileName", file);
                 using (var d = new TestUtil.Dialogs())
                 {
                     Assert.Equal(1, TestUtil.Call(d130, "ExportData"));
@@ -161,8 +102,8 @@ namespace ixnolix.Tests
         {
             TestUtil.FreshData();
             Settings.Default.Reset();
-            Form host = NewHost();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Form host = new Form();
+            string file = TempXls();
             try
             {
                 frm130aModule m = OpenModule<frm130aModule>(host);
@@ -170,20 +111,20 @@ namespace ixnolix.Tests
                 // frm130Data keeps its 25 boxes as the default ...
                 TestUtil.Call(m.DtFilter1, "btnDataExp_Click", null, EventArgs.Empty);
                 frm130Data d130 = Owned<frm130Data>(m);
-                Pump();
-                ((CheckBox)Field(d130, "chk1_3")).Checked = false;
-                ((CheckBox)Field(d130, "chkSetDefault")).Checked = true;
+                PumpFor(200);
+                Field<CheckBox>(d130, "chk1_3").Checked = false;
+                Field<CheckBox>(d130, "chkSetDefault").Checked = true;
                 d130.Close();
                 Assert.Equal("1110111111111111111111111", Settings.Default.ExpData130_Default);
 
                 // ... and the Module Setups export reads its own 19 of them.
-                BtnSetups setups = (BtnSetups)Field(m, "btnSetups");
+                BtnSetups setups = Field<BtnSetups>(m, "btnSetups");
                 TestUtil.Call(setups.btn, "OnClick", EventArgs.Empty);
                 frm130sGridStp g = Owned<frm130sGridStp>(m);
-                Pump();
-                Assert.False(((CheckBox)Field(g, "chk1_3")).Checked);
-                Assert.True(((CheckBox)Field(g, "chk1_4")).Checked);
-                g.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(g, file);
+                PumpFor(200);
+                Assert.False(Field<CheckBox>(g, "chk1_3").Checked);
+                Assert.True(Field<CheckBox>(g, "chk1_4").Checked);
+                SetField(g, "saveToFileName", file);
                 using (var d = new TestUtil.Dialogs())
                 {
                     Assert.Equal(1, TestUtil.Call(g, "ExportData"));

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ixnolix.Properties;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -15,27 +16,27 @@ namespace ixnolix.Tests
         {
             TestUtil.FreshData();
             Settings.Default.Reset();
-            Form host = Module130Tests.NewHost();
+            Form host = new Form();
             try
             {
-                frm140aModule m = Module130Tests.OpenModule<frm140aModule>(host);
+                frm140aModule m = OpenModule<frm140aModule>(host);
                 Assert.Equal(4, m.Grid1.Rows.Count);
-                Assert.Equal(new[] { "F-2024-01-1" }, Module130Tests.GridColumn(m.Grid2, "RcNo"));
+                Assert.Equal(new[] { "F-2024-01-1" }, GridColumn(m.Grid2, "RcNo"));
                 m.LoadGrid141(2);
-                Assert.Equal(new[] { "F-2024-02-1", "F-2024-02-2" }, Module130Tests.GridColumn(m.Grid2, "RcNo"));
+                Assert.Equal(new[] { "F-2024-02-1", "F-2024-02-2" }, GridColumn(m.Grid2, "RcNo"));
 
                 TestUtil.Call(m.DtFilter1, "btnFilter_Click", null, EventArgs.Empty);
-                frm140Filter f = Module130Tests.Owned<frm140Filter>(m);
-                Module130Tests.Pump();
-                DateTimePicker a = (DateTimePicker)Module130Tests.Field(f, "dat0a");
-                DateTimePicker b = (DateTimePicker)Module130Tests.Field(f, "dat0b");
+                frm140Filter f = Owned<frm140Filter>(m);
+                PumpFor(200);
+                DateTimePicker a = Field<DateTimePicker>(f, "dat0a");
+                DateTimePicker b = Field<DateTimePicker>(f, "dat0b");
                 a.Checked = true;
                 a.Value = new DateTime(2024, 5, 1);
                 b.Checked = true;
                 b.Value = new DateTime(2024, 12, 31);
                 TestUtil.Call(f, "btnApply_Click", null, EventArgs.Empty);
                 TestUtil.Call(m.DtFilter1, "btnOnOff_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "IA-2024-02", "IA-2024-03" }, Module130Tests.GridColumn(m.Grid1, "RcNo"));
+                Assert.Equal(new[] { "IA-2024-02", "IA-2024-03" }, GridColumn(m.Grid1, "RcNo"));
 
                 // The dates were saved, not only held in memory.
                 Settings.Default.Reload();
@@ -57,22 +58,22 @@ namespace ixnolix.Tests
         {
             TestUtil.FreshData();
             Settings.Default.Reset();
-            Form host = Module130Tests.NewHost();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Form host = new Form();
+            string file = TempXls();
             try
             {
-                frm140aModule m = Module130Tests.OpenModule<frm140aModule>(host);
+                frm140aModule m = OpenModule<frm140aModule>(host);
                 Settings.Default.Fltr140_AuditDtFrom = new DateTime(2024, 6, 1);
                 Settings.Default.Fltr140_isApply = true;
                 TestUtil.Call(m.DtFilter1, "btnDataExp_Click", null, EventArgs.Empty);
-                frm140Data d140 = Module130Tests.Owned<frm140Data>(m);
+                frm140Data d140 = Owned<frm140Data>(m);
                 using (var d = new TestUtil.Dialogs())
                 {
                     Assert.Equal(1, d140.ExportData(file));
                     Assert.Equal(new[] { "1560" }, d.Ids);
                 }
 
-                ISheet sh = Module130Tests.ReadSheet(file);
+                ISheet sh = ReadSheet(file);
                 Assert.Equal("Internal Audits", sh.SheetName);
                 Assert.Equal("RcNo", sh.GetRow(0).GetCell(0).StringCellValue);
                 for (int c = 0; c < sh.GetRow(0).LastCellNum; c++)

@@ -1,61 +1,16 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module150Tests
     {
-        /// <summary>An MDI parent for the module, as the main window is, and the module opened in it.</summary>
-        internal static T OpenModule<T>(Form main) where T : frmModule, new()
-        {
-            main.IsMdiContainer = true;
-            main.Show();
-            T module = new T();
-            module.MdiParent = main;
-            module.Show();
-            Application.DoEvents();
-            return module;
-        }
-
-        internal static ListBox Mover(Form f, string side)
-        {
-            ListMover mover = (ListMover)f.Controls.Find("listMover1", true)[0];
-            return side == "left" ? mover.ucListLeft : mover.ucListRight;
-        }
-
-        /// <summary>Moves the item named text from the left list to the right one, as the user does.</summary>
-        internal static void Include(Form f, string text)
-        {
-            ListBox left = Mover(f, "left");
-            left.ClearSelected();
-            for (int i = 0; i < left.Items.Count; i++)
-                if (left.Items[i].ToString() == text)
-                    left.SetSelected(i, true);
-            ListMover mover = (ListMover)f.Controls.Find("listMover1", true)[0];
-            ((Button)mover.Controls.Find("btnToRight", false)[0]).PerformClick();
-        }
-
-        internal static ISheet ReadXls(string file)
-        {
-            using (FileStream fs = File.OpenRead(file))
-                return new HSSFWorkbook(fs).GetSheetAt(0);
-        }
-
-        internal static string Cells(IRow row)
-        {
-            string s = "";
-            for (int i = 0; i < row.LastCellNum; i++)
-                s += (i > 0 ? "|" : "") + row.GetCell(i).ToString();
-            return s;
-        }
-
         [Fact]
         public void ReviewsLoadFilterByTypeAndExportTheKeptRows()
         {
@@ -72,24 +27,22 @@ namespace ixnolix.Tests
 
                 // the filter form: only the quarterly reviews, filter switched on
                 Settings.Default.Fltr150_isApply = true;
-                frm150Filter f = new frm150Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
+                frm150Filter f = ShowOwned(m, new frm150Filter { MyModuleForm = m });
                 Include(f, "Quarterly");
-                ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                Find<Button>(f, "btnOk").PerformClick();
                 Assert.True(f.IsDisposed);
                 Assert.Equal(new[] { "2" }, Settings.Default.Fltr150_Type.Cast<string>().ToArray());
                 Assert.Equal(2, m.Grid1.Rows.Count);
                 Assert.Equal("First quarter review 2023", m.Grid1.Rows[0].Cells["Title"].Value);
                 Assert.Equal(2, m.Grid2.Rows.Count);
 
-                string file = Path.Combine(Path.GetTempPath(), "ixtest", Guid.NewGuid().ToString("N") + ".xls");
+                string file = TempXls();
                 frm150Data x = new frm150Data { MyModuleForm = m };
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                ISheet sheet = ReadXls(file);
+                ISheet sheet = ReadSheet(file);
                 Assert.Equal("Reviews", sheet.SheetName);
-                Assert.Equal("RcNo|TypeName|Title|Date", Cells(sheet.GetRow(0)));
+                Assert.Equal("RcNo|TypeName|Title|Date", Cells(sheet, 0));
                 Assert.Equal(2, sheet.LastRowNum);
                 Assert.Equal("Quarterly", sheet.GetRow(1).GetCell(1).ToString());
                 Assert.Equal("Second quarter review 2023", sheet.GetRow(2).GetCell(2).ToString());

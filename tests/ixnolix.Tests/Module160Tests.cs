@@ -1,12 +1,11 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -15,19 +14,14 @@ namespace ixnolix.Tests
     {
         private static string Titles(DataGridView grid, string col)
         {
-            return string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[col].Value.ToString()));
+            return string.Join("|", GridColumn(grid, col));
         }
 
         private static void SetDate(Form f, string picker, DateTime value)
         {
-            DateTimePicker p = (DateTimePicker)f.Controls.Find(picker, true)[0];
+            DateTimePicker p = Find<DateTimePicker>(f, picker);
             p.Checked = true;
             p.Value = value;
-        }
-
-        private static string TempXls()
-        {
-            return Path.Combine(Path.GetTempPath(), "ixtest", Guid.NewGuid().ToString("N") + ".xls");
         }
 
         [Fact]
@@ -38,17 +32,15 @@ namespace ixnolix.Tests
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
             using (Form main = new Form())
             {
-                frm160aModule m = Module150Tests.OpenModule<frm160aModule>(main);
+                frm160aModule m = OpenModule<frm160aModule>(main);
                 Assert.Equal(5, m.Grid1.Rows.Count);
                 Assert.Equal("Spring intake|Autumn intake", Titles(m.Grid2, "Title"));
 
                 Settings.Default.Fltr160_isApply = true;
-                frm160Filter f = new frm160Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
+                frm160Filter f = ShowOwned(m, new frm160Filter { MyModuleForm = m });
                 SetDate(f, "dat0a", new DateTime(2023, 1, 1));
-                Module150Tests.Include(f, "Safety");
-                ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                Include(f, "Safety");
+                Find<Button>(f, "btnOk").PerformClick();
                 Assert.Equal("First aid refresher", Titles(m.Grid1, "Title"));
                 Assert.Equal("Whole site", Titles(m.Grid2, "Title"));
 
@@ -56,8 +48,8 @@ namespace ixnolix.Tests
                 frm160Data x = new frm160Data { MyModuleForm = m };
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                ISheet sheet = Module150Tests.ReadXls(file);
-                Assert.Equal("RcNo|CatName|Title|EstabDate", Module150Tests.Cells(sheet.GetRow(0)));
+                ISheet sheet = ReadSheet(file);
+                Assert.Equal("RcNo|CatName|Title|EstabDate", Cells(sheet, 0));
                 Assert.Equal(1, sheet.LastRowNum);
                 Assert.Equal("Safety", sheet.GetRow(1).GetCell(1).ToString());
                 x.Dispose();
@@ -74,18 +66,16 @@ namespace ixnolix.Tests
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
             using (Form main = new Form())
             {
-                frm161aModule m = Module150Tests.OpenModule<frm161aModule>(main);
+                frm161aModule m = OpenModule<frm161aModule>(main);
                 Assert.Equal(4, m.Grid1.Rows.Count);
                 Assert.Equal("John Miller qualified|Anna Novak qualified", Titles(m.Grid2, "Title"));
 
                 Settings.Default.Fltr161_isApply = true;
-                frm161Filter f = new frm161Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
+                frm161Filter f = ShowOwned(m, new frm161Filter { MyModuleForm = m });
                 SetDate(f, "dat0b", new DateTime(2022, 12, 31));
-                Module150Tests.Include(f, "Production");
-                Module150Tests.Include(f, "Quality");
-                ((Button)f.Controls.Find("btnApply", true)[0]).PerformClick();
+                Include(f, "Production");
+                Include(f, "Quality");
+                Find<Button>(f, "btnApply").PerformClick();
                 Assert.Equal("Machine operator|Final inspector", Titles(m.Grid1, "Title"));
                 f.Close();
 
@@ -93,8 +83,8 @@ namespace ixnolix.Tests
                 frm161Data x = new frm161Data { MyModuleForm = m };
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                ISheet sheet = Module150Tests.ReadXls(file);
-                Assert.Equal("RcNo|DepartName|Title|EstabDate", Module150Tests.Cells(sheet.GetRow(0)));
+                ISheet sheet = ReadSheet(file);
+                Assert.Equal("RcNo|DepartName|Title|EstabDate", Cells(sheet, 0));
                 Assert.Equal(2, sheet.LastRowNum);
                 Assert.Equal("Quality", sheet.GetRow(2).GetCell(1).ToString());
                 x.Dispose();
@@ -111,29 +101,27 @@ namespace ixnolix.Tests
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
             using (Form main = new Form())
             {
-                frm162aModule m = Module150Tests.OpenModule<frm162aModule>(main);
+                frm162aModule m = OpenModule<frm162aModule>(main);
                 Assert.Equal(6, m.Grid1.Rows.Count);
 
                 Settings.Default.Fltr162_isApply = true;
-                frm162Filter f = new frm162Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                ComboBox cmb0 = (ComboBox)f.Controls.Find("cmb0", true)[0];
+                frm162Filter f = ShowOwned(m, new frm162Filter { MyModuleForm = m });
+                ComboBox cmb0 = Find<ComboBox>(f, "cmb0");
                 Assert.Equal("All|ACTIVE|INACTIVE", string.Join("|", cmb0.Items.Cast<object>()));
                 Assert.Equal(0, cmb0.SelectedIndex);
                 cmb0.SelectedIndex = 2;
-                ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                Find<Button>(f, "btnOk").PerformClick();
                 Assert.Equal(0, Settings.Default.Fltr162_Status);
                 Assert.Equal("Evans|Wong", Titles(m.Grid1, "LastName"));
 
                 // the form again: it shows what was saved; ACTIVE in the Warehouse only
                 f = new frm162Filter { MyModuleForm = m };
                 f.Show();
-                cmb0 = (ComboBox)f.Controls.Find("cmb0", true)[0];
+                cmb0 = Find<ComboBox>(f, "cmb0");
                 Assert.Equal("INACTIVE", cmb0.SelectedItem.ToString());
                 cmb0.SelectedIndex = 1;
-                Module150Tests.Include(f, "Warehouse");
-                ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                Include(f, "Warehouse");
+                Find<Button>(f, "btnOk").PerformClick();
                 Assert.Equal(new[] { "2" }, Settings.Default.Fltr162_Dept.Cast<string>().ToArray());
                 Assert.Equal("Brown", Titles(m.Grid1, "LastName"));
 
@@ -141,13 +129,13 @@ namespace ixnolix.Tests
                 string file = TempXls();
                 frm162Data x = new frm162Data { MyModuleForm = m };
                 x.Show();
-                x.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(x, file);
+                SetField(x, "saveToFileName", file);
                 Assert.Equal(1, TestUtil.Call(x, "ExportData"));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                ISheet sheet = Module150Tests.ReadXls(file);
+                ISheet sheet = ReadSheet(file);
                 Assert.Equal("Personnel", sheet.SheetName);
-                Assert.Equal("ID|First Name|Last Name|Department|Status|Comments", Module150Tests.Cells(sheet.GetRow(0)));
-                Assert.Equal("E-003|Peter|Brown|Warehouse|ACTIVE|Forklift licence", Module150Tests.Cells(sheet.GetRow(1)));
+                Assert.Equal("ID|First Name|Last Name|Department|Status|Comments", Cells(sheet, 0));
+                Assert.Equal("E-003|Peter|Brown|Warehouse|ACTIVE|Forklift licence", Cells(sheet, 1));
                 Assert.Equal(1, sheet.LastRowNum);
                 x.Close();
                 m.Close();

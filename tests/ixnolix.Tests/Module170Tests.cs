@@ -1,51 +1,32 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module170Tests
     {
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static List<string> GridColumn(DataGridView grid, string col)
-        {
-            List<string> l = new List<string>();
-            foreach (DataGridViewRow r in grid.Rows)
-                l.Add(r.Cells[col].Value.ToString());
-            return l;
-        }
-
         [Fact]
         public void ModuleListsFiltersExportsAndOpensRecords()
         {
             Settings.Default.Reset();
             TestUtil.FreshData();
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (Form main = new Form { IsMdiContainer = true })
+            using (Form main = new Form())
             {
-                main.Show();
-                frm170aModule m = new frm170aModule { MdiParent = main };
-                m.Show();
+                frm170aModule m = OpenModule<frm170aModule>(main);
                 Assert.Equal(new[] { "NC-0001", "NC-0002", "NC-0003", "NC-0004", "NC-0005" }, GridColumn(m.Grid1, "RcNo"));
 
                 // Filter Setup as DtFilter opens it: CLOSED, established in 2023-2024, category Dimensional or Packaging
                 Settings.Default.Fltr170_isApply = true;
-                frm170Filter f = new frm170Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                ((ComboBox)Field(f, "cmb0")).SelectedIndex = 2;
-                ListMover lm = (ListMover)Field(f, "listMover2");
+                frm170Filter f = ShowOwned(m, new frm170Filter { MyModuleForm = m });
+                Field<ComboBox>(f, "cmb0").SelectedIndex = 2;
+                ListMover lm = Field<ListMover>(f, "listMover2");
                 lm.ucListLeft.SelectedIndex = 0;
                 TestUtil.Call(lm, "btnToRight_Click", null, EventArgs.Empty);
                 TestUtil.Call(f, "btnOk_Click", null, EventArgs.Empty);
@@ -55,38 +36,23 @@ namespace ixnolix.Tests
 
                 // Data Export writes the kept rows with the ticked columns under their captions
                 Settings.Default.Fltr170_Categ.Clear();
-                frm170Data x = new frm170Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
-                ((CheckBox)Field(x, "chk1_2")).Checked = false;
-                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-                x.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(x, file);
+                frm170Data x = ShowOwned(m, new frm170Data { MyModuleForm = m });
+                Field<CheckBox>(x, "chk1_2").Checked = false;
+                string file = TempXls();
+                SetField(x, "saveToFileName", file);
                 Assert.Equal(1, TestUtil.Call(x, "ExportData"));
                 Assert.Contains("1560", d.Ids);
-                using (FileStream fs = File.OpenRead(file))
-                {
-                    ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                    Assert.Equal("Nonconforming Product", sh.SheetName);
-                    Assert.Equal(2, sh.LastRowNum);
-                    Assert.Equal("Record No.", sh.GetRow(0).GetCell(0).StringCellValue);
-                    Assert.Equal("Quantity", sh.GetRow(0).GetCell(2).StringCellValue);
-                    Assert.Equal(20, sh.GetRow(0).LastCellNum);
-                    Assert.Equal("NC-0001", sh.GetRow(1).GetCell(0).StringCellValue);
-                    Assert.Equal("NC-0003", sh.GetRow(2).GetCell(0).StringCellValue);
-                }
+                ISheet sh = ReadSheet(file);
+                Assert.Equal("Nonconforming Product", sh.SheetName);
+                Assert.Equal(2, sh.LastRowNum);
+                Assert.Equal("Record No.", sh.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Quantity", sh.GetRow(0).GetCell(2).StringCellValue);
+                Assert.Equal(20, sh.GetRow(0).LastCellNum);
+                Assert.Equal("NC-0001", sh.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("NC-0003", sh.GetRow(2).GetCell(0).StringCellValue);
 
                 // a double-click opens the record window of that row
-                string opened = null;
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is frm170bEditNcPrd) { opened = o.Text; o.Close(); break; }
-                };
-                t.Start();
-                TestUtil.Call(m, "OpenRecord", false, 3);
-                t.Stop();
-                Assert.Equal("NC-0003  Wrong labels on cartons", opened);
+                Assert.Equal("NC-0003  Wrong labels on cartons", Opened<frm170bEditNcPrd>(() => TestUtil.Call(m, "OpenRecord", false, 3)));
                 m.Close();
             }
             Settings.Default.Reset();

@@ -1,45 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module180Tests
     {
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static List<string> GridColumn(DataGridView grid, string col)
-        {
-            List<string> l = new List<string>();
-            foreach (DataGridViewRow r in grid.Rows)
-                l.Add(r.Cells[col].Value.ToString());
-            return l;
-        }
-
         // runs one of frm180Data's exports to a temp file and returns the first column of the sheet
         private static List<string> Export(frm180Data x, string method, string sheetName)
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-            x.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(x, file);
+            string file = TempXls();
+            SetField(x, "saveToFileName", file);
             Assert.Equal(1, TestUtil.Call(x, method));
             List<string> l = new List<string>();
-            using (FileStream fs = File.OpenRead(file))
-            {
-                ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                Assert.Equal(sheetName, sh.SheetName);
-                for (int i = 0; i <= sh.LastRowNum; i++)
-                    l.Add(sh.GetRow(i).GetCell(0).StringCellValue + (sh.GetRow(i).GetCell(2) == null ? "" : "|" + sh.GetRow(i).GetCell(2).StringCellValue));
-            }
+            ISheet sh = ReadSheet(file);
+            Assert.Equal(sheetName, sh.SheetName);
+            for (int i = 0; i <= sh.LastRowNum; i++)
+                l.Add(sh.GetRow(i).GetCell(0).StringCellValue + (sh.GetRow(i).GetCell(2) == null ? "" : "|" + sh.GetRow(i).GetCell(2).StringCellValue));
             return l;
         }
 
@@ -49,11 +31,9 @@ namespace ixnolix.Tests
             Settings.Default.Reset();
             TestUtil.FreshData();
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (Form main = new Form { IsMdiContainer = true })
+            using (Form main = new Form())
             {
-                main.Show();
-                frm180aModule m = new frm180aModule { MdiParent = main };
-                m.Show();
+                frm180aModule m = OpenModule<frm180aModule>(main);
                 Assert.Equal(new[] { "S-001", "S-002", "S-003", "S-004", "S-005" }, GridColumn(m.Grid1, "Id"));
 
                 // the selected supplier's deliveries and CARs
@@ -65,19 +45,15 @@ namespace ixnolix.Tests
 
                 // Filter Setup: APPROVED suppliers only
                 Settings.Default.Fltr180_isApply = true;
-                frm180Filter f = new frm180Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                ((ComboBox)Field(f, "cmb0")).SelectedIndex = 2;
+                frm180Filter f = ShowOwned(m, new frm180Filter { MyModuleForm = m });
+                Field<ComboBox>(f, "cmb0").SelectedIndex = 2;
                 TestUtil.Call(f, "btnApply_Click", null, EventArgs.Empty);
                 f.Close();
                 Assert.Equal(1, Settings.Default.Fltr180_Status);
                 Assert.Equal(new[] { "S-001", "S-003", "S-005" }, GridColumn(m.Grid1, "Id"));
 
                 // the three exports: deliveries and CARs follow the supplier filter
-                frm180Data x = new frm180Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
+                frm180Data x = ShowOwned(m, new frm180Data { MyModuleForm = m });
                 Assert.Equal(new[] { "Supplier Id|Address 1", "S-001|12 Mill Road", "S-003|Unit 9 Trade Park", "S-005|77 Foundry Way" },
                     Export(x, "ExportData0", "Suppliers"));
                 Assert.Equal(new[] { "Supplier Id|Record No.", "S-001|ND-0001", "S-003|ND-0003" },
@@ -87,18 +63,11 @@ namespace ixnolix.Tests
                 Assert.Equal(new[] { "1560", "1560", "1560" }, d.Ids.ToArray());
 
                 // a double-click on a CAR opens its record window
-                string opened = null;
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
+                Assert.Equal("SCAR-0001  Wrong steel grade shipped", Opened<frm180dCar>(delegate
                 {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is frm180dCar) { opened = o.Text; o.Close(); break; }
-                };
-                t.Start();
-                m.Grid1.CurrentCell = m.Grid1.Rows[0].Cells["Company"];
-                TestUtil.Call(m, "Grid3_CellDoubleClick", m.Grid3, new DataGridViewCellEventArgs(0, 0));
-                t.Stop();
-                Assert.Equal("SCAR-0001  Wrong steel grade shipped", opened);
+                    m.Grid1.CurrentCell = m.Grid1.Rows[0].Cells["Company"];
+                    TestUtil.Call(m, "Grid3_CellDoubleClick", m.Grid3, new DataGridViewCellEventArgs(0, 0));
+                }));
                 m.Close();
             }
             Settings.Default.Reset();

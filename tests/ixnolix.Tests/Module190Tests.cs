@@ -1,51 +1,32 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module190Tests
     {
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static List<string> GridColumn(DataGridView grid, string col)
-        {
-            List<string> l = new List<string>();
-            foreach (DataGridViewRow r in grid.Rows)
-                l.Add(r.Cells[col].Value.ToString());
-            return l;
-        }
-
         [Fact]
         public void ComplaintsListFilterExportAndRecord()
         {
             Settings.Default.Reset();
             TestUtil.FreshData();
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (Form main = new Form { IsMdiContainer = true })
+            using (Form main = new Form())
             {
-                main.Show();
-                frm190aModule m = new frm190aModule { MdiParent = main };
-                m.Show();
+                frm190aModule m = OpenModule<frm190aModule>(main);
                 Assert.Equal(new[] { "CC-0001", "CC-0002", "CC-0003", "CC-0004", "CC-0005" }, GridColumn(m.Grid1, "RcNo"));
 
                 // Filter Setup: OPEN complaints from 2024 on
                 Settings.Default.Fltr190_isApply = true;
-                frm190Filter f = new frm190Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                ((ComboBox)Field(f, "cmb0")).SelectedIndex = 1;
-                DateTimePicker from = (DateTimePicker)Field(f, "dat1a");
+                frm190Filter f = ShowOwned(m, new frm190Filter { MyModuleForm = m });
+                Field<ComboBox>(f, "cmb0").SelectedIndex = 1;
+                DateTimePicker from = Field<DateTimePicker>(f, "dat1a");
                 from.Checked = true;
                 from.Value = new DateTime(2024, 1, 1);
                 TestUtil.Call(f, "btnOk_Click", null, EventArgs.Empty);
@@ -55,37 +36,22 @@ namespace ixnolix.Tests
 
                 // Data Export: the kept rows, categories by name, no key columns
                 Settings.Default.Fltr190_OrigDtFrom = new DateTime(1900, 1, 1);
-                frm190Data x = new frm190Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
-                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                frm190Data x = ShowOwned(m, new frm190Data { MyModuleForm = m });
+                string file = TempXls();
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                using (FileStream fs = File.OpenRead(file))
-                {
-                    ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                    Assert.Equal(2, sh.LastRowNum);
-                    List<string> head = new List<string>();
-                    foreach (ICell c in sh.GetRow(0).Cells)
-                        head.Add(c.StringCellValue);
-                    Assert.DoesNotContain("ComplKey", head);
-                    int cat = head.IndexOf("CatName");
-                    Assert.Equal("CC-0003", sh.GetRow(1).GetCell(head.IndexOf("RcNo")).StringCellValue);
-                    Assert.Equal("Product quality", sh.GetRow(1).GetCell(cat).StringCellValue);
-                    Assert.Equal("Service", sh.GetRow(2).GetCell(cat).StringCellValue);
-                }
+                ISheet sh = ReadSheet(file);
+                Assert.Equal(2, sh.LastRowNum);
+                List<string> head = new List<string>();
+                foreach (ICell c in sh.GetRow(0).Cells)
+                    head.Add(c.StringCellValue);
+                Assert.DoesNotContain("ComplKey", head);
+                int cat = head.IndexOf("CatName");
+                Assert.Equal("CC-0003", sh.GetRow(1).GetCell(head.IndexOf("RcNo")).StringCellValue);
+                Assert.Equal("Product quality", sh.GetRow(1).GetCell(cat).StringCellValue);
+                Assert.Equal("Service", sh.GetRow(2).GetCell(cat).StringCellValue);
 
-                string opened = null;
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is frm190bEditComp) { opened = o.Text; o.Close(); break; }
-                };
-                t.Start();
-                TestUtil.Call(m, "OpenRecord", false, 4);
-                t.Stop();
-                Assert.Equal("CC-0004  No answer from support line", opened);
+                Assert.Equal("CC-0004  No answer from support line", Opened<frm190bEditComp>(() => TestUtil.Call(m, "OpenRecord", false, 4)));
                 m.Close();
             }
             Settings.Default.Reset();

@@ -1,55 +1,35 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module200Tests
     {
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static List<string> GridColumn(DataGridView grid, string col)
-        {
-            List<string> l = new List<string>();
-            foreach (DataGridViewRow r in grid.Rows)
-                l.Add(r.Cells[col].Value.ToString());
-            return l;
-        }
-
         [Fact]
         public void DevicesListFilterExportAndRecord()
         {
             Settings.Default.Reset();
             TestUtil.FreshData();
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (Form main = new Form { IsMdiContainer = true })
+            using (Form main = new Form())
             {
-                main.Show();
-                frm200aModule m = new frm200aModule { MdiParent = main };
-                m.Show();
+                frm200aModule m = OpenModule<frm200aModule>(main);
                 Assert.Equal(new[] { "ME-001", "ME-002", "ME-003", "ME-004", "ME-005" }, GridColumn(m.Grid1, "Id"));
 
                 // Filter Setup: ACTIVE devices of the machine shop or the quality lab
                 Settings.Default.Fltr200_isApply = true;
-                frm200Filter f = new frm200Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                ((ComboBox)Field(f, "cmb0")).SelectedIndex = 1;
-                ListMover lm = (ListMover)Field(f, "listMover2");
+                frm200Filter f = ShowOwned(m, new frm200Filter { MyModuleForm = m });
+                Field<ComboBox>(f, "cmb0").SelectedIndex = 1;
+                ListMover lm = Field<ListMover>(f, "listMover2");
                 lm.ucListLeft.SelectedIndices.Add(0);
                 lm.ucListLeft.SelectedIndices.Add(1);
                 TestUtil.Call(lm, "btnToRight_Click", null, EventArgs.Empty);
-                Assert.True(((Button)Field(f, "btnApply")).Enabled);
+                Assert.True(Field<Button>(f, "btnApply").Enabled);
                 TestUtil.Call(f, "btnApply_Click", null, EventArgs.Empty);
                 Assert.Equal(1, Settings.Default.Fltr200_Status);
                 Assert.Equal(2, Settings.Default.Fltr200_Locat.Count);
@@ -58,46 +38,29 @@ namespace ixnolix.Tests
                 f.Close();
 
                 // the filter form shows the saved choice when opened again
-                f = new frm200Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
-                Assert.Equal("ACTIVE", ((ComboBox)Field(f, "cmb0")).Text);
-                Assert.Equal(2, ((ListMover)Field(f, "listMover2")).ucListRight.Items.Count);
-                Assert.Equal(3, ((ListMover)Field(f, "listMover1")).ucListLeft.Items.Count);
+                f = ShowOwned(m, new frm200Filter { MyModuleForm = m });
+                Assert.Equal("ACTIVE", Field<ComboBox>(f, "cmb0").Text);
+                Assert.Equal(2, Field<ListMover>(f, "listMover2").ucListRight.Items.Count);
+                Assert.Equal(3, Field<ListMover>(f, "listMover1").ucListLeft.Items.Count);
                 f.Close();
 
                 // Data Export: kept rows, type, location and status as text
-                frm200Data x = new frm200Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
-                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-                x.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(x, file);
+                frm200Data x = ShowOwned(m, new frm200Data { MyModuleForm = m });
+                string file = TempXls();
+                SetField(x, "saveToFileName", file);
                 Assert.Equal(1, TestUtil.Call(x, "ExportData"));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                using (FileStream fs = File.OpenRead(file))
-                {
-                    ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                    Assert.Equal("Measuring Equipment", sh.SheetName);
-                    Assert.Equal(2, sh.LastRowNum);
-                    Assert.Equal("Device Id", sh.GetRow(0).GetCell(0).StringCellValue);
-                    Assert.Equal("Location", sh.GetRow(0).GetCell(8).StringCellValue);
-                    Assert.Equal("ME-002", sh.GetRow(2).GetCell(0).StringCellValue);
-                    Assert.Equal("Micrometer", sh.GetRow(2).GetCell(1).StringCellValue);
-                    Assert.Equal("Quality lab", sh.GetRow(2).GetCell(8).StringCellValue);
-                    Assert.Equal("ACTIVE", sh.GetRow(2).GetCell(9).StringCellValue);
-                }
+                ISheet sh = ReadSheet(file);
+                Assert.Equal("Measuring Equipment", sh.SheetName);
+                Assert.Equal(2, sh.LastRowNum);
+                Assert.Equal("Device Id", sh.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Location", sh.GetRow(0).GetCell(8).StringCellValue);
+                Assert.Equal("ME-002", sh.GetRow(2).GetCell(0).StringCellValue);
+                Assert.Equal("Micrometer", sh.GetRow(2).GetCell(1).StringCellValue);
+                Assert.Equal("Quality lab", sh.GetRow(2).GetCell(8).StringCellValue);
+                Assert.Equal("ACTIVE", sh.GetRow(2).GetCell(9).StringCellValue);
 
-                string opened = null;
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is frm200bEdtDevice) { opened = o.Text; o.Close(); break; }
-                };
-                t.Start();
-                TestUtil.Call(m, "OpenRecord", false, 2);
-                t.Stop();
-                Assert.Equal("ME-002  Outside micrometer", opened);
+                Assert.Equal("ME-002  Outside micrometer", Opened<frm200bEdtDevice>(() => TestUtil.Call(m, "OpenRecord", false, 2)));
                 m.Close();
             }
             Settings.Default.Reset();

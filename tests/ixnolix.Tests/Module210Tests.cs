@@ -1,21 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module210Tests
     {
-        internal static void WaitLoaded(frmModule m)
-        {
-            for (int i = 0; i < 500 && m.Grid1.DataSource == null && !m.IsDisposed; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.NotNull(m.Grid1.DataSource);
-        }
-
         [Fact]
         public void AspectsLoadAndDoubleClickOpensTheRecordWindows()
         {

@@ -1,10 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using ixnolix.Properties;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -21,7 +21,7 @@ namespace ixnolix.Tests
                 using (frm220aModule m = new frm220aModule())
                 {
                     m.Show();
-                    Module210Tests.WaitLoaded(m);
+                    WaitLoaded(m);
                     Assert.NotNull(m.DtFilter1);
                     Assert.Equal(5, m.Grid1.Rows.Count);
                     Assert.Equal(4, m.dtCategories.Rows.Count);
@@ -36,23 +36,20 @@ namespace ixnolix.Tests
                     Assert.Equal("ECA-003", m.Grid1.Rows[0].Cells["RcNo"].Value);
                     Assert.Equal("ECA-005", m.Grid1.Rows[1].Cells["RcNo"].Value);
 
-                    string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                    string file = TempXls();
                     frm220Data x = new frm220Data { MyModuleForm = m };
                     Assert.Equal(1, x.ExportData(file));
                     Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                    using (FileStream fs = File.OpenRead(file))
-                    {
-                        ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                        Assert.Equal("Corrective Actions", sh.SheetName);
-                        Assert.Equal(2, sh.LastRowNum);
-                        IRow head = sh.GetRow(0);
-                        Assert.Equal("RcNo", head.GetCell(0).StringCellValue);
-                        Assert.DoesNotContain(head.Cells, c => c.StringCellValue.EndsWith("Key"));
-                        int cat = head.Cells.FindIndex(c => c.StringCellValue == "CatName");
-                        Assert.Equal("ECA-003", sh.GetRow(1).GetCell(0).StringCellValue);
-                        Assert.Equal("Waste", sh.GetRow(1).GetCell(cat).StringCellValue);
-                        Assert.Equal("Discharges to water", sh.GetRow(2).GetCell(cat).StringCellValue);
-                    }
+                    ISheet sh = ReadSheet(file);
+                    Assert.Equal("Corrective Actions", sh.SheetName);
+                    Assert.Equal(2, sh.LastRowNum);
+                    IRow head = sh.GetRow(0);
+                    Assert.Equal("RcNo", head.GetCell(0).StringCellValue);
+                    Assert.DoesNotContain(head.Cells, c => c.StringCellValue.EndsWith("Key"));
+                    int cat = head.Cells.FindIndex(c => c.StringCellValue == "CatName");
+                    Assert.Equal("ECA-003", sh.GetRow(1).GetCell(0).StringCellValue);
+                    Assert.Equal("Waste", sh.GetRow(1).GetCell(cat).StringCellValue);
+                    Assert.Equal("Discharges to water", sh.GetRow(2).GetCell(cat).StringCellValue);
                     File.Delete(file);
 
                     // filter OFF: every row again

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using ixnolix.Properties;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -19,23 +19,18 @@ namespace ixnolix.Tests
             try
             {
                 using (var d = new TestUtil.Dialogs())
-                using (Form main = new Form { IsMdiContainer = true })
+                using (Form main = new Form())
                 {
-                    frm230aModule m = new frm230aModule { MdiParent = main };
-                    main.Show();
-                    m.Show();
-                    Module210Tests.WaitLoaded(m);
+                    frm230aModule m = OpenModule<frm230aModule>(main);
                     Assert.Equal(4, m.Grid1.Rows.Count);
                     Assert.Equal(2, m.Grid2.Rows.Count);
                     Assert.Equal("EAU-001-F2", m.Grid2.Rows[1].Cells["RcNo"].Value);
 
                     // the filter form, as DtFilter opens it: 2024 audits only, then filter ON
-                    frm230Filter f = new frm230Filter { MyModuleForm = m };
-                    m.AddOwnedForm(f);
-                    f.Show();
+                    frm230Filter f = ShowOwned(m, new frm230Filter { MyModuleForm = m });
                     Application.DoEvents();
-                    DateTimePicker dat0a = (DateTimePicker)f.Controls.Find("dat0a", true)[0];
-                    DateTimePicker dat0b = (DateTimePicker)f.Controls.Find("dat0b", true)[0];
+                    DateTimePicker dat0a = Find<DateTimePicker>(f, "dat0a");
+                    DateTimePicker dat0b = Find<DateTimePicker>(f, "dat0b");
                     Assert.False(dat0a.Checked);
                     dat0a.Value = new DateTime(2024, 6, 20);
                     dat0a.Checked = true;
@@ -53,19 +48,16 @@ namespace ixnolix.Tests
                     Assert.Equal("EAU-002-F1", m.Grid2.Rows[0].Cells["RcNo"].Value);
                     f.Close();
 
-                    string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                    string file = TempXls();
                     frm230Data x = new frm230Data { MyModuleForm = m };
                     Assert.Equal(1, x.ExportData(file));
                     Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
-                    using (FileStream fs = File.OpenRead(file))
-                    {
-                        ISheet sh = new HSSFWorkbook(fs).GetSheetAt(0);
-                        Assert.Equal("Audits", sh.SheetName);
-                        Assert.Equal(2, sh.LastRowNum);
-                        Assert.Equal("RcNo", sh.GetRow(0).GetCell(0).StringCellValue);
-                        Assert.Equal("EAU-002", sh.GetRow(1).GetCell(0).StringCellValue);
-                        Assert.Equal("EAU-003", sh.GetRow(2).GetCell(0).StringCellValue);
-                    }
+                    ISheet sh = ReadSheet(file);
+                    Assert.Equal("Audits", sh.SheetName);
+                    Assert.Equal(2, sh.LastRowNum);
+                    Assert.Equal("RcNo", sh.GetRow(0).GetCell(0).StringCellValue);
+                    Assert.Equal("EAU-002", sh.GetRow(1).GetCell(0).StringCellValue);
+                    Assert.Equal("EAU-003", sh.GetRow(2).GetCell(0).StringCellValue);
                     File.Delete(file);
                     m.Close();
                 }

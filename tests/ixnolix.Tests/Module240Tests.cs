@@ -1,69 +1,15 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ixnolix.Properties;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class Module240Tests
     {
-        /// <summary>
-        /// Opens a module window as the main window does: an MDI child, shown, loaded.
-        /// </summary>
-        internal static T OpenModule<T>(Form main) where T : frmModule, new()
-        {
-            main.IsMdiContainer = true;
-            main.Show();
-            T m = new T();
-            m.MdiParent = main;
-            m.Show();
-            for (int i = 0; i < 200 && m.Grid1.DataSource == null && !m.IsDisposed; i++)
-                Application.DoEvents();
-            Assert.NotNull(m.Grid1.DataSource);
-            return m;
-        }
-
-        internal static string[] GridColumn(DataGridView grid, string col)
-        {
-            string[] vals = new string[grid.Rows.Count];
-            for (int i = 0; i < grid.Rows.Count; i++)
-                vals[i] = grid.Rows[i].Cells[col].Value.ToString();
-            return vals;
-        }
-
-        internal static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>
-        /// Runs the data form's own export (its ExportData method) to a temporary .xls and reads
-        /// the sheet back: the header row and the first cell of each data row.
-        /// </summary>
-        internal static ISheet Export(Form data, string exportMethod, TestUtil.Dialogs d)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "ixtest", Guid.NewGuid().ToString("N") + ".xls");
-            data.GetType().GetField("saveToFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(data, file);
-            Assert.Equal(1, (int)TestUtil.Call(data, exportMethod));
-            Assert.Contains("1560", d.Ids);
-            using (FileStream fs = File.OpenRead(file))
-                return new HSSFWorkbook(fs).GetSheetAt(0);
-        }
-
-        internal static string[] Row(ISheet sheet, int rowNo)
-        {
-            IRow row = sheet.GetRow(rowNo);
-            string[] vals = new string[row.LastCellNum];
-            for (int c = 0; c < row.LastCellNum; c++)
-                vals[c] = row.GetCell(c) == null ? "" : row.GetCell(c).ToString();
-            return vals;
-        }
-
         [Fact]
         public void ReviewsLoadFilterByDateAndExportTheTickedColumns()
         {
@@ -78,9 +24,7 @@ namespace ixnolix.Tests
 
                 // the filter form: reviews of 2025 only, then OK; it saves and reloads the grid
                 Settings.Default.Fltr240_isApply = true;
-                frm240Filter f = new frm240Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
+                frm240Filter f = ShowOwned(m, new frm240Filter { MyModuleForm = m });
                 Application.DoEvents();
                 Field<DateTimePicker>(f, "dat0a").Value = new DateTime(2025, 1, 1);
                 Field<DateTimePicker>(f, "dat0a").Checked = true;
@@ -91,9 +35,7 @@ namespace ixnolix.Tests
                 Assert.Equal(new[] { "ER-0003", "ER-0004", "ER-0005" }, GridColumn(m.Grid1, "RcNo"));
 
                 // export without the period columns: the kept rows, the ticked columns, in order
-                frm240Data x = new frm240Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
+                frm240Data x = ShowOwned(m, new frm240Data { MyModuleForm = m });
                 Application.DoEvents();
                 Field<CheckBox>(x, "chk1_3").Checked = false;
                 Field<CheckBox>(x, "chk1_4").Checked = false;

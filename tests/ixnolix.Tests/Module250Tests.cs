@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ixnolix.Properties;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
@@ -17,18 +18,16 @@ namespace ixnolix.Tests
             using (Form main = new Form())
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
             {
-                frm250aModule m = Module240Tests.OpenModule<frm250aModule>(main);
+                frm250aModule m = OpenModule<frm250aModule>(main);
                 Assert.Equal("frm250aModule", m.Name);
                 Assert.Equal(5, m.Grid1.Rows.Count);
 
                 // the filter form: OPEN ones of category "Complaint" or "Authority", then OK
                 Settings.Default.Fltr250_isApply = true;
-                frm250Filter f = new frm250Filter { MyModuleForm = m };
-                m.AddOwnedForm(f);
-                f.Show();
+                frm250Filter f = ShowOwned(m, new frm250Filter { MyModuleForm = m });
                 Application.DoEvents();
-                Module240Tests.Field<ComboBox>(f, "cmb0").SelectedIndex = 1;
-                ListMover lm = Module240Tests.Field<ListMover>(f, "listMover2");
+                Field<ComboBox>(f, "cmb0").SelectedIndex = 1;
+                ListMover lm = Field<ListMover>(f, "listMover2");
                 Assert.Equal(3, lm.ucListLeft.Items.Count);
                 foreach (LstItem it in new System.Collections.ArrayList(lm.ucListLeft.Items))
                 {
@@ -42,27 +41,25 @@ namespace ixnolix.Tests
                 Assert.True(f.IsDisposed);
                 Assert.Equal(1, Settings.Default.Fltr250_Status);
                 Assert.Equal(new[] { "1", "2" }, new[] { Settings.Default.Fltr250_Categ[0], Settings.Default.Fltr250_Categ[1] });
-                Assert.Equal(new[] { "EC-0004", "EC-0005" }, Module240Tests.GridColumn(m.Grid1, "RcNo"));
+                Assert.Equal(new[] { "EC-0004", "EC-0005" }, GridColumn(m.Grid1, "RcNo"));
 
                 // export all but the contact columns: lookups turned into text
-                frm250Data x = new frm250Data { MyModuleForm = m };
-                m.AddOwnedForm(x);
-                x.Show();
+                frm250Data x = ShowOwned(m, new frm250Data { MyModuleForm = m });
                 Application.DoEvents();
                 for (int i = 3; i <= 5; i++)
-                    Module240Tests.Field<CheckBox>(x, "chk1_" + i).Checked = false;
-                ISheet sheet = Module240Tests.Export(x, "ExportData", d);
+                    Field<CheckBox>(x, "chk1_" + i).Checked = false;
+                ISheet sheet = Export(x, "ExportData", d);
                 Assert.Equal("Environmental Communication", sheet.SheetName);
                 Assert.Equal(new[] { "Record No.", "Title", "Organization", "Reference", "Reference Date", "Description",
                     "Category", "Established By", "Date Established", "Corrective Action", "History", "Status",
-                    "Signed By", "Signature Date" }, Module240Tests.Row(sheet, 0));
+                    "Signed By", "Signature Date" }, Row(sheet, 0));
                 Assert.Equal(2, sheet.LastRowNum);
-                string[] r1 = Module240Tests.Row(sheet, 1);
+                string[] r1 = Row(sheet, 1);
                 Assert.Equal("EC-0004", r1[0]);
                 Assert.Equal("Complaint", r1[6]);
                 Assert.Equal("Yes", r1[9]);
                 Assert.Equal("OPEN", r1[11]);
-                string[] r2 = Module240Tests.Row(sheet, 2);
+                string[] r2 = Row(sheet, 2);
                 Assert.Equal("Authority", r2[6]);
                 Assert.Equal("No", r2[9]);
                 x.Close();
@@ -90,39 +87,31 @@ namespace ixnolix.Tests
 
                 // status
                 Settings.Default.Fltr250_Status = 1;
-                Assert.Equal(new[] { 1, -1, 1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { 1, -1, 1 }, Apply(m.ApplyFilter, open1, closed2, open3));
                 Settings.Default.Fltr250_Status = 2;
-                Assert.Equal(new[] { -1, 1, -1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { -1, 1, -1 }, Apply(m.ApplyFilter, open1, closed2, open3));
                 Settings.Default.Fltr250_Status = 0;
 
                 // origin date: whole days, both ends included, each bound on its own
                 Settings.Default.Fltr250_OrigDtFrom = new DateTime(2024, 8, 20, 17, 0, 0);
-                Assert.Equal(new[] { -1, 1, 1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { -1, 1, 1 }, Apply(m.ApplyFilter, open1, closed2, open3));
                 Settings.Default.Fltr250_OrigDtTo = new DateTime(2024, 8, 20);
-                Assert.Equal(new[] { -1, 1, -1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { -1, 1, -1 }, Apply(m.ApplyFilter, open1, closed2, open3));
                 Settings.Default.Fltr250_OrigDtFrom = new DateTime(1900, 1, 1);
-                Assert.Equal(new[] { 1, 1, -1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { 1, 1, -1 }, Apply(m.ApplyFilter, open1, closed2, open3));
                 Settings.Default.Fltr250_OrigDtTo = new DateTime(2100, 1, 1);
 
                 // categories: only the listed keys
                 Settings.Default.Fltr250_Categ.Add("3");
                 Settings.Default.Fltr250_Categ.Add("1");
-                Assert.Equal(new[] { 1, -1, 1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { 1, -1, 1 }, Apply(m.ApplyFilter, open1, closed2, open3));
 
                 // all rules at once
                 Settings.Default.Fltr250_Status = 1;
                 Settings.Default.Fltr250_OrigDtTo = new DateTime(2024, 12, 31);
-                Assert.Equal(new[] { 1, -1, -1 }, Apply(m, open1, closed2, open3));
+                Assert.Equal(new[] { 1, -1, -1 }, Apply(m.ApplyFilter, open1, closed2, open3));
             }
             Settings.Default.Reset();
-        }
-
-        private static int[] Apply(frm250aModule m, params DataRow[] rows)
-        {
-            int[] res = new int[rows.Length];
-            for (int i = 0; i < rows.Length; i++)
-                res[i] = m.ApplyFilter(rows[i]);
-            return res;
         }
     }
 }

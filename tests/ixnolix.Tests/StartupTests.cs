@@ -1,31 +1,14 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class StartupTests
     {
-        private static string Hash(string pwd)
-        {
-            using (MD5 md5 = MD5.Create())
-                return Convert.ToBase64String(md5.ComputeHash(Encoding.Unicode.GetBytes(pwd)));
-        }
-
-        private static frmMainApp NewMain(string user, string pwd)
-        {
-            frmMainApp main = new frmMainApp();
-            TestUtil.FreshData();
-            GlobCnst.CmdLineArgsUsername = user;
-            GlobCnst.CmdLineArgsPassword = pwd;
-            Permis.isAuthenticated = false;
-            return main;
-        }
-
         private static int SetDbVersion(string version)
         {
             DataTable dt = TestUtil.Read("Database\\db100", "SELECT * FROM t100_DbVersion");
@@ -123,10 +106,10 @@ namespace ixnolix.Tests
                 Assert.Equal("1013", Dx.mid);
                 Assert.Equal(1, main.testDatabase());
 
-                File.Delete(GlobCnst.DirDataBas.Replace('\\', '/') + "db100.vdb3");
+                File.Delete(L(GlobCnst.DirDataBas) + "db100.vdb3");
                 Assert.Equal(-1, main.testDatabase());
                 Assert.Contains("VistaDB.Diagnostic.VistaDBException: Could not find file", GlobCnst.LastError);
-                Assert.False(File.Exists(GlobCnst.DirDataBas.Replace('\\', '/') + "db100.vdb3"));
+                Assert.False(File.Exists(L(GlobCnst.DirDataBas) + "db100.vdb3"));
                 Assert.Equal(new[] { "1666" }, d.Ids.ToArray());
             }
         }
@@ -137,7 +120,7 @@ namespace ixnolix.Tests
             using (frmMainApp main = NewMain("admin", "admin"))
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
             {
-                string block = GlobCnst.DirDataBas.Replace('\\', '/') + "BlockDb.txt";
+                string block = L(GlobCnst.DirDataBas) + "BlockDb.txt";
                 Assert.Equal(1, TestUtil.Call(main, "ReadDbBlockFile"));
 
                 File.WriteAllText(block, DateTime.Now.AddMinutes(-5).ToString());

@@ -1,34 +1,25 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class TutorTests
     {
-        private static T Get<T>(frmTutor frm, string field)
-        {
-            return (T)typeof(frmTutor).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(frm);
-        }
-
         /// <summary>Shows the tutorials modeless, as the Help menu does, and lets Shown load the tree.</summary>
         private static frmTutor Open(frmMainApp main, int modNo)
         {
             frmTutor frm = new frmTutor(modNo);
             frm.MyModuleForm = main;
-            Get<PictureBox>(frm, "picBox").LoadCompleted += delegate (object s, System.ComponentModel.AsyncCompletedEventArgs e)
+            Field<PictureBox>(frm, "picBox").LoadCompleted += delegate (object s, System.ComponentModel.AsyncCompletedEventArgs e)
             {
                 loads++;
                 loadError = e.Error;
             };
             frm.Show();
-            for (int i = 0; i < 50 && frm.treeViewMenu.Nodes.Count == 0; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
+            Pump(() => frm.treeViewMenu.Nodes.Count > 0, 500);
             return frm;
         }
 
@@ -43,11 +34,7 @@ namespace ixnolix.Tests
         {
             int before = loads;
             TestUtil.Call(frm, handler, frm, e);
-            for (int i = 0; i < 100 && loads == before; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
+            Pump(() => loads != before, 1000);
         }
 
         private static void Click(frmTutor frm, string handler)
@@ -57,12 +44,12 @@ namespace ixnolix.Tests
 
         private static int Page(frmTutor frm)
         {
-            return Get<int>(frm, "CurrentPage");
+            return Field<int>(frm, "CurrentPage");
         }
 
         private static string Shown(frmTutor frm)
         {
-            return Get<PictureBox>(frm, "picBox").ImageLocation;
+            return Field<PictureBox>(frm, "picBox").ImageLocation;
         }
 
         private static void Key(frmTutor frm, Keys key)
@@ -90,15 +77,15 @@ namespace ixnolix.Tests
                     Assert.Equal("D", first.NodeType);
                     Assert.Equal(1, first.TutorKey);
                     Assert.Same(frm.treeViewMenu.Nodes[0].Nodes[0], frm.treeViewMenu.SelectedNode);
-                    Assert.False(Get<CheckBox>(frm, "chkDontShow").Checked);
+                    Assert.False(Field<CheckBox>(frm, "chkDontShow").Checked);
 
                     // Start shows page 1 of the selected tutorial
                     Click(frm, "btnStart_Click");
-                    Assert.False(Get<Panel>(frm, "pnlMenu").Visible);
+                    Assert.False(Field<Panel>(frm, "pnlMenu").Visible);
                     Assert.Equal(1, Page(frm));
                     Assert.EndsWith("Tut]1_1.gif", Shown(frm));
                     Assert.Null(loadError);
-                    Assert.Equal(new System.Drawing.Size(1024, 688), Get<PictureBox>(frm, "picBox").Image.Size);
+                    Assert.Equal(new System.Drawing.Size(1024, 688), Field<PictureBox>(frm, "picBox").Image.Size);
 
                     // Next and Back (buttons and keys) move through its three pages and stop at the ends
                     Click(frm, "btnNex_Click");
@@ -116,22 +103,22 @@ namespace ixnolix.Tests
 
                     // Menu returns to the tree; Esc does too; double-click starts another tutorial
                     Click(frm, "btnMenu_Click");
-                    Assert.True(Get<Panel>(frm, "pnlMenu").Visible);
-                    Assert.Null(Get<PictureBox>(frm, "picBox").Image);
+                    Assert.True(Field<Panel>(frm, "pnlMenu").Visible);
+                    Assert.Null(Field<PictureBox>(frm, "picBox").Image);
                     TreeNode other = frm.treeViewMenu.Nodes[1].Nodes[1];
                     Step(frm, "treeViewMenu_NodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(other, MouseButtons.Left, 2, 0, 0));
                     Assert.EndsWith("Tut]4_1.gif", Shown(frm));
                     Key(frm, Keys.Escape);
-                    Assert.True(Get<Panel>(frm, "pnlMenu").Visible);
+                    Assert.True(Field<Panel>(frm, "pnlMenu").Visible);
 
                     // "Don't show" clears the start-up setting
-                    Get<CheckBox>(frm, "chkDontShow").Checked = true;
+                    Field<CheckBox>(frm, "chkDontShow").Checked = true;
                     Assert.False(Properties.Settings.Default.ShowTutorOnStart);
                     frm.Close();
 
                     // Opened again: the box stays ticked; a module window's number picks its folder
                     frm = Open(main, 130);
-                    Assert.True(Get<CheckBox>(frm, "chkDontShow").Checked);
+                    Assert.True(Field<CheckBox>(frm, "chkDontShow").Checked);
                     Assert.Equal(3, ((tvNode)frm.treeViewMenu.SelectedNode.Tag).TutorKey);
                     frm.Close();
                 }
@@ -150,7 +137,7 @@ namespace ixnolix.Tests
             using (frmMainApp main = new frmMainApp())
             {
                 frmTutor frm = Open(main, 100);
-                Assert.True(Get<Panel>(frm, "pnlMenu").Visible);
+                Assert.True(Field<Panel>(frm, "pnlMenu").Visible);
                 Click(frm, "btnNex_Click");
                 Assert.Equal(1, Page(frm));
                 Assert.EndsWith("Tut]1_1.gif", Shown(frm));
@@ -165,13 +152,13 @@ namespace ixnolix.Tests
             using (frmMainApp main = new frmMainApp())
             {
                 frmTutor frm = Open(main, 100);
-                Get<DataTable>(frm, "dtFolders").Rows.Add(140, "Internal Audits");
+                Field<DataTable>(frm, "dtFolders").Rows.Add(140, "Internal Audits");
                 frm.LoadTreeView();
                 Assert.Empty(frm.treeViewMenu.Nodes[2].Nodes);
 
                 frm.treeViewMenu.SelectedNode = frm.treeViewMenu.Nodes[2];
                 Click(frm, "btnStart_Click");
-                Assert.True(Get<Panel>(frm, "pnlMenu").Visible);
+                Assert.True(Field<Panel>(frm, "pnlMenu").Visible);
                 Assert.Null(Shown(frm));
                 frm.Close();
             }

@@ -2,23 +2,16 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using VistaDB.Provider;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class UpgradeTests
     {
         private static readonly int[] DbNos3x = { 100, 120, 130, 140, 150, 160, 170, 180, 190, 200 };
-
-        private static string Hash(string pwd)
-        {
-            using (MD5 md5 = MD5.Create())
-                return Convert.ToBase64String(md5.ComputeHash(Encoding.Unicode.GetBytes(pwd)));
-        }
 
         private static void Exec(string dbNo, string sql)
         {
@@ -83,17 +76,12 @@ namespace ixnolix.Tests
 
         private static string Db(string file)
         {
-            return GlobCnst.DirDataBas.Replace('\\', '/') + file;
+            return L(GlobCnst.DirDataBas + file);
         }
 
         private static string Lbl(string file)
         {
-            return (GlobCnst.DataRootPath + "LabelsDb/").Replace('\\', '/') + file;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            return L(GlobCnst.DataRootPath + "LabelsDb/" + file);
         }
 
         /// <summary>
@@ -113,12 +101,7 @@ namespace ixnolix.Tests
                 frm.FormClosing += closing;
             frm.Show(main);
             TestUtil.Call(frm, "btnUpgrade_Click", frm, EventArgs.Empty);
-            DateTime end = DateTime.Now.AddMinutes(3);
-            while (frm.Visible && !Field<Button>(frm, "btnClose").Enabled && DateTime.Now < end)
-            {
-                System.Threading.Thread.Sleep(20);
-                Application.DoEvents();
-            }
+            Pump(() => !frm.Visible || Field<Button>(frm, "btnClose").Enabled, 180000);
             return frm;
         }
 

@@ -1,38 +1,13 @@
 using System;
 using System.Data;
-using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static ixnolix.Tests.TestUtil;
 
 namespace ixnolix.Tests
 {
     public class UserPermisTests
     {
-        private static string Hash(string pwd)
-        {
-            using (MD5 md5 = MD5.Create())
-                return Convert.ToBase64String(md5.ComputeHash(Encoding.Unicode.GetBytes(pwd)));
-        }
-
-        /// <summary>The main window after start-up with this user logged in from the command line.</summary>
-        private static frmMainApp StartMain(string user, string pwd)
-        {
-            frmMainApp main = new frmMainApp();
-            TestUtil.FreshData();
-            GlobCnst.CmdLineArgsUsername = user;
-            GlobCnst.CmdLineArgsPassword = pwd;
-            Permis.isAuthenticated = false;
-            Assert.Equal(1, main.StartUp());
-            return main;
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
         private static TriStateTreeNode FindNode(StateTreeView tree, string colName)
         {
             foreach (TreeNode n in tree.Nodes)
@@ -78,8 +53,9 @@ namespace ixnolix.Tests
                 using (TestUtil.Dialogs dlg = new TestUtil.Dialogs())
                 {
                     // As admin: pick "user", tick System Administrator and CAPA Administrator, OK.
-                    using (frmMainApp main = StartMain("admin", "admin"))
+                    using (frmMainApp main = NewMain("admin", "admin"))
                     {
+                        Assert.Equal(1, main.StartUp());
                         frmUserPermis frm = OpenAndPick(main, "user");
                         StateTreeView tree = Field<StateTreeView>(frm, "stateTreeView1");
                         Assert.Equal(2, Field<int>(frm, "selGrid1Key"));
@@ -159,8 +135,7 @@ namespace ixnolix.Tests
 
         private static StateTreeView BuildTree1(frmUserPermis frm)
         {
-            FieldInfo isUser = typeof(frmUserPermis).GetField("isUser", BindingFlags.Instance | BindingFlags.NonPublic);
-            isUser.SetValue(frm, true);
+            SetField(frm, "isUser", true);
             TestUtil.Call(frm, "BuildTree1");
             return Field<StateTreeView>(frm, "stateTreeView1");
         }
