@@ -30,6 +30,9 @@ namespace ixnolix
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSignatPswd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSqlConnect = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTrialDates = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuUserPermis = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHeader = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNewTask = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,10 +62,37 @@ namespace ixnolix
             this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuNewTask,
             this.mnuHeader,
-            this.mnuUserPermis});
+            this.mnuUserPermis,
+            this.mnuSignatPswd,
+            this.mnuSqlConnect,
+            this.mnuTrialDates});
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Size = new System.Drawing.Size(48, 20);
             this.mnuTools.Text = "Tools";
+            // 
+            // mnuSignatPswd
+            // 
+            this.mnuSignatPswd.Name = "mnuSignatPswd";
+            this.mnuSignatPswd.Size = new System.Drawing.Size(200, 22);
+            this.mnuSignatPswd.Text = "E-Signature Password";
+            this.mnuSignatPswd.Visible = false;
+            this.mnuSignatPswd.Click += new System.EventHandler(this.mnuSignatPswd_Click);
+            // 
+            // mnuSqlConnect
+            // 
+            this.mnuSqlConnect.Name = "mnuSqlConnect";
+            this.mnuSqlConnect.Size = new System.Drawing.Size(200, 22);
+            this.mnuSqlConnect.Text = "SQL Server Connection";
+            this.mnuSqlConnect.Visible = false;
+            this.mnuSqlConnect.Click += new System.EventHandler(this.mnuSqlConnect_Click);
+            // 
+            // mnuTrialDates
+            // 
+            this.mnuTrialDates.Name = "mnuTrialDates";
+            this.mnuTrialDates.Size = new System.Drawing.Size(200, 22);
+            this.mnuTrialDates.Text = "Trial Dates";
+            this.mnuTrialDates.Visible = false;
+            this.mnuTrialDates.Click += new System.EventHandler(this.mnuTrialDates_Click);
             // 
             // mnuNewTask
             // 
@@ -179,6 +209,9 @@ namespace ixnolix
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
+        private System.Windows.Forms.ToolStripMenuItem mnuSignatPswd;
+        private System.Windows.Forms.ToolStripMenuItem mnuSqlConnect;
+        private System.Windows.Forms.ToolStripMenuItem mnuTrialDates;
         private System.Windows.Forms.ToolStripMenuItem mnuUserPermis;
         private System.Windows.Forms.ToolStripMenuItem mnuHeader;
         private System.Windows.Forms.ToolStripMenuItem mnuNewTask;

@@ -76,8 +76,6 @@ namespace ixnolix
             GlobCnst.MenButns.Add(new BtnCap("Env. Communications", 15, 250, true));
             GlobCnst.MenButns.Add(new BtnCap("Env. Objectives", 16, 260, true));
 
-            // The licence status dialog is offered once its form is part of the program.
-            mnuLicStatus.Visible = (Type.GetType("ixnolix.frmTempLicStatus") != null);
         }
 
         private void frmMainApp_Load(object sender, EventArgs e)
@@ -144,6 +142,9 @@ namespace ixnolix
                 if (GlobCnst.isDbNeedUpgrade) { return -1; }
             }
             mnuUserPermis.Visible = Permis.isAdmin;
+            mnuSignatPswd.Visible = true;
+            mnuSqlConnect.Visible = Permis.isAdmin;
+            mnuTrialDates.Visible = GlobCnst.isDeveloperMode;
 
             // Password about to expire, or to be changed now
             if (flagUserChangePassword == 2)
@@ -158,6 +159,16 @@ namespace ixnolix
                 frm.ShowDialog(this);
                 frm.Dispose();
             }
+
+            // E-signature password not set yet
+            if (Permis.isSignat && !Permis.isSignatPswdOk)
+            {
+                frmNewSignatPswd frmS = new frmNewSignatPswd();
+                frmS.ShowDialog(this);
+                frmS.Dispose();
+            }
+
+            ShowMsgCenterAlert();
 
             BuildModuleButtons();
             if (Properties.Settings.Default.ShowTutorOnStart) { ShowTutor(); }
@@ -378,14 +389,79 @@ namespace ixnolix
 
         private void mnuLicStatus_Click(object sender, EventArgs e)
         {
-            Type t = Type.GetType("ixnolix.frmTempLicStatus");
-            if (t == null)
-            {
-                return;
-            }
-            Form frm = (Form)Activator.CreateInstance(t);
+            frmTempLicStatus frm = new frmTempLicStatus();
             frm.ShowDialog(this);
             frm.Dispose();
+        }
+
+        private void mnuSignatPswd_Click(object sender, EventArgs e)
+        {
+            frmNewSignatPswd frm = new frmNewSignatPswd();
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuSqlConnect_Click(object sender, EventArgs e)
+        {
+            frmSqlConnect frm = new frmSqlConnect();
+            frm.MyModuleForm = this;
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        private void mnuTrialDates_Click(object sender, EventArgs e)
+        {
+            frmTrialDateShift frm = new frmTrialDateShift();
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        /// <summary>
+        /// Counts what waits for the logged-in user and shows frmMsgCenterAlert when a count is
+        /// above zero: open tasks (db100), corrective actions of module 130 open past their due
+        /// date, revision approvals waiting for the user (db120). No file of the program creates
+        /// messages, so new messages are 0. A database or table that is not there counts 0.
+        /// </summary>
+        private void ShowMsgCenterAlert()
+        {
+            int newMsgs = 0;
+            int openTasks = 0;
+            int dueActions = 0;
+            int openRevApprov = 0;
+            string userKey = GlobCnst.LogInUserKey.ToString();
+            foreach (DataRow r in ReadIfThere("t100_Tasks", "db100").Rows)
+            {
+                if (r["Status"].ToString() == "1" && r["UserKey"].ToString() == userKey) { openTasks++; }
+            }
+            foreach (DataRow r in ReadIfThere("t130_CorrActions", "db130").Rows)
+            {
+                if (r["ClOutStatus"].ToString() == "1" && r["DueDate"] is DateTime && (DateTime)r["DueDate"] < DateTime.Today) { dueActions++; }
+            }
+            foreach (DataRow r in ReadIfThere("t120_Approvals", "db120").Rows)
+            {
+                if (r["IsSigned"].ToString() == "0" && r["UserKey"].ToString() == userKey) { openRevApprov++; }
+            }
+            if (newMsgs + openTasks + dueActions + openRevApprov == 0) { return; }
+
+            frmMsgCenterAlert frm = new frmMsgCenterAlert(newMsgs, openTasks, dueActions, openRevApprov);
+            frm.ShowDialog(this);
+            frm.Dispose();
+
+            // The rows of a table, or none when its database file or the table is not there
+            DataTable ReadIfThere(string table, string db)
+            {
+                if (System.IO.File.Exists(GlobCnst.DirDataBas + db + ".vdb3") == false) { return new DataTable(); }
+                Dx.ResetDx();
+                Dx.SelStr = "SELECT * FROM " + table + " ";
+                Dx.DbNo = "Database\\" + db;
+                DBWk.GetDaDtWk();
+                for (int i = 0; i < 1200 && Dx.isCompleted == false; i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+                return (Dx.isCompleted && Dx.Err == false) ? Dx.dt : new DataTable();
+            }
         }
 
         /// <summary>

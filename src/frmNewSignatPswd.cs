@@ -430,7 +430,7 @@ namespace ixnolix
                 if (!isFound) Dx.dt.Rows[i].Delete();
             }
             Dx.dr = Dx.dt.NewRow();
-            Dx.dr["OldPswdKey"] = RN.Next();
+            Dx.dr["OldPswdKey"] = (int)(DateTime.UtcNow - new DateTime(2000, 1, 1)).TotalSeconds; // grows, so ORDER BY OldPswdKey DESC gives the latest
             Dx.dr["UserKey"] = GlobCnst.LogInUserKey;
             byte[] Txt = System.Text.Encoding.Unicode.GetBytes(txtEsignPassword.Text.Trim());
             byte[] Hash = System.Security.Cryptography.MD5.Create().ComputeHash(Txt);

@@ -22,6 +22,8 @@ namespace ixnolix.Tests
         [Fact]
         public void StartUpOnTheDemoDataLogsTheCommandLineUserIn()
         {
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            {
             using (frmMainApp main = NewMain("admin", "admin"))
             {
                 Assert.Equal(1, main.StartUp());
@@ -34,6 +36,7 @@ namespace ixnolix.Tests
             {
                 Assert.Equal(1, main.StartUp());
                 Assert.False(Permis.isAdmin);
+            }
             }
         }
 
