@@ -72,31 +72,15 @@ namespace ixnolix
                 return -1;
             if (s.Fltr130_FlUpStatus != 0 && Convert.ToInt32(dr["FlUpStatus"]) != s.Fltr130_FlUpStatus)
                 return -1;
-            if (!IsInRange(dr["OrigDate"], s.Fltr130_OrigDtFrom, s.Fltr130_OrigDtTo))
+            if (IsOutside(dr["OrigDate"], s.Fltr130_OrigDtFrom, s.Fltr130_OrigDtTo))
                 return -1;
-            if (!IsInRange(dr["DueDate"], s.Fltr130_DueDtFrom, s.Fltr130_DueDtTo))
+            if (IsOutside(dr["DueDate"], s.Fltr130_DueDtFrom, s.Fltr130_DueDtTo))
                 return -1;
-            if (!IsInRange(dr["FlUpDueDate"], s.Fltr130_FlUpDueDtFrom, s.Fltr130_FlUpDueDtTo))
+            if (IsOutside(dr["FlUpDueDate"], s.Fltr130_FlUpDueDtFrom, s.Fltr130_FlUpDueDtTo))
                 return -1;
             if (s.Fltr130_Part.Count > 0 && !s.Fltr130_Part.Contains(dr["PartKey"].ToString()))
                 return -1;
             return 1;
-        }
-
-        /// <summary>
-        /// Whether the date lies between the two days; a 1900 "from" or 2100 "to" is no bound, and
-        /// an empty date is outside any bound.
-        /// </summary>
-        public static bool IsInRange(object value, DateTime from, DateTime to)
-        {
-            bool isFrom = from.Year >= 1901;
-            bool isTo = to.Year <= 2099;
-            if (!isFrom && !isTo)
-                return true;
-            if (value == DBNull.Value)
-                return false;
-            DateTime dt = Convert.ToDateTime(value).Date;
-            return (!isFrom || dt >= from.Date) && (!isTo || dt <= to.Date);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

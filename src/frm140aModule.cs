@@ -45,7 +45,7 @@ namespace ixnolix
         /// </summary>
         public int ApplyFilter(DataRow dr)
         {
-            if (!frm130aModule.IsInRange(dr["AuditDate"], Settings.Default.Fltr140_AuditDtFrom, Settings.Default.Fltr140_AuditDtTo))
+            if (IsOutside(dr["AuditDate"], Settings.Default.Fltr140_AuditDtFrom, Settings.Default.Fltr140_AuditDtTo))
                 return -1;
             return 1;
         }
@@ -54,13 +54,7 @@ namespace ixnolix
         {
             if (dtFindings == null)
                 return;
-            DataTable dtSub = dtFindings.Clone();
-            foreach (DataRow dr in dtFindings.Rows)
-            {
-                if (dr.RowState != DataRowState.Deleted && Convert.ToInt32(dr["AuditKey"]) == key)
-                    dtSub.ImportRow(dr);
-            }
-            ShowRows(Grid2, dtSub, "FindingKey", -100, false, ApplyFilter);
+            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

@@ -79,18 +79,8 @@ namespace ixnolix
         /// </summary>
         public int ApplyFilter(DataRow dr)
         {
-            DateTime dtFrom = Settings.Default.Fltr150_ReviewDtFrom;
-            DateTime dtTo = Settings.Default.Fltr150_ReviewDtTo;
-            if (dtFrom.Year >= 1901 || dtTo.Year <= 2099)
-            {
-                if (dr["Date"] == DBNull.Value)
-                    return -1;
-                DateTime date = ((DateTime)dr["Date"]).Date;
-                if (dtFrom.Year >= 1901 && date < dtFrom.Date)
-                    return -1;
-                if (dtTo.Year <= 2099 && date > dtTo.Date)
-                    return -1;
-            }
+            if (IsOutside(dr["Date"], Settings.Default.Fltr150_ReviewDtFrom, Settings.Default.Fltr150_ReviewDtTo))
+                return -1;
             if (Settings.Default.Fltr150_Type.Count > 0 && !Settings.Default.Fltr150_Type.Contains(dr["TypeKey"].ToString()))
                 return -1;
             return 1;
@@ -103,13 +93,10 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            Form frm;
             if (isGrid2)
-                frm = new frm150dEdtObject(this, key);
+                ShowRecord(new frm150dEdtObject(this, key));
             else
-                frm = new frm150bEdtRev(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+                ShowRecord(new frm150bEdtRev(this, key));
         }
 
         private void btnClone_Click(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 using ixnolix.Properties;
 
 namespace ixnolix
@@ -51,18 +50,8 @@ namespace ixnolix
         /// </summary>
         public int ApplyFilter(DataRow dr)
         {
-            DateTime dtFrom = Settings.Default.Fltr161_EstabDtFrom;
-            DateTime dtTo = Settings.Default.Fltr161_EstabDtTo;
-            if (dtFrom.Year >= 1901 || dtTo.Year <= 2099)
-            {
-                if (dr["EstabDate"] == DBNull.Value)
-                    return -1;
-                DateTime date = ((DateTime)dr["EstabDate"]).Date;
-                if (dtFrom.Year >= 1901 && date < dtFrom.Date)
-                    return -1;
-                if (dtTo.Year <= 2099 && date > dtTo.Date)
-                    return -1;
-            }
+            if (IsOutside(dr["EstabDate"], Settings.Default.Fltr161_EstabDtFrom, Settings.Default.Fltr161_EstabDtTo))
+                return -1;
             if (Settings.Default.Fltr161_Dept.Count > 0 && !Settings.Default.Fltr161_Dept.Contains(dr["DepartKey"].ToString()))
                 return -1;
             return 1;
@@ -70,21 +59,15 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            DataTable dtSub = dtCompetRecords.Clone();
-            foreach (DataRow dr in dtCompetRecords.Select("CompetProgKey = " + key, "SqNo ASC"))
-                dtSub.ImportRow(dr);
-            ShowRows(Grid2, dtSub, "CompetRecKey", -100, false, ApplyFilter);
+            ShowSubRows(Grid2, dtCompetRecords, "CompetProgKey", key, "CompetRecKey", "SqNo ASC");
         }
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            Form frm;
             if (isGrid2)
-                frm = new frm161cCompetRecord(this, key);
+                ShowRecord(new frm161cCompetRecord(this, key));
             else
-                frm = new frm161bCompetProg(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+                ShowRecord(new frm161bCompetProg(this, key));
         }
     }
 }

@@ -53,9 +53,7 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm162bPerson frm = new frm162bPerson(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm162bPerson(this, key));
         }
     }
 }

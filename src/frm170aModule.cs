@@ -47,16 +47,8 @@ namespace ixnolix
             Settings s = Settings.Default;
             if (s.Fltr170_Status != 0 && (int)dr["ClOutStatus"] != s.Fltr170_Status)
                 return -1;
-            if (s.Fltr170_OrigDtFrom.Year >= 1901 || s.Fltr170_OrigDtTo.Year <= 2099)
-            {
-                if (dr["EstabDate"] == DBNull.Value)
-                    return -1;
-                DateTime d = ((DateTime)dr["EstabDate"]).Date;
-                if (s.Fltr170_OrigDtFrom.Year >= 1901 && d < s.Fltr170_OrigDtFrom.Date)
-                    return -1;
-                if (s.Fltr170_OrigDtTo.Year <= 2099 && d > s.Fltr170_OrigDtTo.Date)
-                    return -1;
-            }
+            if (IsOutside(dr["EstabDate"], s.Fltr170_OrigDtFrom, s.Fltr170_OrigDtTo))
+                return -1;
             if (s.Fltr170_Categ.Count > 0 && !s.Fltr170_Categ.Contains(dr["CatKey"].ToString()))
                 return -1;
             if (s.Fltr170_Dispo.Count > 0 && !s.Fltr170_Dispo.Contains(dr["DispoKey"].ToString()))
@@ -66,9 +58,7 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm170bEditNcPrd frm = new frm170bEditNcPrd(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm170bEditNcPrd(this, key));
         }
     }
 }

@@ -89,39 +89,23 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            ShowRows(Grid2, SupplierRows(dtNoncons, key), "NonconKey", -100, false, ApplyFilter);
-            ShowRows(Grid3, SupplierRows(dtCars, key), "CorrActKey", -100, false, ApplyFilter);
-        }
-
-        private DataTable SupplierRows(DataTable dt, int key)
-        {
-            DataTable sub = dt.Clone();
-            foreach (DataRow dr in dt.Rows)
-            {
-                if (dr.RowState != DataRowState.Deleted && (int)dr["SuplrKey"] == key)
-                    sub.ImportRow(dr);
-            }
-            return sub;
+            ShowSubRows(Grid2, dtNoncons, "SuplrKey", key, "NonconKey", null);
+            ShowSubRows(Grid3, dtCars, "SuplrKey", key, "CorrActKey", null);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            Form frm;
             if (isGrid2)
-                frm = new frm180cNcPrd(this, key);
+                ShowRecord(new frm180cNcPrd(this, key));
             else
-                frm = new frm180bEdtSuppl(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+                ShowRecord(new frm180bEdtSuppl(this, key));
         }
 
         private void Grid3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || GlobCnst.isLodngBar)
                 return;
-            frm180dCar frm = new frm180dCar(this, Convert.ToInt32(Grid3.Rows[e.RowIndex].Cells["CorrActKey"].Value));
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm180dCar(this, Convert.ToInt32(Grid3.Rows[e.RowIndex].Cells["CorrActKey"].Value)));
         }
     }
 }

@@ -43,16 +43,8 @@ namespace ixnolix
             Settings s = Settings.Default;
             if (s.Fltr190_Status != 0 && (int)dr["ClOutStatus"] != s.Fltr190_Status)
                 return -1;
-            if (s.Fltr190_OrigDtFrom.Year >= 1901 || s.Fltr190_OrigDtTo.Year <= 2099)
-            {
-                if (dr["OrigDate"] == DBNull.Value)
-                    return -1;
-                DateTime d = ((DateTime)dr["OrigDate"]).Date;
-                if (s.Fltr190_OrigDtFrom.Year >= 1901 && d < s.Fltr190_OrigDtFrom.Date)
-                    return -1;
-                if (s.Fltr190_OrigDtTo.Year <= 2099 && d > s.Fltr190_OrigDtTo.Date)
-                    return -1;
-            }
+            if (IsOutside(dr["OrigDate"], s.Fltr190_OrigDtFrom, s.Fltr190_OrigDtTo))
+                return -1;
             if (s.Fltr190_Categ.Count > 0 && !s.Fltr190_Categ.Contains(dr["CatKey"].ToString()))
                 return -1;
             return 1;
@@ -60,9 +52,7 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm190bEditComp frm = new frm190bEditComp(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm190bEditComp(this, key));
         }
     }
 }

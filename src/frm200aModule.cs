@@ -55,9 +55,7 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm200bEdtDevice frm = new frm200bEdtDevice(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm200bEdtDevice(this, key));
         }
     }
 }

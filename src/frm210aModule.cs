@@ -37,13 +37,7 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            DataTable dt = dtMonitPrgs.Clone();
-            foreach (DataRow dr in dtMonitPrgs.Rows)
-            {
-                if (dr.RowState != DataRowState.Deleted && Convert.ToInt32(dr["AspectKey"]) == key)
-                    dt.ImportRow(dr);
-            }
-            ShowRows(Grid2, dt, "MonitPrgKey", -100, false, null);
+            ShowSubRows(Grid2, dtMonitPrgs, "AspectKey", key, "MonitPrgKey", null);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

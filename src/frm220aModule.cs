@@ -50,25 +50,15 @@ namespace ixnolix
                 return -1;
             if (s.Fltr220_FlUpStatus != 0 && Convert.ToInt32(dr["FlUpStatus"]) != s.Fltr220_FlUpStatus)
                 return -1;
-            if (!IsInRange(dr["OrigDate"], s.Fltr220_OrigDtFrom, s.Fltr220_OrigDtTo))
+            if (IsOutside(dr["OrigDate"], s.Fltr220_OrigDtFrom, s.Fltr220_OrigDtTo))
                 return -1;
-            if (!IsInRange(dr["DueDate"], s.Fltr220_DueDtFrom, s.Fltr220_DueDtTo))
+            if (IsOutside(dr["DueDate"], s.Fltr220_DueDtFrom, s.Fltr220_DueDtTo))
                 return -1;
-            if (!IsInRange(dr["FlUpDueDate"], s.Fltr220_FlUpDueDtFrom, s.Fltr220_FlUpDueDtTo))
+            if (IsOutside(dr["FlUpDueDate"], s.Fltr220_FlUpDueDtFrom, s.Fltr220_FlUpDueDtTo))
                 return -1;
             if (s.Fltr220_Categ.Count > 0 && !s.Fltr220_Categ.Contains(dr["CatKey"].ToString()))
                 return -1;
             return 1;
-        }
-
-        private static bool IsInRange(object val, DateTime dtFrom, DateTime dtTo)
-        {
-            bool isFrom = dtFrom.Year >= 1901;
-            bool isTo = dtTo.Year <= 2099;
-            if (val == DBNull.Value)
-                return !isFrom && !isTo;
-            DateTime dt = Convert.ToDateTime(val).Date;
-            return (!isFrom || dt >= dtFrom.Date) && (!isTo || dt <= dtTo.Date);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

@@ -42,29 +42,14 @@ namespace ixnolix
         /// </summary>
         public int ApplyFilter(DataRow dr)
         {
-            DateTime dtFrom = Settings.Default.Fltr230_AuditDtFrom;
-            DateTime dtTo = Settings.Default.Fltr230_AuditDtTo;
-            bool isFrom = dtFrom.Year >= 1901;
-            bool isTo = dtTo.Year <= 2099;
-            if (dr["AuditDate"] == DBNull.Value)
-                return (isFrom || isTo) ? -1 : 1;
-            DateTime dt = Convert.ToDateTime(dr["AuditDate"]).Date;
-            if (isFrom && dt < dtFrom.Date)
-                return -1;
-            if (isTo && dt > dtTo.Date)
+            if (IsOutside(dr["AuditDate"], Settings.Default.Fltr230_AuditDtFrom, Settings.Default.Fltr230_AuditDtTo))
                 return -1;
             return 1;
         }
 
         protected override void Grid1RowSelected(int key)
         {
-            DataTable dt = dtFindings.Clone();
-            foreach (DataRow dr in dtFindings.Rows)
-            {
-                if (dr.RowState != DataRowState.Deleted && Convert.ToInt32(dr["AuditKey"]) == key)
-                    dt.ImportRow(dr);
-            }
-            ShowRows(Grid2, dt, "FindingKey", -100, false, null);
+            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

@@ -37,20 +37,14 @@ namespace ixnolix
         /// </summary>
         public int ApplyFilter(DataRow dr)
         {
-            DateTime dtFrom = Properties.Settings.Default.Fltr240_ReviewDtFrom;
-            DateTime dtTo = Properties.Settings.Default.Fltr240_ReviewDtTo;
-            if (dtFrom.Year >= 1901 && (dr["Date"] == DBNull.Value || ((DateTime)dr["Date"]).Date < dtFrom.Date))
-                return -1;
-            if (dtTo.Year <= 2099 && (dr["Date"] == DBNull.Value || ((DateTime)dr["Date"]).Date > dtTo.Date))
+            if (IsOutside(dr["Date"], Properties.Settings.Default.Fltr240_ReviewDtFrom, Properties.Settings.Default.Fltr240_ReviewDtTo))
                 return -1;
             return 1;
         }
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm240bEdtRev frm = new frm240bEdtRev(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm240bEdtRev(this, key));
         }
     }
 }

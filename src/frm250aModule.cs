@@ -48,11 +48,7 @@ namespace ixnolix
             if (status != 0 && Convert.ToInt32(dr["Status"]) != status)
                 return -1;
 
-            DateTime dtFrom = Properties.Settings.Default.Fltr250_OrigDtFrom;
-            DateTime dtTo = Properties.Settings.Default.Fltr250_OrigDtTo;
-            if (dtFrom.Year >= 1901 && (dr["EstabDate"] == DBNull.Value || ((DateTime)dr["EstabDate"]).Date < dtFrom.Date))
-                return -1;
-            if (dtTo.Year <= 2099 && (dr["EstabDate"] == DBNull.Value || ((DateTime)dr["EstabDate"]).Date > dtTo.Date))
+            if (IsOutside(dr["EstabDate"], Properties.Settings.Default.Fltr250_OrigDtFrom, Properties.Settings.Default.Fltr250_OrigDtTo))
                 return -1;
 
             if (Properties.Settings.Default.Fltr250_Categ.Count > 0
@@ -63,9 +59,7 @@ namespace ixnolix
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm250bEditCommu frm = new frm250bEditCommu(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm250bEditCommu(this, key));
         }
     }
 }

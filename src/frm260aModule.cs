@@ -47,20 +47,14 @@ namespace ixnolix
             if (status != 0 && Convert.ToInt32(dr["Status"]) != status)
                 return -1;
 
-            DateTime dtFrom = Properties.Settings.Default.Fltr260_DateFrom;
-            DateTime dtTo = Properties.Settings.Default.Fltr260_DateTo;
-            if (dtFrom.Year >= 1901 && (dr["EstabDate"] == DBNull.Value || ((DateTime)dr["EstabDate"]).Date < dtFrom.Date))
-                return -1;
-            if (dtTo.Year <= 2099 && (dr["EstabDate"] == DBNull.Value || ((DateTime)dr["EstabDate"]).Date > dtTo.Date))
+            if (IsOutside(dr["EstabDate"], Properties.Settings.Default.Fltr260_DateFrom, Properties.Settings.Default.Fltr260_DateTo))
                 return -1;
             return 1;
         }
 
         protected override void OpenRecord(bool isGrid2, int key)
         {
-            frm260dEdtObject frm = new frm260dEdtObject(this, key);
-            frm.ShowDialog(this);
-            frm.Dispose();
+            ShowRecord(new frm260dEdtObject(this, key));
         }
     }
 }

@@ -218,6 +218,43 @@ namespace ixnolix
         }
 
         /// <summary>
+        /// Shows in a grid the rows of dt whose parentCol is parentKey, in sort order (null: the
+        /// table's), and selects the first.
+        /// </summary>
+        protected void ShowSubRows(DataGridView grid, DataTable dt, string parentCol, int parentKey, string keyCol, string sort)
+        {
+            DataTable dtSub = dt.Clone();
+            foreach (DataRow dr in dt.Select(parentCol + " = " + parentKey, sort))
+                dtSub.ImportRow(dr);
+            ShowRows(grid, dtSub, keyCol, -100, false, null);
+        }
+
+        /// <summary>
+        /// Whether a date lies outside the days dtFrom..dtTo; a 1900 "from" or 2100 "to" is no
+        /// bound, and an empty date is outside any bound.
+        /// </summary>
+        protected static bool IsOutside(object value, DateTime dtFrom, DateTime dtTo)
+        {
+            bool isFrom = dtFrom.Year >= 1901;
+            bool isTo = dtTo.Year <= 2099;
+            if (!isFrom && !isTo)
+                return false;
+            if (value == DBNull.Value)
+                return true;
+            DateTime dt = Convert.ToDateTime(value).Date;
+            return (isFrom && dt < dtFrom.Date) || (isTo && dt > dtTo.Date);
+        }
+
+        /// <summary>
+        /// Shows a record window of this module modally and disposes of it when it closes.
+        /// </summary>
+        protected void ShowRecord(Form frm)
+        {
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        /// <summary>
         /// The key of the grid's selected row, -1 when none.
         /// </summary>
         public int SelectedKey(DataGridView grid)
