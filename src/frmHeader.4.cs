@@ -25,116 +25,66 @@ namespace ixnolix
         /// </summary>
         private void InitiateElements()
         {
-            // Header page 1
-            imgDrawHd1 = new ImageDraw();
-            imgDrawHd1.ImageFormat = ImageDrawFormat.Png;
-            imgDrawHd1.Canvas.AutoSize = false;
-            imgDrawHd1.Canvas.Width = 655;
-            imgDrawHd1.Canvas.Height = 80;
-            imgDrawHd1.Canvas.Fill.BackgroundColor = Color.White;
-            BcgFileHd1 = "";
-            imgElemBcgHd1 = new ImageElement();
-            imgElemBcgHd1.Source = ImageSource.File;
-            imgElemBcgHd1.SourceFile = BcgFileHd1;
-            stretchHd1 = new Stretch();
-            stretchHd1.Width = 655;
-            stretchHd1.Height = 80;
-            isBcgStreachedHd1 = false;
-            LogoFileHd1 = "";
-            imgElemLogoHd1 = new ImageElement();
-            imgElemLogoHd1.Source = ImageSource.File;
-            imgElemLogoHd1.SourceFile = LogoFileHd1;
-            scaleHd1 = new Scale();
-            scaleHd1.WidthPercentage = 100;
-            scaleHd1.HeightPercentage = 100;
-            imgElemLogoHd1.Actions.Add(scaleHd1);
-            txtElemText1Hd1 = NewTextElement(8, 10);
-            txtElemText2Hd1 = NewTextElement(30, 10);
-            txtElemText3Hd1 = NewTextElement(52, 10);
-            imgDrawHd1.Elements.Add(imgElemBcgHd1);
-            imgDrawHd1.Elements.Add(imgElemLogoHd1);
-            imgDrawHd1.Elements.Add(txtElemText1Hd1);
-            imgDrawHd1.Elements.Add(txtElemText2Hd1);
-            imgDrawHd1.Elements.Add(txtElemText3Hd1);
-            LoadDesign("Header1.xml", "Hd1", imgDrawHd1, imgElemBcgHd1, stretchHd1, ref BcgFileHd1, ref isBcgStreachedHd1,
-                imgElemLogoHd1, scaleHd1, ref LogoFileHd1, txtElemText1Hd1, txtElemText2Hd1, txtElemText3Hd1);
-            picPreviewHd1.Image = (Image)imgDrawHd1.GetOutputImage();
-
-            // Header next pages
-            imgDrawHd2 = new ImageDraw();
-            imgDrawHd2.ImageFormat = ImageDrawFormat.Png;
-            imgDrawHd2.Canvas.AutoSize = false;
-            imgDrawHd2.Canvas.Width = 655;
-            imgDrawHd2.Canvas.Height = 50;
-            imgDrawHd2.Canvas.Fill.BackgroundColor = Color.White;
-            BcgFileHd2 = "";
-            imgElemBcgHd2 = new ImageElement();
-            imgElemBcgHd2.Source = ImageSource.File;
-            imgElemBcgHd2.SourceFile = BcgFileHd2;
-            stretchHd2 = new Stretch();
-            stretchHd2.Width = 655;
-            stretchHd2.Height = 50;
-            isBcgStreachedHd2 = false;
-            LogoFileHd2 = "";
-            imgElemLogoHd2 = new ImageElement();
-            imgElemLogoHd2.Source = ImageSource.File;
-            imgElemLogoHd2.SourceFile = LogoFileHd2;
-            scaleHd2 = new Scale();
-            scaleHd2.WidthPercentage = 100;
-            scaleHd2.HeightPercentage = 100;
-            imgElemLogoHd2.Actions.Add(scaleHd2);
-            txtElemText1Hd2 = NewTextElement(2, 10);
-            txtElemText2Hd2 = NewTextElement(17, 10);
-            txtElemText3Hd2 = NewTextElement(32, 10);
-            imgDrawHd2.Elements.Add(imgElemBcgHd2);
-            imgDrawHd2.Elements.Add(imgElemLogoHd2);
-            imgDrawHd2.Elements.Add(txtElemText1Hd2);
-            imgDrawHd2.Elements.Add(txtElemText2Hd2);
-            imgDrawHd2.Elements.Add(txtElemText3Hd2);
-            LoadDesign("Header2.xml", "Hd2", imgDrawHd2, imgElemBcgHd2, stretchHd2, ref BcgFileHd2, ref isBcgStreachedHd2,
-                imgElemLogoHd2, scaleHd2, ref LogoFileHd2, txtElemText1Hd2, txtElemText2Hd2, txtElemText3Hd2);
-            picPreviewHd2.Image = (Image)imgDrawHd2.GetOutputImage();
-
-            // Footer
-            imgDrawFt1 = new ImageDraw();
-            imgDrawFt1.ImageFormat = ImageDrawFormat.Png;
-            imgDrawFt1.Canvas.AutoSize = false;
-            imgDrawFt1.Canvas.Width = 655;
-            imgDrawFt1.Canvas.Height = 40;
-            imgDrawFt1.Canvas.Fill.BackgroundColor = Color.White;
-            BcgFileFt1 = "";
-            imgElemBcgFt1 = new ImageElement();
-            imgElemBcgFt1.Source = ImageSource.File;
-            imgElemBcgFt1.SourceFile = BcgFileFt1;
-            stretchFt1 = new Stretch();
-            stretchFt1.Width = 655;
-            stretchFt1.Height = 40;
-            isBcgStreachedFt1 = false;
-            LogoFileFt1 = "";
-            imgElemLogoFt1 = new ImageElement();
-            imgElemLogoFt1.Source = ImageSource.File;
-            imgElemLogoFt1.SourceFile = LogoFileFt1;
-            scaleFt1 = new Scale();
-            scaleFt1.WidthPercentage = 100;
-            scaleFt1.HeightPercentage = 100;
-            imgElemLogoFt1.Actions.Add(scaleFt1);
-            txtElemText1Ft1 = NewTextElement(0, 8);
-            txtElemText2Ft1 = NewTextElement(13, 8);
-            txtElemText3Ft1 = NewTextElement(26, 8);
-            imgDrawFt1.Elements.Add(imgElemBcgFt1);
-            imgDrawFt1.Elements.Add(imgElemLogoFt1);
-            imgDrawFt1.Elements.Add(txtElemText1Ft1);
-            imgDrawFt1.Elements.Add(txtElemText2Ft1);
-            imgDrawFt1.Elements.Add(txtElemText3Ft1);
-            LoadDesign("Footer1.xml", "Ft1", imgDrawFt1, imgElemBcgFt1, stretchFt1, ref BcgFileFt1, ref isBcgStreachedFt1,
-                imgElemLogoFt1, scaleFt1, ref LogoFileFt1, txtElemText1Ft1, txtElemText2Ft1, txtElemText3Ft1);
-            picPreviewFt1.Image = (Image)imgDrawFt1.GetOutputImage();
+            imgDrawHd1 = NewCanvas(80, new int[] { 8, 30, 52 }, 10, "Header1.xml", "Hd1", out imgElemBcgHd1, out BcgFileHd1,
+                out stretchHd1, out isBcgStreachedHd1, out imgElemLogoHd1, out LogoFileHd1, out scaleHd1,
+                out txtElemText1Hd1, out txtElemText2Hd1, out txtElemText3Hd1, picPreviewHd1);
+            imgDrawHd2 = NewCanvas(50, new int[] { 2, 17, 32 }, 10, "Header2.xml", "Hd2", out imgElemBcgHd2, out BcgFileHd2,
+                out stretchHd2, out isBcgStreachedHd2, out imgElemLogoHd2, out LogoFileHd2, out scaleHd2,
+                out txtElemText1Hd2, out txtElemText2Hd2, out txtElemText3Hd2, picPreviewHd2);
+            imgDrawFt1 = NewCanvas(40, new int[] { 0, 13, 26 }, 8, "Footer1.xml", "Ft1", out imgElemBcgFt1, out BcgFileFt1,
+                out stretchFt1, out isBcgStreachedFt1, out imgElemLogoFt1, out LogoFileFt1, out scaleFt1,
+                out txtElemText1Ft1, out txtElemText2Ft1, out txtElemText3Ft1, picPreviewFt1);
 
             // The form opens on page 1: its texts in the boxes, its logo size in the list.
             txtText1.Text = txtElemText1Hd1.Text;
             txtText2.Text = txtElemText2Hd1.Text;
             txtText3.Text = txtElemText3Hd1.Text;
             ShowLogoScale(scaleHd1);
+        }
+
+        /// <summary>
+        /// One blank canvas 655 wide (white background, no picture, logo at 100 %, three empty text
+        /// lines at the heights given), then its saved design where there is one, and its preview.
+        /// </summary>
+        private ImageDraw NewCanvas(int height, int[] textY, float textSize, string xmlName, string doc,
+            out ImageElement elemBcg, out string bcgFile, out Stretch stretch, out bool isStretched,
+            out ImageElement elemLogo, out string logoFile, out Scale scale,
+            out TextElement text1, out TextElement text2, out TextElement text3, PictureBox preview)
+        {
+            ImageDraw imgDraw = new ImageDraw();
+            imgDraw.ImageFormat = ImageDrawFormat.Png;
+            imgDraw.Canvas.AutoSize = false;
+            imgDraw.Canvas.Width = 655;
+            imgDraw.Canvas.Height = height;
+            imgDraw.Canvas.Fill.BackgroundColor = Color.White;
+            bcgFile = "";
+            elemBcg = new ImageElement();
+            elemBcg.Source = ImageSource.File;
+            elemBcg.SourceFile = bcgFile;
+            stretch = new Stretch();
+            stretch.Width = 655;
+            stretch.Height = height;
+            isStretched = false;
+            logoFile = "";
+            elemLogo = new ImageElement();
+            elemLogo.Source = ImageSource.File;
+            elemLogo.SourceFile = logoFile;
+            scale = new Scale();
+            scale.WidthPercentage = 100;
+            scale.HeightPercentage = 100;
+            elemLogo.Actions.Add(scale);
+            text1 = NewTextElement(textY[0], textSize);
+            text2 = NewTextElement(textY[1], textSize);
+            text3 = NewTextElement(textY[2], textSize);
+            imgDraw.Elements.Add(elemBcg);
+            imgDraw.Elements.Add(elemLogo);
+            imgDraw.Elements.Add(text1);
+            imgDraw.Elements.Add(text2);
+            imgDraw.Elements.Add(text3);
+            LoadDesign(xmlName, doc, imgDraw, elemBcg, stretch, ref bcgFile, ref isStretched,
+                elemLogo, scale, ref logoFile, text1, text2, text3);
+            preview.Image = (Image)imgDraw.GetOutputImage();
+            return imgDraw;
         }
 
         /// <summary>
