@@ -54,7 +54,7 @@ namespace ixnolix
         {
             if (dtFindings == null)
                 return;
-            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null);
+            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null, -100);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

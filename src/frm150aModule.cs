@@ -66,10 +66,7 @@ namespace ixnolix
         /// </summary>
         public void LoadGrid152(int reviewKey, int keyToSelect)
         {
-            DataTable dtSub = dtRevItems.Clone();
-            foreach (DataRow dr in dtRevItems.Select("ReviewKey = " + reviewKey, "SqNo ASC"))
-                dtSub.ImportRow(dr);
-            ShowRows(Grid2, dtSub, "RevItemKey", keyToSelect, false, ApplyFilter);
+            ShowSubRows(Grid2, dtRevItems, "ReviewKey", reviewKey, "RevItemKey", "SqNo ASC", keyToSelect);
         }
 
         /// <summary>

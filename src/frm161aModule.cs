@@ -59,7 +59,7 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            ShowSubRows(Grid2, dtCompetRecords, "CompetProgKey", key, "CompetRecKey", "SqNo ASC");
+            ShowSubRows(Grid2, dtCompetRecords, "CompetProgKey", key, "CompetRecKey", "SqNo ASC", -100);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

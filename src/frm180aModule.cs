@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ixnolix.Properties;
 
@@ -33,14 +32,7 @@ namespace ixnolix
             split2.Panel2.Controls.Add(Grid3);
             panel.Controls.Add(split2);
 
-            Grid3.Dock = DockStyle.Fill;
-            Grid3.ReadOnly = true;
-            Grid3.AllowUserToAddRows = false;
-            Grid3.AllowUserToDeleteRows = false;
-            Grid3.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Grid3.MultiSelect = false;
-            Grid3.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            Grid3.BackgroundColor = Color.FromArgb(194, 219, 237);
+            SetupGrid(Grid3);
             Grid3.CellDoubleClick += Grid3_CellDoubleClick;
         }
 
@@ -89,8 +81,8 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            ShowSubRows(Grid2, dtNoncons, "SuplrKey", key, "NonconKey", null);
-            ShowSubRows(Grid3, dtCars, "SuplrKey", key, "CorrActKey", null);
+            ShowSubRows(Grid2, dtNoncons, "SuplrKey", key, "NonconKey", null, -100);
+            ShowSubRows(Grid3, dtCars, "SuplrKey", key, "CorrActKey", null, -100);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

@@ -37,7 +37,7 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            ShowSubRows(Grid2, dtMonitPrgs, "AspectKey", key, "MonitPrgKey", null);
+            ShowSubRows(Grid2, dtMonitPrgs, "AspectKey", key, "MonitPrgKey", null, -100);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

@@ -49,7 +49,7 @@ namespace ixnolix
 
         protected override void Grid1RowSelected(int key)
         {
-            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null);
+            ShowSubRows(Grid2, dtFindings, "AuditKey", key, "FindingKey", null, -100);
         }
 
         protected override void OpenRecord(bool isGrid2, int key)

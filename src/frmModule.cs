@@ -42,14 +42,7 @@ namespace ixnolix
             split.Panel2Collapsed = !isGrid2;
             foreach (DataGridView g in new DataGridView[] { Grid1, Grid2 })
             {
-                g.Dock = DockStyle.Fill;
-                g.ReadOnly = true;
-                g.AllowUserToAddRows = false;
-                g.AllowUserToDeleteRows = false;
-                g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                g.MultiSelect = false;
-                g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-                g.BackgroundColor = Color.FromArgb(194, 219, 237);
+                SetupGrid(g);
                 g.CellDoubleClick += Grid_CellDoubleClick;
             }
             Grid1.SelectionChanged += Grid1_SelectionChanged;
@@ -64,6 +57,21 @@ namespace ixnolix
             }
             Load += frmModule_Load;
             FormClosing += frmModule_FormClosing;
+        }
+
+        /// <summary>
+        /// A read-only grid of whole-row selection, as the module windows list their tables.
+        /// </summary>
+        protected static void SetupGrid(DataGridView g)
+        {
+            g.Dock = DockStyle.Fill;
+            g.ReadOnly = true;
+            g.AllowUserToAddRows = false;
+            g.AllowUserToDeleteRows = false;
+            g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            g.MultiSelect = false;
+            g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            g.BackgroundColor = Color.FromArgb(194, 219, 237);
         }
 
         /// <summary>
@@ -219,14 +227,14 @@ namespace ixnolix
 
         /// <summary>
         /// Shows in a grid the rows of dt whose parentCol is parentKey, in sort order (null: the
-        /// table's), and selects the first.
+        /// table's), and selects the row whose keyCol is keyToSelect (-100: the first).
         /// </summary>
-        protected void ShowSubRows(DataGridView grid, DataTable dt, string parentCol, int parentKey, string keyCol, string sort)
+        protected void ShowSubRows(DataGridView grid, DataTable dt, string parentCol, int parentKey, string keyCol, string sort, int keyToSelect)
         {
             DataTable dtSub = dt.Clone();
             foreach (DataRow dr in dt.Select(parentCol + " = " + parentKey, sort))
                 dtSub.ImportRow(dr);
-            ShowRows(grid, dtSub, keyCol, -100, false, null);
+            ShowRows(grid, dtSub, keyCol, keyToSelect, false, null);
         }
 
         /// <summary>
