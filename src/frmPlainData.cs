@@ -35,7 +35,8 @@ namespace ixnolix
             btnExport.btn.Click += btnExport_Click;
             btnClose.Location = new Point(156, 64);
             btnClose.btn.Text = "Close";
-            btnClose.btn.Click += delegate { Close(); };
+            // closed after the click is over: BtnGray120's MouseUp still runs on the button
+            btnClose.btn.Click += delegate { BeginInvoke((MethodInvoker)Close); };
             Controls.Add(lblInf1);
             Controls.Add(btnExport);
             Controls.Add(btnClose);

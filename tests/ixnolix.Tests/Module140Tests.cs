@@ -88,6 +88,7 @@ namespace ixnolix.Tests
                     Assert.Equal(-1, d140.ExportData(Path.Combine(file, "none", "x.xls")));
                     Assert.Equal(new[] { "1001" }, d.Ids);
                 }
+                PressClose(d140);
             }
             finally
             {

@@ -37,7 +37,7 @@ namespace ixnolix.Tests
                 Assert.Equal(2, m.Grid2.Rows.Count);
 
                 string file = TempXls();
-                frm150Data x = new frm150Data { MyModuleForm = m };
+                frm150Data x = ShowOwned(m, new frm150Data { MyModuleForm = m });
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
                 ISheet sheet = ReadSheet(file);
@@ -46,7 +46,7 @@ namespace ixnolix.Tests
                 Assert.Equal(2, sheet.LastRowNum);
                 Assert.Equal("Quarterly", sheet.GetRow(1).GetCell(1).ToString());
                 Assert.Equal("Second quarter review 2023", sheet.GetRow(2).GetCell(2).ToString());
-                x.Dispose();
+                PressClose(x);
                 m.Close();
             }
             Settings.Default.Reset();

@@ -45,14 +45,14 @@ namespace ixnolix.Tests
                 Assert.Equal("Whole site", Titles(m.Grid2, "Title"));
 
                 string file = TempXls();
-                frm160Data x = new frm160Data { MyModuleForm = m };
+                frm160Data x = ShowOwned(m, new frm160Data { MyModuleForm = m });
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
                 ISheet sheet = ReadSheet(file);
                 Assert.Equal("RcNo|CatName|Title|EstabDate", Cells(sheet, 0));
                 Assert.Equal(1, sheet.LastRowNum);
                 Assert.Equal("Safety", sheet.GetRow(1).GetCell(1).ToString());
-                x.Dispose();
+                PressClose(x);
                 m.Close();
             }
             Settings.Default.Reset();
@@ -80,14 +80,14 @@ namespace ixnolix.Tests
                 f.Close();
 
                 string file = TempXls();
-                frm161Data x = new frm161Data { MyModuleForm = m };
+                frm161Data x = ShowOwned(m, new frm161Data { MyModuleForm = m });
                 Assert.Equal(1, x.ExportData(file));
                 Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
                 ISheet sheet = ReadSheet(file);
                 Assert.Equal("RcNo|DepartName|Title|EstabDate", Cells(sheet, 0));
                 Assert.Equal(2, sheet.LastRowNum);
                 Assert.Equal("Quality", sheet.GetRow(2).GetCell(1).ToString());
-                x.Dispose();
+                PressClose(x);
                 m.Close();
             }
             Settings.Default.Reset();

@@ -50,6 +50,7 @@ namespace ixnolix.Tests
                 Assert.Equal("CC-0003", sh.GetRow(1).GetCell(head.IndexOf("RcNo")).StringCellValue);
                 Assert.Equal("Product quality", sh.GetRow(1).GetCell(cat).StringCellValue);
                 Assert.Equal("Service", sh.GetRow(2).GetCell(cat).StringCellValue);
+                PressClose(x);
 
                 Assert.Equal("CC-0004  No answer from support line", Opened<frm190bEditComp>(() => TestUtil.Call(m, "OpenRecord", false, 4)));
                 m.Close();

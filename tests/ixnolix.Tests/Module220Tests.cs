@@ -37,7 +37,7 @@ namespace ixnolix.Tests
                     Assert.Equal("ECA-005", m.Grid1.Rows[1].Cells["RcNo"].Value);
 
                     string file = TempXls();
-                    frm220Data x = new frm220Data { MyModuleForm = m };
+                    frm220Data x = ShowOwned(m, new frm220Data { MyModuleForm = m });
                     Assert.Equal(1, x.ExportData(file));
                     Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
                     ISheet sh = ReadSheet(file);
@@ -51,6 +51,7 @@ namespace ixnolix.Tests
                     Assert.Equal("Waste", sh.GetRow(1).GetCell(cat).StringCellValue);
                     Assert.Equal("Discharges to water", sh.GetRow(2).GetCell(cat).StringCellValue);
                     File.Delete(file);
+                    PressClose(x);
 
                     // filter OFF: every row again
                     Settings.Default.Fltr220_isApply = false;

@@ -49,7 +49,7 @@ namespace ixnolix.Tests
                     f.Close();
 
                     string file = TempXls();
-                    frm230Data x = new frm230Data { MyModuleForm = m };
+                    frm230Data x = ShowOwned(m, new frm230Data { MyModuleForm = m });
                     Assert.Equal(1, x.ExportData(file));
                     Assert.Equal(new[] { "1560" }, d.Ids.ToArray());
                     ISheet sh = ReadSheet(file);
@@ -59,6 +59,7 @@ namespace ixnolix.Tests
                     Assert.Equal("EAU-002", sh.GetRow(1).GetCell(0).StringCellValue);
                     Assert.Equal("EAU-003", sh.GetRow(2).GetCell(0).StringCellValue);
                     File.Delete(file);
+                    PressClose(x);
                     m.Close();
                 }
             }
