@@ -6,7 +6,7 @@ namespace ixnolix
     public class frm140dFinding : frmRecord
     {
         public frm140dFinding(frm140aModule module, int key)
-            : base(module, module.dtFindings, "FindingKey", key, "RcNo", "Title")
+            : base(module, module.dtFindings, "FindingKey", key, "RcNo", "Title", 1401)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace ixnolix
     public class frm150dEdtObject : frmRecord
     {
         public frm150dEdtObject(frm150aModule module, int key)
-            : base(module, module.dtRevItems, "RevItemKey", key, "SqNo", "Title")
+            : base(module, module.dtRevItems, "RevItemKey", key, "SqNo", "Title", 1501)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace ixnolix
     public class frm160cTrnSession : frmRecord
     {
         public frm160cTrnSession(frm160aModule module, int key)
-            : base(module, module.dtTrnSessions, "TrnSessKey", key, "SqNo", "Title")
+            : base(module, module.dtTrnSessions, "TrnSessKey", key, "SqNo", "Title", 1601)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace ixnolix
     public class frm161cCompetRecord : frmRecord
     {
         public frm161cCompetRecord(frm161aModule module, int key)
-            : base(module, module.dtCompetRecords, "CompetRecKey", key, "SqNo", "Title")
+            : base(module, module.dtCompetRecords, "CompetRecKey", key, "SqNo", "Title", 1611)
         {
         }
     }

@@ -6,6 +6,6 @@ namespace ixnolix
     public class frm180cNcPrd : frmRecord
     {
         public frm180cNcPrd(frm180aModule module, int key)
-            : base(module, module.dtNoncons, "NonconKey", key, "RcNo", "Title") { }
+            : base(module, module.dtNoncons, "NonconKey", key, "RcNo", "Title", 1801) { }
     }
 }

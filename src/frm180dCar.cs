@@ -6,6 +6,6 @@ namespace ixnolix
     public class frm180dCar : frmRecord
     {
         public frm180dCar(frm180aModule module, int key)
-            : base(module, module.dtCars, "CorrActKey", key, "RcNo", "Title") { }
+            : base(module, module.dtCars, "CorrActKey", key, "RcNo", "Title", 1802) { }
     }
 }

@@ -6,6 +6,6 @@ namespace ixnolix
     public class frm210dMonitPrg : frmRecord
     {
         public frm210dMonitPrg(frm210aModule module, int key)
-            : base(module, module.dtMonitPrgs, "MonitPrgKey", key, "RcNo", "Title") { }
+            : base(module, module.dtMonitPrgs, "MonitPrgKey", key, "RcNo", "Title", 2101) { }
     }
 }

@@ -6,6 +6,6 @@ namespace ixnolix
     public class frm230dFinding : frmRecord
     {
         public frm230dFinding(frm230aModule module, int key)
-            : base(module, module.dtFindings, "FindingKey", key, "RcNo", "Title") { }
+            : base(module, module.dtFindings, "FindingKey", key, "RcNo", "Title", 2301) { }
     }
 }

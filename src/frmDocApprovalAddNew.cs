@@ -24,7 +24,8 @@ namespace ixnolix
         public frmDocApprovalAddNew(frm120aModule module, int docRevKey)
         {
             MyModuleForm = module;
-            ModuleNo = module.ModuleNo;
+            // The requests are a second kind of record of module 120 (see frmRecord).
+            ModuleNo = 1201;
             RecKey = -1;
             DocRevKey = docRevKey;
             foreach (DataRow dr in module.dtRevs.Rows)
@@ -58,11 +59,18 @@ namespace ixnolix
             pnlEdit.Controls.AddRange(new Control[] { lblApprover, cmbApprover, lblDueDate, datDueDate, btnSave });
             Controls.Add(pnlEdit);
             // Under the number and title, above the attachments.
-            Controls.SetChildIndex(pnlEdit, 1);
+            Controls.SetChildIndex(pnlEdit, Controls.GetChildIndex(pnlTop));
 
-            Attach1.dtAttach = module.dtAttach;
-            Attach1.LoadAttach(true, 0, ModuleNo);
             Load += frmDocApprovalAddNew_Load;
+            // Once shown, since Attach's own Load disables its buttons and LoadAttach enables Add New.
+            Shown += delegate
+            {
+                Attach1.dtAttach = frmModule.ReadAttach(this, ModuleNo);
+                if (Attach1.dtAttach == null)
+                    Close();
+                else
+                    Attach1.LoadAttach(true, 0, ModuleNo);
+            };
         }
 
         private void frmDocApprovalAddNew_Load(object sender, EventArgs e)

@@ -59,13 +59,16 @@ namespace ixnolix
         }
 
         /// <summary>
-        /// Shows the record of the module's table whose keyCol is key, with its attachments.
+        /// Shows the record of the module's table whose keyCol is key, with its attachments. The
+        /// main kind of record keeps its files under the module's number; a second kind (findings,
+        /// sessions, ...) under its own attachNo, the module's number times ten plus one (plus two
+        /// for a third kind), so that records of two kinds with equal keys don't share files.
         /// </summary>
-        protected frmRecord(frmModule module, DataTable dt, string keyCol, int key, string noCol, string titleCol)
+        protected frmRecord(frmModule module, DataTable dt, string keyCol, int key, string noCol, string titleCol, int attachNo = 0)
             : this()
         {
             MyModuleForm = module;
-            ModuleNo = module.ModuleNo;
+            ModuleNo = attachNo == 0 ? module.ModuleNo : attachNo;
             RecKey = key;
             foreach (DataRow dr in dt.Rows)
             {
@@ -75,9 +78,17 @@ namespace ixnolix
             lblNo.Text = drRec[noCol].ToString();
             lblTitle.Text = drRec[titleCol].ToString();
             Text = lblNo.Text + "  " + lblTitle.Text;
-            Attach1.dtAttach = module.dtAttach;
             // Once shown: Attach's own Load disables its buttons, and LoadAttach enables Add New.
-            Shown += delegate { Attach1.LoadAttach(false, key, ModuleNo); };
+            Shown += delegate
+            {
+                Attach1.dtAttach = ModuleNo == module.ModuleNo ? module.dtAttach : frmModule.ReadAttach(this, ModuleNo);
+                if (Attach1.dtAttach == null)
+                {
+                    Close();
+                    return;
+                }
+                Attach1.LoadAttach(false, key, ModuleNo);
+            };
         }
 
         /// <summary>

@@ -7,8 +7,8 @@ namespace ixnolix
 {
     /// <summary>
     /// A new task of the logged-in user (db100 t100_Tasks), opened from the main window's menu
-    /// "New task": the user types its title and due date and may attach files. Attach is in
-    /// add-new mode, so its Add New first asks (1583) to save the task, through
+    /// "New task": the user types its title and due date, saves it (Save) and may attach files.
+    /// Attach is in add-new mode, so its Add New first asks (1583) to save the task, through
     /// SaveFromAttachControl, and then uploads the file under the task's new key.
     /// </summary>
     public class frmTaskAddNew : frmRecord
@@ -16,6 +16,7 @@ namespace ixnolix
         private TextBox txTitle = new TextBox();
         private Label lblDueDate = new Label();
         private DateTimePicker dtpDueDate = new DateTimePicker();
+        private BtnGray80 btnSave = new BtnGray80();
 
         public frmTaskAddNew()
         {
@@ -34,11 +35,27 @@ namespace ixnolix
             dtpDueDate.Location = new Point(90, 61);
             dtpDueDate.Width = 120;
             dtpDueDate.Format = DateTimePickerFormat.Short;
+            btnSave.Location = new Point(370, 61);
+            btnSave.btn.Text = "Save";
+            btnSave.btn.Click += btnSave_Click;
             pnlTop.Height = 90;
             pnlTop.Controls.Add(txTitle);
             pnlTop.Controls.Add(lblDueDate);
             pnlTop.Controls.Add(dtpDueDate);
+            pnlTop.Controls.Add(btnSave);
             Shown += frmTaskAddNew_Shown;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (GlobCnst.isLodngBar)
+            {
+                return;
+            }
+            if (SaveFromAttachControl() > 0)
+            {
+                Attach1.LoadAttach(false, RecKey, ModuleNo);
+            }
         }
 
         /// <summary>
@@ -57,10 +74,17 @@ namespace ixnolix
 
         /// <summary>
         /// Saves the task (open, of the logged-in user) and returns its new key; -1 when it could
-        /// not be saved. Called by Attach before the first upload.
+        /// not be saved or has no title (1586). Called by Save and by Attach before the first upload.
         /// </summary>
         public override int SaveFromAttachControl()
         {
+            if (txTitle.Text.Trim() == "")
+            {
+                frmRegMessage frm = new frmRegMessage("1586", "", "", "", "");
+                frm.ShowDialog(this);
+                frm.Dispose();
+                return -1;
+            }
             DataTable dt = frmModule.ReadTable(this, "Database\\db100", "SELECT * FROM t100_Tasks");
             if (dt == null)
             {
@@ -90,6 +114,7 @@ namespace ixnolix
             RecKey = key;
             txTitle.ReadOnly = true;
             dtpDueDate.Enabled = false;
+            btnSave.btn.Enabled = false;
             Text = txTitle.Text;
             return key;
         }

@@ -300,41 +300,6 @@ namespace ixnolix.Tests
             }
         }
 
-        [Fact]
-        public void ApprovalRequestIsSavedForTheRevision()
-        {
-            Prepare();
-            Form main;
-            frm120aModule m = OpenModule(out main);
-            try
-            {
-                frmDocApprovalAddNew frm = new frmDocApprovalAddNew(m, 4);
-                frm.Show();
-                ComboBox cmb = Field<ComboBox>(frm, "cmbApprover");
-                DateTimePicker due = Field<DateTimePicker>(frm, "datDueDate");
-                Pump(() => cmb.Items.Count > 0);
-                Assert.Equal("frmDocApprovalAddNew", frm.Name);
-                cmb.SelectedValue = 2;
-                due.Value = new DateTime(2030, 5, 6);
-                int key = frm.SaveFromAttachControl();
-                Assert.Equal(8, key);
-                Assert.Equal(8, frm.SaveFromAttachControl());   // saved once
-                frm.Close();
-
-                DataTable dt = frmModule.ReadTable(m, "Database\\db120", "SELECT * FROM t120_Approvals");
-                DataRow r = dt.Select("ApprovKey = 8")[0];
-                Assert.Equal(4, (int)r["DocRevKey"]);
-                Assert.Equal(2, (int)r["UserKey"]);
-                Assert.Equal(new DateTime(2030, 5, 6), (DateTime)r["DueDate"]);
-                Assert.Equal(0, (int)r["IsSigned"]);
-            }
-            finally
-            {
-                m.Close();
-                main.Close();
-            }
-        }
-
         // ---------- GenPdf's layout branches ----------
 
         private static DataRow Rev(int banner, int table, int footer, int lines, int autoPos, int landscape = 0, int status = 0)

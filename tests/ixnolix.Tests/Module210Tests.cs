@@ -38,7 +38,8 @@ namespace ixnolix.Tests
                         if (f is frmRecord && f.Visible)
                         {
                             shown += f.Name + ":" + f.Text + "|";
-                            Assert.Equal(m.dtAttach, ((frmRecord)f).Attach1.dtAttach);
+                            // the programmes keep their files under their own number
+                            Assert.Equal(f is frm210dMonitPrg ? 2101 : 210, ((frmRecord)f).ModuleNo);
                             f.Close();
                             break;
                         }
