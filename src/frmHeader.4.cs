@@ -18,17 +18,18 @@ namespace ixnolix
         //-----------------------------------------------------------
 
         /// <summary>
-        /// Builds the three canvases at the size of the images GenPdf stamps (655 x 80, 655 x 50,
-        /// 655 x 40): background picture, logo and three text lines, drawn in that order. Each is
-        /// then set from its saved design (the Xml style file saved with its image) where one
-        /// exists; otherwise it starts blank.
+        /// Builds the three canvases at the size of the images GenPdf stamps (655 x 53, 655 x 34,
+        /// 655 x 40; drawn at 0.75, the headers fit the 40 and 26 points that GenPdf leaves above
+        /// its header table): background picture, logo and three text lines, drawn in that order.
+        /// Each is then set from its saved design (the Xml style file saved with its image) where
+        /// one exists; otherwise it starts blank.
         /// </summary>
         private void InitiateElements()
         {
-            imgDrawHd1 = NewCanvas(80, new int[] { 8, 30, 52 }, 10, "Header1.xml", "Hd1", out imgElemBcgHd1, out BcgFileHd1,
+            imgDrawHd1 = NewCanvas(53, new int[] { 2, 19, 36 }, 10, "Header1.xml", "Hd1", out imgElemBcgHd1, out BcgFileHd1,
                 out stretchHd1, out isBcgStreachedHd1, out imgElemLogoHd1, out LogoFileHd1, out scaleHd1,
                 out txtElemText1Hd1, out txtElemText2Hd1, out txtElemText3Hd1, picPreviewHd1);
-            imgDrawHd2 = NewCanvas(50, new int[] { 2, 17, 32 }, 10, "Header2.xml", "Hd2", out imgElemBcgHd2, out BcgFileHd2,
+            imgDrawHd2 = NewCanvas(34, new int[] { 1, 12, 23 }, 7, "Header2.xml", "Hd2", out imgElemBcgHd2, out BcgFileHd2,
                 out stretchHd2, out isBcgStreachedHd2, out imgElemLogoHd2, out LogoFileHd2, out scaleHd2,
                 out txtElemText1Hd2, out txtElemText2Hd2, out txtElemText3Hd2, picPreviewHd2);
             imgDrawFt1 = NewCanvas(40, new int[] { 0, 13, 26 }, 8, "Footer1.xml", "Ft1", out imgElemBcgFt1, out BcgFileFt1,

@@ -291,16 +291,16 @@ namespace ixnolix.Tests
                 Field<ColorDialog>(f, "colorDialog1").Color = Color.FromArgb(255, 255, 200);
                 WithDialog(() => TestUtil.Call(f, "btnBcgColor_Click", f, EventArgs.Empty), PressOk);
                 Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), d.Canvas.Fill.BackgroundColor.ToArgb());
-                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 20).ToArgb());
                 Assert.True(IsBlank(Preview(f, "picPreviewHd1")));
 
                 WithDialog(() => TestUtil.Call(f, "btnBcgImage_Click", f, EventArgs.Empty), PickFile(pic));
                 Assert.Equal(pic, Field<ImageElement>(f, "imgElemBcgHd2").SourceFile);
-                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+                Assert.Equal(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 20).ToArgb());
 
                 TestUtil.Call(f, "btnBcgFitImage_Click", f, EventArgs.Empty);
-                Assert.Equal(new Size(655, 50), Field<ImageElement>(f, "imgElemBcgHd2").GetSizeAfterActions());
-                Assert.NotEqual(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 40).ToArgb());
+                Assert.Equal(new Size(655, 34), Field<ImageElement>(f, "imgElemBcgHd2").GetSizeAfterActions());
+                Assert.NotEqual(Color.FromArgb(255, 255, 200).ToArgb(), Preview(f, "picPreviewHd2").GetPixel(600, 20).ToArgb());
 
                 TestUtil.Call(f, "btnBcgDelete_Click", f, EventArgs.Empty);
                 Assert.Equal("", Field<ImageElement>(f, "imgElemBcgHd2").SourceFile);
@@ -334,6 +334,15 @@ namespace ixnolix.Tests
 
                 TestUtil.Call(f, "btnOk_Click", f, EventArgs.Empty);
                 Assert.False(f.Visible);
+
+                // the third text line of each header stands inside its canvas
+                foreach (string hd in new[] { "Hd1", "Hd2" })
+                {
+                    TextElement t3 = Field<TextElement>(f, "txtElemText3" + hd);
+                    using (Font font = new Font(t3.Font.Name, t3.Font.Size, GraphicsUnit.Point))
+                    using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+                        Assert.True(t3.Y + g.MeasureString("Ag", font).Height <= Field<ImageDraw>(f, "imgDraw" + hd).Canvas.Height);
+                }
             }
 
             string blank = AppDomain.CurrentDomain.BaseDirectory + "IxnoLixData/Images/";
@@ -345,9 +354,13 @@ namespace ixnolix.Tests
                 Assert.False(IsBlank(ReadPng(root + "Images/" + fl)));
             }
             Bitmap hd1 = ReadPng(root + "Images/Header1.png");
-            Assert.Equal(new Size(655, 80), hd1.Size);
-            Assert.Equal(Color.FromArgb(220, 235, 255).ToArgb(), hd1.GetPixel(640, 75).ToArgb());
-            Assert.Equal(new Size(655, 50), ReadPng(root + "Images/Header2.png").Size);
+            Bitmap hd2 = ReadPng(root + "Images/Header2.png");
+            Assert.Equal(Color.FromArgb(220, 235, 255).ToArgb(), hd1.GetPixel(640, 50).ToArgb());
+            // drawn at 0.75, each banner fills the room GenPdf leaves above its header table (40 and 26 points)
+            Assert.Equal(655, hd1.Width);
+            Assert.InRange(hd1.Height * 0.75f, 38f, 40f);
+            Assert.Equal(655, hd2.Width);
+            Assert.InRange(hd2.Height * 0.75f, 24f, 26f);
             Assert.Equal(new Size(655, 40), ReadPng(root + "Images/Footer1.png").Size);
             Assert.True(File.Exists(root + "Images/Header1.xml"));
 
@@ -359,7 +372,7 @@ namespace ixnolix.Tests
                 Assert.True(Same(ReadPng(root + "Images/Footer1.png"), Preview(f, "picPreviewFt1")));
                 Assert.Equal("ACME Manufacturing Ltd.", Field<TextBox>(f, "txtText1").Text);
                 TextElement t1 = Field<TextElement>(f, "txtElemText1Hd1");
-                Assert.Equal(9, t1.Y);
+                Assert.Equal(3, t1.Y);
                 Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), t1.ForeColor.ToArgb());
                 Assert.Equal("80%", Field<ComboBox>(f, "cmbLogoResize").SelectedItem.ToString());
                 Assert.Equal(GlobCnst.DirTemp + "Hd1_Logo.png", Field<ImageElement>(f, "imgElemLogoHd1").SourceFile);
