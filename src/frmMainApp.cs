@@ -140,6 +140,14 @@ namespace ixnolix
                 frmUpg.ShowDialog(this);
                 frmUpg.Dispose();
                 if (GlobCnst.isDbNeedUpgrade) { return -1; }
+
+                // The login above was made against the 3.x users: the version and the users are
+                // read again and the user logs in again, as at start
+                if (CheckDbVersion() == -1) { return -1; }
+                if (GetTable("SELECT * FROM t100_Users ", "Database\\db100", out dt) == -1) { return -1; }
+                dtUsers = dt;
+                Permis.isAuthenticated = false;
+                if (LoginUser() == -1) { return -1; }
             }
             mnuUserPermis.Visible = Permis.isAdmin;
             mnuSignatPswd.Visible = true;

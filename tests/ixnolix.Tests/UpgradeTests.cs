@@ -111,32 +111,61 @@ namespace ixnolix.Tests
             using (frmMainApp main = NewMain3x())
             using (frmLogin login = new frmLogin { myMainAppForm = main })
             using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (Timer t = new Timer { Interval = 50 })
             {
-                // the 3.0 login before the upgrade
-                frmMainApp.dtUsers = TestUtil.Read("Database\\db100", "SELECT * FROM t100_Users");
-                Assert.Equal(1, login.Login("admin", Hash("admin"), false));
-                Assert.True(Permis.isAdmin);
-
-                // the step pictures as the form closes itself
+                // StartUp logs the administrator in against the 3.x users and opens the upgrade,
+                // which is run; the step pictures are read as the form closes itself
                 string notOk = null;
-                frmUpgrdDb_30_40 frm = RunUpgrade(main, delegate (object sender, FormClosingEventArgs e)
+                frmUpgrdDb_30_40 frm = null;
+                t.Tick += delegate
                 {
-                    notOk = "";
-                    foreach (string pic in new[] { "picTst100", "picTst110", "picTst120", "picTst130", "picTst140", "picTst150",
-                        "picTst160", "picTst170", "picTst180", "picTst190", "picTst200", "picTst210", "picTst220", "picTst230",
-                        "picTst240", "picTst250", "picTst260", "picTst270" })
+                    foreach (Form o in Application.OpenForms)
                     {
-                        Image img = Field<PictureBox>(sender, pic).Image;
-                        if (img == null || !TestUtil.SameImage(Properties.Resources.TestOk, img))
-                            notOk += pic + " ";
+                        if (frm != null || !(o is frmUpgrdDb_30_40) || !o.Visible)
+                            continue;
+                        frm = (frmUpgrdDb_30_40)o;
+                        frm.FormClosing += delegate (object sender, FormClosingEventArgs e)
+                        {
+                            notOk = "";
+                            foreach (string pic in new[] { "picTst100", "picTst110", "picTst120", "picTst130", "picTst140", "picTst150",
+                                "picTst160", "picTst170", "picTst180", "picTst190", "picTst200", "picTst210", "picTst220", "picTst230",
+                                "picTst240", "picTst250", "picTst260", "picTst270" })
+                            {
+                                Image img = Field<PictureBox>(sender, pic).Image;
+                                if (img == null || !TestUtil.SameImage(Properties.Resources.TestOk, img))
+                                    notOk += pic + " ";
+                            }
+                        };
+                        TestUtil.Call(frm, "btnUpgrade_Click", frm, EventArgs.Empty);
+                        return;
                     }
-                });
+                };
+                t.Start();
+                GlobCnst.CmdLineArgsUsername = "admin";
+                GlobCnst.CmdLineArgsPassword = "admin";
+                Assert.Equal(1, main.StartUp());
+                t.Stop();
                 Assert.Equal(new[] { "1439" }, d.Ids.ToArray());
                 Assert.False(frm.Visible);
                 Assert.Equal("", notOk);
                 Assert.False(GlobCnst.isDbNeedUpgrade);
                 Assert.False(File.Exists(Db("BlockDb.txt")));
                 Assert.False(File.Exists(Lbl("BlockDb.txt")));
+
+                // the same session goes on with the logged-in user: E-Signature Password saves one
+                frmNewSignatPswd sig = new frmNewSignatPswd();
+                sig.Show(main);
+                PumpFor(100);
+                Field<TextBox>(sig, "txtLoginName").Text = "admin";
+                Field<TextBox>(sig, "txtLoginPassword").Text = "admin";
+                Field<TextBox>(sig, "txtEsignName").Text = "Admin Signature";
+                Field<TextBox>(sig, "txtEsignPassword").Text = "Signat#2024";
+                Field<TextBox>(sig, "txtRepeatPswd").Text = "Signat#2024";
+                TestUtil.Call(sig, "btnOk_Click", null, EventArgs.Empty);
+                PumpFor(100);
+                Assert.False(sig.Visible);
+                sig.Dispose();
+                Assert.Equal(Hash("Signat#2024"), TestUtil.Read("Database\\db100", "SELECT * FROM t100_Users").Select("UserKey = 1")[0]["SignatPswd"].ToString());
 
                 // version 4.0, and the users log in through the 4.0 columns
                 Assert.Equal(1, main.CheckDbVersion());
