@@ -107,6 +107,17 @@ namespace ixnolix.Tests
             return Grid(a).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
         }
 
+        // Fresh data, the test files and a main window for a test that adds files; closed after it.
+        private static void WithFiles(Action<Form, string, TestUtil.Dialogs, FileDialogs> test)
+        {
+            string root = TestUtil.FreshData();
+            string src = MakeFiles(Path.Combine(root, "..", "src"));
+            using (Form main = new Form())
+            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
+            using (FileDialogs fd = new FileDialogs())
+                test(main, src, d, fd);
+        }
+
         // Adds a file through the panel's Add New and waits until it is listed.
         private static void AddFile(Attach a, FileDialogs fd, string file)
         {
@@ -306,86 +317,64 @@ namespace ixnolix.Tests
         [Fact]
         public void RecordsOfTwoKindsWithEqualKeysKeepTheirOwnFiles()
         {
-            string root = TestUtil.FreshData();
-            string src = MakeFiles(Path.Combine(root, "..", "src"));
-            Form main = new Form();
-            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (FileDialogs fd = new FileDialogs())
+            WithFiles(delegate (Form main, string src, TestUtil.Dialogs d, FileDialogs fd)
             {
-                try
-                {
-                    // supplier S-001, delivery ND-0001 and CAR SCAR-0001 all have key 1
-                    frm180aModule m = OpenModule<frm180aModule>(main);
-                    frm180bEdtSuppl sup = ShowRecord(new frm180bEdtSuppl(m, 1));
-                    AddFile(sup.Attach1, fd, Path.Combine(src, "plan.png"));
-                    sup.Close();
-                    frm180cNcPrd nc = ShowRecord(new frm180cNcPrd(m, 1));
-                    Assert.Empty(Files(nc.Attach1));
-                    nc.Close();
-                    frm180dCar car = ShowRecord(new frm180dCar(m, 1));
-                    Assert.Empty(Files(car.Attach1));
-                    AddFile(car.Attach1, fd, Path.Combine(src, "notes.txt"));
-                    car.Close();
-                    m.Close();
+                // supplier S-001, delivery ND-0001 and CAR SCAR-0001 all have key 1
+                frm180aModule m = OpenModule<frm180aModule>(main);
+                frm180bEdtSuppl sup = ShowRecord(new frm180bEdtSuppl(m, 1));
+                AddFile(sup.Attach1, fd, Path.Combine(src, "plan.png"));
+                sup.Close();
+                frm180cNcPrd nc = ShowRecord(new frm180cNcPrd(m, 1));
+                Assert.Empty(Files(nc.Attach1));
+                nc.Close();
+                frm180dCar car = ShowRecord(new frm180dCar(m, 1));
+                Assert.Empty(Files(car.Attach1));
+                AddFile(car.Attach1, fd, Path.Combine(src, "notes.txt"));
+                car.Close();
+                m.Close();
 
-                    // read again from the database, as after a restart
-                    m = OpenModule<frm180aModule>(main);
-                    sup = ShowRecord(new frm180bEdtSuppl(m, 1));
-                    Assert.Equal(new[] { "plan.png" }, Files(sup.Attach1));
-                    sup.Close();
-                    car = ShowRecord(new frm180dCar(m, 1));
-                    Assert.Equal(new[] { "notes.txt" }, Files(car.Attach1));
-                    car.Close();
-                    Assert.Empty(d.Ids);
-                }
-                finally
-                {
-                    main.Close();
-                }
-            }
+                // read again from the database, as after a restart
+                m = OpenModule<frm180aModule>(main);
+                sup = ShowRecord(new frm180bEdtSuppl(m, 1));
+                Assert.Equal(new[] { "plan.png" }, Files(sup.Attach1));
+                sup.Close();
+                car = ShowRecord(new frm180dCar(m, 1));
+                Assert.Equal(new[] { "notes.txt" }, Files(car.Attach1));
+                car.Close();
+                Assert.Empty(d.Ids);
+            });
         }
 
         [Fact]
         public void ApprovalRequestIsSavedByAddNewAndGetsItsFiles()
         {
-            string root = TestUtil.FreshData();
-            string src = MakeFiles(Path.Combine(root, "..", "src"));
-            Form main = new Form();
-            using (TestUtil.Dialogs d = new TestUtil.Dialogs())
-            using (FileDialogs fd = new FileDialogs())
+            WithFiles(delegate (Form main, string src, TestUtil.Dialogs d, FileDialogs fd)
             {
-                try
-                {
-                    frm120aModule m = OpenModule<frm120aModule>(main, x => x.dtRevs != null && x.treeView1.Nodes.Count > 0);
-                    frmDocApprovalAddNew f = ShowRecord(new frmDocApprovalAddNew(m, 4));
-                    Attach a = f.Attach1;
-                    // the request's edit panel stands above the attachment panel, not over it
-                    Assert.False(Field<Panel>(f, "pnlEdit").Bounds.IntersectsWith(a.Bounds));
-                    ComboBox cmb = Field<ComboBox>(f, "cmbApprover");
-                    Assert.True(Pump(() => cmb.Items.Count > 0));
-                    cmb.SelectedValue = 2;
-                    Field<DateTimePicker>(f, "datDueDate").Value = new DateTime(2030, 5, 6);
+                frm120aModule m = OpenModule<frm120aModule>(main, x => x.dtRevs != null && x.treeView1.Nodes.Count > 0);
+                frmDocApprovalAddNew f = ShowRecord(new frmDocApprovalAddNew(m, 4));
+                Attach a = f.Attach1;
+                // the request's edit panel stands above the attachment panel, not over it
+                Assert.False(Field<Panel>(f, "pnlEdit").Bounds.IntersectsWith(a.Bounds));
+                ComboBox cmb = Field<ComboBox>(f, "cmbApprover");
+                Assert.True(Pump(() => cmb.Items.Count > 0));
+                cmb.SelectedValue = 2;
+                Field<DateTimePicker>(f, "datDueDate").Value = new DateTime(2030, 5, 6);
 
-                    // Add New asks to save the request first (1583), then uploads the file
-                    AddFile(a, fd, Path.Combine(src, "plan.png"));
-                    Assert.Equal(new[] { "1583" }, d.Ids.ToArray());
-                    Assert.Equal(8, f.RecKey);
-                    Assert.Equal(8, f.SaveFromAttachControl());   // saved once
-                    DataRow r = Read(f, "Database\\db120", "SELECT * FROM t120_Approvals").Select("ApprovKey = 8")[0];
-                    Assert.Equal(4, (int)r["DocRevKey"]);
-                    Assert.Equal(2, (int)r["UserKey"]);
-                    Assert.Equal(new DateTime(2030, 5, 6), (DateTime)r["DueDate"]);
-                    Assert.Equal(0, (int)r["IsSigned"]);
-                    DataRow att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach").Rows.Cast<DataRow>().Single();
-                    Assert.Equal(8, Convert.ToInt32(att["ItemKey"]));
-                    Assert.Equal(1201, Convert.ToInt32(att["ModuleNo"]));
-                    f.Close();
-                }
-                finally
-                {
-                    main.Close();
-                }
-            }
+                // Add New asks to save the request first (1583), then uploads the file
+                AddFile(a, fd, Path.Combine(src, "plan.png"));
+                Assert.Equal(new[] { "1583" }, d.Ids.ToArray());
+                Assert.Equal(8, f.RecKey);
+                Assert.Equal(8, f.SaveFromAttachControl());   // saved once
+                DataRow r = Read(f, "Database\\db120", "SELECT * FROM t120_Approvals").Select("ApprovKey = 8")[0];
+                Assert.Equal(4, (int)r["DocRevKey"]);
+                Assert.Equal(2, (int)r["UserKey"]);
+                Assert.Equal(new DateTime(2030, 5, 6), (DateTime)r["DueDate"]);
+                Assert.Equal(0, (int)r["IsSigned"]);
+                DataRow att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach").Rows.Cast<DataRow>().Single();
+                Assert.Equal(8, Convert.ToInt32(att["ItemKey"]));
+                Assert.Equal(1201, Convert.ToInt32(att["ModuleNo"]));
+                f.Close();
+            });
         }
 
         [Fact]
