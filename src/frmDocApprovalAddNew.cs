@@ -55,7 +55,7 @@ namespace ixnolix
             datDueDate.Value = DateTime.Today.AddDays(14);
             btnSave.Location = new Point(360, 33);
             btnSave.btn.Text = "Save";
-            btnSave.btn.Click += btnSave_Click;
+            btnSave.btn.Click += SaveRecord_Click;
             pnlEdit.Controls.AddRange(new Control[] { lblApprover, cmbApprover, lblDueDate, datDueDate, btnSave });
             Controls.Add(pnlEdit);
             // Under the number and title, above the attachments.
@@ -89,14 +89,6 @@ namespace ixnolix
             cmbApprover.DisplayMember = "FullName";
             cmbApprover.ValueMember = "UserKey";
             cmbApprover.DataSource = dtApprovers;
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            if (GlobCnst.isLodngBar)
-                return;
-            if (SaveFromAttachControl() > 0)
-                Attach1.LoadAttach(false, RecKey, ModuleNo);
         }
 
         /// <summary>

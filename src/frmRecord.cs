@@ -92,6 +92,18 @@ namespace ixnolix
         }
 
         /// <summary>
+        /// The Save button of a window that adds a new record: saves it, then shows its
+        /// attachments (none yet) so that files are added to the saved record.
+        /// </summary>
+        protected void SaveRecord_Click(object sender, EventArgs e)
+        {
+            if (GlobCnst.isLodngBar)
+                return;
+            if (SaveFromAttachControl() > 0)
+                Attach1.LoadAttach(false, RecKey, ModuleNo);
+        }
+
+        /// <summary>
         /// Called by Attach before an upload: the record's key, the record being saved first when
         /// it is a new one; -1 when it could not be saved.
         /// </summary>

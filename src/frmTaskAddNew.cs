@@ -37,25 +37,13 @@ namespace ixnolix
             dtpDueDate.Format = DateTimePickerFormat.Short;
             btnSave.Location = new Point(370, 61);
             btnSave.btn.Text = "Save";
-            btnSave.btn.Click += btnSave_Click;
+            btnSave.btn.Click += SaveRecord_Click;
             pnlTop.Height = 90;
             pnlTop.Controls.Add(txTitle);
             pnlTop.Controls.Add(lblDueDate);
             pnlTop.Controls.Add(dtpDueDate);
             pnlTop.Controls.Add(btnSave);
             Shown += frmTaskAddNew_Shown;
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            if (GlobCnst.isLodngBar)
-            {
-                return;
-            }
-            if (SaveFromAttachControl() > 0)
-            {
-                Attach1.LoadAttach(false, RecKey, ModuleNo);
-            }
         }
 
         /// <summary>
