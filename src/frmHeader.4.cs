@@ -29,7 +29,7 @@ namespace ixnolix
             imgDrawHd1 = NewCanvas(53, new int[] { 2, 19, 36 }, 10, "Header1.xml", "Hd1", out imgElemBcgHd1, out BcgFileHd1,
                 out stretchHd1, out isBcgStreachedHd1, out imgElemLogoHd1, out LogoFileHd1, out scaleHd1,
                 out txtElemText1Hd1, out txtElemText2Hd1, out txtElemText3Hd1, picPreviewHd1);
-            imgDrawHd2 = NewCanvas(34, new int[] { 1, 12, 23 }, 7, "Header2.xml", "Hd2", out imgElemBcgHd2, out BcgFileHd2,
+            imgDrawHd2 = NewCanvas(34, new int[] { 0, 11, 22 }, 7, "Header2.xml", "Hd2", out imgElemBcgHd2, out BcgFileHd2,
                 out stretchHd2, out isBcgStreachedHd2, out imgElemLogoHd2, out LogoFileHd2, out scaleHd2,
                 out txtElemText1Hd2, out txtElemText2Hd2, out txtElemText3Hd2, picPreviewHd2);
             imgDrawFt1 = NewCanvas(40, new int[] { 0, 13, 26 }, 8, "Footer1.xml", "Ft1", out imgElemBcgFt1, out BcgFileFt1,
