@@ -62,15 +62,7 @@ namespace ixnolix
             Controls.SetChildIndex(pnlEdit, Controls.GetChildIndex(pnlTop));
 
             Load += frmDocApprovalAddNew_Load;
-            // Once shown, since Attach's own Load disables its buttons and LoadAttach enables Add New.
-            Shown += delegate
-            {
-                Attach1.dtAttach = frmModule.ReadAttach(this, ModuleNo);
-                if (Attach1.dtAttach == null)
-                    Close();
-                else
-                    Attach1.LoadAttach(true, 0, ModuleNo);
-            };
+            Shown += delegate { ShowAttach(frmModule.ReadAttach(this, ModuleNo), true, 0); };
         }
 
         private void frmDocApprovalAddNew_Load(object sender, EventArgs e)

@@ -78,17 +78,23 @@ namespace ixnolix
             lblNo.Text = drRec[noCol].ToString();
             lblTitle.Text = drRec[titleCol].ToString();
             Text = lblNo.Text + "  " + lblTitle.Text;
-            // Once shown: Attach's own Load disables its buttons, and LoadAttach enables Add New.
-            Shown += delegate
+            Shown += delegate { ShowAttach(ModuleNo == module.ModuleNo ? module.dtAttach : frmModule.ReadAttach(this, ModuleNo), false, key); };
+        }
+
+        /// <summary>
+        /// Called once shown, since Attach's own Load disables its buttons and LoadAttach enables
+        /// Add New: lists the record's attachments (add-new mode for a record not yet saved), or
+        /// closes the window when they could not be read (dtAttach null).
+        /// </summary>
+        protected void ShowAttach(DataTable dtAttach, bool isAddNew, int key)
+        {
+            Attach1.dtAttach = dtAttach;
+            if (dtAttach == null)
             {
-                Attach1.dtAttach = ModuleNo == module.ModuleNo ? module.dtAttach : frmModule.ReadAttach(this, ModuleNo);
-                if (Attach1.dtAttach == null)
-                {
-                    Close();
-                    return;
-                }
-                Attach1.LoadAttach(false, key, ModuleNo);
-            };
+                Close();
+                return;
+            }
+            Attach1.LoadAttach(isAddNew, key, ModuleNo);
         }
 
         /// <summary>

@@ -43,21 +43,7 @@ namespace ixnolix
             pnlTop.Controls.Add(lblDueDate);
             pnlTop.Controls.Add(dtpDueDate);
             pnlTop.Controls.Add(btnSave);
-            Shown += frmTaskAddNew_Shown;
-        }
-
-        /// <summary>
-        /// Once shown, since Attach's own Load disables its buttons and LoadAttach enables Add New.
-        /// </summary>
-        private void frmTaskAddNew_Shown(object sender, EventArgs e)
-        {
-            Attach1.dtAttach = frmModule.ReadAttach(this, ModuleNo);
-            if (Attach1.dtAttach == null)
-            {
-                Close();
-                return;
-            }
-            Attach1.LoadAttach(true, 0, ModuleNo);
+            Shown += delegate { ShowAttach(frmModule.ReadAttach(this, ModuleNo), true, 0); };
         }
 
         /// <summary>
