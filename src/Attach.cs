@@ -186,7 +186,7 @@ namespace ixnolix
 			if(!isBtnAddNewVisible)
 			{
 				btnDelete.Top = btnAddNew.Top;
-				btnOpen.Top = btnDelete.Top;
+				btnOpen.Top = btnOpen.Top - 20;
 				btnAddNew.Visible = false;
 			}
 		}
@@ -915,7 +915,7 @@ namespace ixnolix
 		/// <summary>
 		/// Shows a PDF or image in a viewer window. If a viewer tagged with this AttachKey is
 		/// already open, that window is focused instead of opening another. The file is fetched
-		/// into DirTemp only when no temporary copy exists yet.
+		/// into DirTemp afresh each time, replacing any earlier temporary copy.
 		/// </summary>
 		private void DisplayAttachment()
 		{
@@ -939,6 +939,10 @@ namespace ixnolix
 				}
 			}
 
+			if(File.Exists(TempAttachFile))
+			{
+				File.Delete(TempAttachFile);
+			}
 			if(!File.Exists(TempAttachFile))
 			{
 				LoadingBar.ShowBar();

@@ -208,6 +208,21 @@ namespace ixnolix.Tests
                     viewer.Close();
                     Assert.Empty(frmMainApp.OpenDocViewers);
 
+                    // a picture of the same name replaces it; opened again, the viewer shows the new one
+                    string src2 = Directory.CreateDirectory(Path.Combine(src, "new")).FullName;
+                    using (Bitmap b = new Bitmap(20, 10))
+                        b.Save(Path.Combine(src2, "plan.png"), ImageFormat.Png);
+                    fd.Paths.Enqueue(Path.Combine(src2, "plan.png"));
+                    Click(a, "btnAddNew");
+                    Assert.True(Pump(() => d.Ids.Count == 2));
+                    Assert.True(Pump(() => !GlobCnst.isLodngBar));
+                    PumpFor(400);
+                    SelectRow(a, "plan.png");
+                    Click(a, "btnOpen");
+                    Assert.True(Pump(() => frmMainApp.OpenDocViewers.Count == 1));
+                    Assert.Equal(new Size(20, 10), frmMainApp.OpenDocViewers[0].Controls.OfType<PictureBox>().Single().Image.Size);
+                    frmMainApp.OpenDocViewers[0].Close();
+
                     // open the text file: saved where the user says
                     fd.Paths.Enqueue(saveAs);
                     SelectRow(a, "notes.txt");
@@ -219,7 +234,7 @@ namespace ixnolix.Tests
                     SelectRow(a, "plan.png");
                     Click(a, "btnDelete");
                     Assert.True(Pump(() => Grid(a).Rows.Count == 1 && !GlobCnst.isLodngBar));
-                    Assert.Equal(new[] { "1583", "1585" }, d.Ids.ToArray());
+                    Assert.Equal(new[] { "1583", "1584", "1585" }, d.Ids.ToArray());
                     Assert.False(File.Exists(L(GlobCnst.DirAttach + pngKey + "]plan.png")));
                     att = Read(f, "Database\\db110", "SELECT * FROM t110_Attach");
                     Assert.Equal("notes.txt", att.Rows.Cast<DataRow>().Single()["FileName"].ToString());
