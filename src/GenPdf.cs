@@ -238,7 +238,7 @@ namespace ixnolix
             // The first try keeps the merge defaults. If it throws, the code retries with every
             // optional part switched off: form fields, annotations, outlines, metadata and the
             // rest. A damaged source can still be stamped that way, but that content is lost.
-            MergeOptions options1 = new MergeOptions(false);
+            MergeOptions options1 = new MergeOptions(true);
             MergeDocument doc1;
             try
             {
@@ -853,7 +853,7 @@ namespace ixnolix
                         if ((int)drRev["SignatBlockAutoPosition"] == 1) // TOP of BODY
                         {
                             if ((int)drRev["isHeaderBanner"] == 1 &
-                                (int)drRev["isHeaderTable"] == 0)
+                                (int)drRev["isHeaderTable"] == 0 & imgHdr != null)
                             {
                                 // This needs the banner image to exist. If Header1.png is missing,
                                 // imgHdr is null.
@@ -872,7 +872,7 @@ namespace ixnolix
                         }
                         if ((int)drRev["SignatBlockAutoPosition"] == 2) // BOTTOM of the BODY
                         {
-                            if ((int)drRev["isFooter"] == 1)
+                            if ((int)drRev["isFooter"] == 1 & imgFooter != null)
                             {
                                 if (isInverseSignatBlock == true)
                                 {

@@ -378,6 +378,20 @@ namespace ixnolix.Tests
             Assert.DoesNotContain("Effective Date", PdfText(f).Split('\f')[1]);
             Assert.DoesNotContain("Approved", PdfText(f).Split('\f')[1]);
             Assert.Equal(new[] { 2, 2 }, ImageCounts(f));
+
+            // the source's outlines and document title stay
+            string src = Source(1);
+            using (PdfSharp.Pdf.PdfDocument d = PdfSharp.Pdf.IO.PdfReader.Open(L(src), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+            {
+                d.Info.Title = "Work instruction";
+                d.Outlines.Add("Body", d.Pages[0]);
+                d.Save(L(src));
+            }
+            using (PdfSharp.Pdf.PdfDocument d = PdfSharp.Pdf.IO.PdfReader.Open(L(Stamp(Rev(0, 1, 0, 1, 1), src)), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal("Work instruction", d.Info.Title);
+                Assert.Equal("Body", d.Outlines.Single().Title);
+            }
         }
 
         [Fact]
@@ -412,6 +426,12 @@ namespace ixnolix.Tests
             RectangleF eff = Word(w, "Effective");
             Assert.True(eff.Height > eff.Width, eff.ToString());
             Assert.InRange(eff.Left, 20f, 60f);
+
+            // a missing banner or footer image is skipped: 1 and 2 then keep 15 pt from the page edge
+            File.Delete(L(GlobCnst.DirTempImages + "Header1.png"));
+            File.Delete(L(GlobCnst.DirTempImages + "Footer1.png"));
+            Assert.InRange(Word(PdfWords(Stamp(Rev(1, 0, 0, 1, 1))), "Approved:").Top, 15f, 24f);
+            Assert.InRange(Word(PdfWords(Stamp(Rev(0, 1, 1, 1, 2))), "Approved:").Bottom, 1008 - 15 - 14, 1008 - 15);
         }
 
         [Fact]
