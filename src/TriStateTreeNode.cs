@@ -24,9 +24,8 @@ namespace ixnolix
             }
             set
             {
-                // Unlike CheckState, this setter leaves StateImageIndex alone, so the image does
-                // not change.
-                _checkState = value ? CheckState.Checked : CheckState.Unchecked;
+                // Goes through CheckState so StateImageIndex is kept in step with the state.
+                CheckState = value ? CheckState.Checked : CheckState.Unchecked;
             }
         }
 
