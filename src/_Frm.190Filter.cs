@@ -365,6 +365,12 @@ namespace ixnolix
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+                UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+                UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
