@@ -362,6 +362,9 @@ namespace ixnolix {
         }
 
         private void frm130Filter_FormClosed(object sender, FormClosedEventArgs e) {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
             // Any exception while handing focus back to the parent is swallowed, so closing does
             // not fail here.
             try {
