@@ -38,6 +38,12 @@ namespace ixnolix
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+				UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+				UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
+			}
 			base.Dispose(disposing);
 		}
 
