@@ -18,6 +18,7 @@ namespace ixnolix
         private IContainer components;
         private bool isFormClosed;
         private bool isLoading;
+        private bool isSaving;
         public ixnolix.UserControls.LodBar LodBar1;
         public frm150aModule MyModuleForm;
         private CheckBox chkTitleOnly;
@@ -135,9 +136,23 @@ namespace ixnolix
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
+            if (this.isSaving)
+            {
+                return;
+            }
             this.LodBar1.ShowBar();
+            int saved;
+            this.isSaving = true;
+            try
+            {
+                saved = this.Save();
+            }
+            finally
+            {
+                this.isSaving = false;
+            }
             // On failure the progress bar is closed and the dialog stays open for another try.
-            if (this.Save() > 0)
+            if (saved > 0)
             {
                 this.MyModuleForm.LoadGrid152(this.CloneToReviewKey, -100);
             }
@@ -186,6 +201,12 @@ namespace ixnolix
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsStartedEvnt);
+                UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(this.CaptionsSavedEvnt);
+                UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsEndEvnt);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
