@@ -294,6 +294,9 @@ namespace ixnolix {
         }
 
         private void frm170Filter_FormClosed(object sender, FormClosedEventArgs e) {
+            UcLblCaptions.evtStartCaptionMode -= this.CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= this.CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= this.CaptionsEndEvnt;
             try {
                 // Any exception while refocusing the parent is swallowed, so closing never fails
                 // on it.
