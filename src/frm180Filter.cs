@@ -261,6 +261,10 @@ namespace ixnolix
 
         private void frm180Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
+
             try
             {
                 // Any exception while returning focus to the parent is swallowed, so closing never
