@@ -144,6 +144,12 @@ namespace ixnolix
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsStartedEvnt);
+                UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(this.CaptionsSavedEvnt);
+                UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsEndEvnt);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
