@@ -188,6 +188,9 @@ namespace ixnolix
            // always completes.
            try {this.MyModuleForm.MdiParent.Focus(); }
            catch {}
+           UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+           UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+           UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
         }
 
 
