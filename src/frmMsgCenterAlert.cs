@@ -45,6 +45,12 @@ namespace ixnolix
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsStartedEvnt);
+				UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(this.CaptionsSavedEvnt);
+				UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsEndEvnt);
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
