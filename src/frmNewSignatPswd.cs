@@ -245,6 +245,7 @@ namespace ixnolix
             // loop through dtOldPasswords
             if (GlobCnst.PassWdHistoryPassesSaved > 0)
             {
+                if (dtOldPasswords == null && GetDtOldPasswords() < 0) return -1;
                 byte[] TxtP = System.Text.Encoding.Unicode.GetBytes(txtEsignPassword.Text.Trim());
                 byte[] HashP = System.Security.Cryptography.MD5.Create().ComputeHash(TxtP);
                 String sP = System.Convert.ToBase64String(HashP);
