@@ -33,6 +33,7 @@ namespace ixnolix
         private List<Lbl> Captions;
         public UserControls.LodBar LodBar1;
         private bool isLoading;
+        private bool isExporting;
 
         // ==========================================================================
         // Constructor
@@ -196,6 +197,9 @@ namespace ixnolix
                 MyModuleForm.MdiParent.Focus();
             }
             catch { }
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
         }
 
         private void CaptionsStartedEvnt(String retFormName)
@@ -449,6 +453,7 @@ namespace ixnolix
 
         private void frmPrintPdfDocListFilter_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (isExporting) { e.Cancel = true; return; }
             // Cleared first so the saved list holds only the checks at close time. This runs on
             // every close, including after an export or opening the list, and the path is saved as
             // typed.
@@ -541,7 +546,19 @@ namespace ixnolix
                 isDateFilter = false;
 
             ExpDocsCount = 0;
-            ExportDocs(MyModuleForm.treeView1.Nodes, ISOXmlpressFolder);
+            isExporting = true;
+            btnExport.Enabled = false;
+            btnClose.Enabled = false;
+            try
+            {
+                ExportDocs(MyModuleForm.treeView1.Nodes, ISOXmlpressFolder);
+            }
+            finally
+            {
+                isExporting = false;
+                btnExport.Enabled = true;
+                btnClose.Enabled = true;
+            }
             txtExportFlName.Text = "COMPLETED - " + ExpDocsCount.ToString() + " DOCUMENTS EXPORTED";
 
             frmMsg = new frmRegMessage("1698", ExpDocsCount.ToString(), ISOXmlpressFolderName, "", "");
