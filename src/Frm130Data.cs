@@ -177,6 +177,9 @@ namespace ixnolix
 
         private void frm130Data_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(this.CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(this.CaptionsEndEvnt);
             try
             {
                 // The parent may already be gone, and any error here is ignored.

@@ -182,6 +182,9 @@ namespace ixnolix
 
      private void frm130sGridStp_FormClosed(object sender, FormClosedEventArgs e)
      {
+         UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+         UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+         UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
          try
          {
              // Any failure while refocusing the parent is ignored, so closing always completes.

@@ -290,6 +290,9 @@ namespace ixnolix
 
         private void frm150Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
             try
             {
                 // Focus returns to the main window. Any exception here is ignored so closing never

@@ -291,6 +291,9 @@ namespace ixnolix
 
         private void frm160Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
             try
             {
                 // Any exception from focusing the parent is ignored so closing never fails.

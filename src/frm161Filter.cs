@@ -279,6 +279,9 @@ namespace ixnolix
 //-----------------------------------------------------
         private void frm161Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
             // Any exception from focusing the parent is swallowed, so closing never fails.
             try
             {

@@ -147,6 +147,9 @@ namespace ixnolix
 
         private void frm162Data_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
             // Any failure while refocusing the parent is ignored so closing never throws.
             try { MyModuleForm.MdiParent.Focus(); }
             catch { }

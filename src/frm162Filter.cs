@@ -186,6 +186,9 @@ namespace ixnolix
 
         private void frm162Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
             try
             {
                 MyModuleForm.MdiParent.Focus();

@@ -346,6 +346,9 @@ namespace ixnolix
         /// </summary>
         private void frm180Data_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
             // Errors from focusing the parent window are ignored, so closing cannot fail on that
             // step.
             try

@@ -153,6 +153,9 @@ namespace ixnolix
 
         private void frm200Data_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd  -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode   -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
             // A failure to focus the parent is ignored, so closing still completes.
             try { MyModuleForm.MdiParent.Focus(); }
             catch { }

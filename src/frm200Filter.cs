@@ -200,6 +200,9 @@ namespace ixnolix {
         }
 
         private void frm200Filter_FormClosed(object sender, FormClosedEventArgs e) {
+            UcLblCaptions.evtStartCaptionMode -= this.CaptionsStartedEvnt;
+            UcLblCaptions.evtSaveCaptionsEnd -= this.CaptionsSavedEvnt;
+            UcLblCaptions.evtEndCaptionMode -= this.CaptionsEndEvnt;
             try {
                 this.MyModuleForm.MdiParent.Focus();
             } catch {

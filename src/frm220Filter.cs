@@ -439,6 +439,12 @@ namespace ixnolix {
         //-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)(-)
         private void frm220Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -=
+                new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -=
+                new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -=
+                new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
             try
             {
                 // Hands focus back to the MDI parent; any failure here is ignored so closing still

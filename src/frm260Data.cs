@@ -144,6 +144,9 @@ namespace ixnolix
         }
         private void frm260Data_FormClosed(object sender, FormClosedEventArgs e)
         {
+			UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+			UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+			UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
 			try { MyModuleForm.MdiParent.Focus(); }
 			catch { }
         }

@@ -236,6 +236,9 @@ namespace ixnolix
         /// </summary>
         private void frm260Filter_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+            UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+            UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
             // set the focus to MDI parent
             try { this.MyModuleForm.MdiParent.Focus(); } catch { }
         }

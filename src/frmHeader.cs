@@ -179,6 +179,12 @@ namespace ixnolix
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                UcLblCaptions.evtStartCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsStartedEvnt);
+                UcLblCaptions.evtSaveCaptionsEnd -= new UcLblCaptions.myDelegateCaps(CaptionsSavedEvnt);
+                UcLblCaptions.evtEndCaptionMode -= new UcLblCaptions.myDelegateCaps(CaptionsEndEvnt);
+            }
             // Components are released only on an explicit Dispose. When called from a finalizer,
             // disposing is false and these managed objects may already be collected, so they are
             // left alone.

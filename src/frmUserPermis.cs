@@ -490,6 +490,12 @@ namespace ixnolix
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                UcLblCaptions.evtStartCaptionMode -= CaptionsStartedEvnt;
+                UcLblCaptions.evtSaveCaptionsEnd -= CaptionsSavedEvnt;
+                UcLblCaptions.evtEndCaptionMode -= CaptionsEndEvnt;
+            }
             // The components container is null when the designer created nothing for it to hold,
             // so it is checked first. It is disposed only on an explicit Dispose call, because
             // during finalization the objects it holds may already have been finalized.
