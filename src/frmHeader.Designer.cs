@@ -1,6 +1,6 @@
 // The Windows Forms Designer part of frmHeader: creates, lays out and wires every control that
-// frmHeader.cs, Frmheader.2.cs and frmHeader.3.cs use (positions, sizes and default texts in
-// frmHeader.resx).
+// frmHeader.cs, frmHeader.Startup.cs and frmHeader.TextAndLogo.cs use (positions, sizes and
+// default texts in frmHeader.resx).
 namespace ixnolix
 {
     partial class frmHeader

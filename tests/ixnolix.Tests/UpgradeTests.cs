@@ -30,7 +30,7 @@ namespace ixnolix.Tests
         /// <summary>
         /// A small 3.x data folder made from the demo data: t100_Users with the 3.x columns only,
         /// version "3.0", no db110, and in every database of the isSystem90 list the 3.x tables
-        /// tNNN_Attach and tNNN_Labels (the shapes frmUpgrdDb_30_40.2.cs reads); db130 holds two
+        /// tNNN_Attach and tNNN_Labels (the shapes frmUpgrdDb_30_40.Steps.cs reads); db130 holds two
         /// attachments and a caption, db100 a caption. The labels databases are the empty 4.0 ones.
         /// </summary>
         private static frmMainApp NewMain3x()
