@@ -460,6 +460,7 @@ namespace ixnolix
                 frmE.Dispose();
                 return -1;
             }
+            dtOldPasswords = null;  // read again with this password before the next check
             LodBar1.CloseBar();
             return 1;
 

@@ -217,6 +217,17 @@ namespace ixnolix.Tests
                         TestUtil.Call(f2, "ValidatePass");
                     }
                     Assert.Equal(new[] { "1373", "1373" }, d.Ids.ToArray());
+
+                    // a second Apply in the same window keeps the first one's password in the history
+                    foreach (string pwd in new[] { "fifth", "sixth" })
+                    {
+                        Type(f2, "admin", "admin", "Sig", pwd, pwd);
+                        TestUtil.Call(f2, "btnApply_Click", null, EventArgs.Empty);
+                        System.Threading.Thread.Sleep(1100);
+                    }
+                    Type(f2, "admin", "admin", "Sig", "fifth", "fifth");
+                    TestUtil.Call(f2, "ValidatePass");
+                    Assert.Equal(new[] { "1373", "1373", "1373" }, d.Ids.ToArray());
                     f2.Close();
                     f2.Dispose();
                 }
