@@ -9,7 +9,7 @@ namespace ixnolix {
 
 		public bool Enabled {
 			get { return enabled; }
-			// Parent must be a Btn120, or the cast throws; setting this swaps the parent image and
+			// Parent must be a Btn130, or the cast throws; setting this swaps the parent image and
 			// font style.
 			set {
 				enabled = value;
